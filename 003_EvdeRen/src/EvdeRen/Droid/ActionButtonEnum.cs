@@ -1,0 +1,11 @@
+namespace EvdeRen.Droid
+{
+    public enum ActionButtonEnum
+    {
+        Positive,
+        Negative,
+        Neutral,
+        Send,
+        TouchOutside
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvdeRen.Droid
+{
+    public enum AnimationDirection
+    {
+        Right,
+        Down
+    }
+}

@@ -1,0 +1,11 @@
+namespace EvdeRen.Droid
+{
+    public enum DialogTypeEnum
+    {
+        Content,
+        SingleChoice,
+        MultiChoice,
+        CustomView,
+		Currency,
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvdeRen.Droid
+{
+    public interface ICheckableAdapter
+    {
+        void SetCheckedPosition(int position);
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvdeRen.Droid
+{
+    public interface ITagTouchHelperViewHolder
+    {
+        void OnItemSelected();
+        void OnItemClear();
+    }
+}

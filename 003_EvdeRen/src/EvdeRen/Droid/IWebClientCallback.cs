@@ -1,0 +1,9 @@
+namespace EvdeRen.Droid
+{
+	public interface IWebClientCallback
+	{
+		void OnLoadingFinished();
+
+		void OnLoadingStarted();
+	}
+}

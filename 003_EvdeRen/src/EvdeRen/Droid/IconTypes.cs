@@ -1,0 +1,9 @@
+namespace EvdeRen.Droid
+{
+    public enum IconTypes
+    {
+        Black,
+        Silver,
+        Gold,
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvdeRen.Droid
+{
+	public enum IncomeType
+	{
+		NetIncome,
+		NetWorth
+	}
+}

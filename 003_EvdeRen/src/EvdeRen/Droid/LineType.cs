@@ -1,0 +1,8 @@
+namespace EvdeRen.Droid
+{
+    public enum LineType
+    {
+        Expense,
+        Income
+    }
+}

@@ -1,0 +1,11 @@
+namespace EvdeRen.Droid.Presenter
+{
+	public interface ICardView
+	{
+		void ShowLoading();
+
+		void ShowStatisticLinearChart();
+
+		void ShowStatisticTypePickerDialog(string[] items);
+	}
+}

@@ -1,0 +1,9 @@
+namespace EvdeRen.Droid.Referral
+{
+	public interface IInstallReferrer
+	{
+		void SaveInstalledReferrerString(string referralString);
+
+		string GetInstalledReferrerString();
+	}
+}

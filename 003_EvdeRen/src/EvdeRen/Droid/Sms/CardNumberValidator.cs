@@ -1,0 +1,14 @@
+using System.Text.RegularExpressions;
+
+namespace EvdeRen.Droid.Sms
+{
+    public static class CardNumberValidator
+    {
+        private const string cardNumberPattern = @"\D\d+";
+
+        public static bool IsValid(string number)
+        {
+            return Regex.Match(number, cardNumberPattern).Success;
+        }
+    }
+}

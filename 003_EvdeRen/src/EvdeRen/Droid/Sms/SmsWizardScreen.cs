@@ -1,0 +1,9 @@
+namespace EvdeRen.Droid.Sms
+{
+	public enum SmsWizardScreen
+	{
+		Category,
+		Bank,
+		Number
+	}
+}

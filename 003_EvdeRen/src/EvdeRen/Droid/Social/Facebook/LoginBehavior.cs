@@ -1,0 +1,11 @@
+namespace EvdeRen.Droid.Social.Facebook
+{
+    public enum LoginBehavior
+    {
+        NATIVE_WITH_FALLBACK,
+
+        NATIVE_ONLY,
+
+        WEB_ONLY
+    }
+}

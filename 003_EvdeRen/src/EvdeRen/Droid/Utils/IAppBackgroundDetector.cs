@@ -1,0 +1,9 @@
+namespace EvdeRen.Droid.Utils
+{
+    public interface IAppBackgroundDetector
+    {
+        bool AppWasInBackground { get; }
+        void OnResume();
+        void OnPause();
+    }
+}

@@ -1,0 +1,9 @@
+using Logic.Feed.Cards;
+
+namespace Feed.Model
+{
+    public interface IModelCard : ICard
+    {
+        int Order { get; }
+    }
+}

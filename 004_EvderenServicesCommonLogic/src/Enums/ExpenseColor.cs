@@ -1,0 +1,15 @@
+/*
+ * Expense colour states. Green has value zero and is the default.
+ */
+namespace Evderen.Services.CommonLogic.Enums
+{
+	public enum ExpenseColor
+	{
+		Green,
+		Red,
+        Orange,
+        GreenFull,
+        RedFull,
+        Yellow
+	}
+}

@@ -1,0 +1,13 @@
+namespace EvdeRen.Logic.Categories.Factories
+{
+    using EvdeRen.Data;
+    using EvdeRen.Data.Categories;
+
+    using Evderen.Services.CommonLogic.Enums;
+
+    public interface ICategoryFactory
+    {
+        Category Create(string name, CategoryType type, string iconName, string currencyId, decimal amount, string parentId, int order, bool exceptFromBalance, bool defaultAccount);
+        Category Create(CategoryModel model);
+    }
+}

@@ -1,0 +1,10 @@
+using EvdeRen.Logic.Sms;
+using EvdeRen.Logic.Sms.Protocol;
+
+namespace EvdeRen.Logic
+{
+    public class GetBankState
+    {
+        public GetBankCompletedDelegate Callback { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvdeRen.Logic.License
+{
+    public enum LicenseType
+    {
+        Trial = 0,
+        Limited,
+        Unlimited,
+        SixMonthly
+    }
+}

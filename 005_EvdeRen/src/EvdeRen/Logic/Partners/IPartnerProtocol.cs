@@ -1,0 +1,7 @@
+namespace Evderen.Logic.Partners
+{
+    public interface IPartnerProtocol
+    {
+        void UpdatePartnerOffers();
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvdeRen.Logic.Sms
+{
+    public interface ICurrencyParser
+    {
+        string Parse(string message);
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvdeRen.Logic.Sms
+{
+    public interface IMerchantParser
+    {
+        string Parse(string message, string bankUid);
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvdeRen.Logic.Sms.Protocol
+{
+    using Proto;
+
+    public delegate void SendSmsMetaInfoDelegate(SendSmsToServerCompletedEventArgs e);
+}

@@ -1,0 +1,6 @@
+namespace EvdeRen.Logic.Sms
+{
+    using Proto;
+
+    public delegate void SendSmsToServerCompletedDelegate(SendSmsToServerCompletedEventArgs e);
+}

@@ -1,0 +1,9 @@
+using EvdeRen.Logic.Sms.Protocol;
+
+namespace EvdeRen.Logic.States
+{
+    public class SelectPatternsState
+    {
+        public SelectPatternsCompletedDelegate Callback { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvdeRen.Logic.Synchronization
+{
+    using Proto;
+
+    public interface ISyncBuilder
+    {
+        SyncRequest Build();
+    }
+}

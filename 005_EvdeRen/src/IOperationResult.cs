@@ -1,0 +1,4 @@
+public interface IOperationResult
+{
+    Proto.Result Result { get; }
+}

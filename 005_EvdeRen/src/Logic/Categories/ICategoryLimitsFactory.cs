@@ -1,0 +1,9 @@
+namespace Logic.Categories
+{
+    using Evderen.Services.CommonLogic.Enums;
+
+    public interface ICategoryLimitsFactory
+    {
+        ICategoryLimits FromType(CategoryType type);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Logic.Categories
+{
+    using System;
+
+    public interface ICategoryNameValidator
+    {
+        Tuple<bool, string> Validate(string name);
+    }
+}

@@ -1,0 +1,13 @@
+namespace Logic.Categories
+{
+    using System.Collections.Generic;
+
+    public interface IUpdatedCategoryPool
+    {
+        void Add(string uid);
+
+        void Clear();
+
+        IEnumerable<string> GetAll();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Logic.Denomination
+{
+    public interface IDenominationManager
+    {
+        bool ConvertationInProgress { get; }
+
+        void ConvertByrToBynIfNeeded();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Logic.Feed.Cards
+{
+    using System;
+
+    public interface ICard
+    {
+        DateTime Date { get; }
+    }
+}

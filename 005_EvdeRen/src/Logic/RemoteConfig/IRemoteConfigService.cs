@@ -1,0 +1,7 @@
+namespace Logic.RemoteConfig
+{
+    public interface IRemoteConfigService
+    {
+        void GetUpdates();
+    }
+}

@@ -1,0 +1,6 @@
+namespace Logic.RemoteConfig.Protocol
+{
+    using Proto;
+
+    public delegate void GetRemoteConfigUpdatesCompletedDelegate(GetRemoteConfigUpdatesCompletedEventArgs agrs);
+}

@@ -1,0 +1,7 @@
+namespace Logic.RemoteConfig.Protocol
+{
+    public interface IRemoteConfigProtocol
+    {
+        void GetUpdates(long timestamp, GetRemoteConfigUpdatesCompletedDelegate onCompleted);
+    }
+}

@@ -1,0 +1,11 @@
+namespace Logic.RemoteConfig.States
+{
+    public class GetRemoteConfigState
+    {
+        public Protocol.GetRemoteConfigUpdatesCompletedDelegate Callback { get; set; }
+
+        public GetRemoteConfigState ()
+        {
+        }
+    }
+}

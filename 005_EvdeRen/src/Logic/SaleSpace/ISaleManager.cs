@@ -1,0 +1,13 @@
+namespace Logic.SaleSpace
+{
+    public interface ISaleManager
+    {
+        bool HasBeenDeactivated { get; }
+
+        bool IsSaleEnabled();
+
+        void SetPitchShown();
+
+        bool NeedShowPremiumPitch();
+    }
+}
