@@ -5,7 +5,6 @@ using Evderen.Services.CommonLogic.Budgeting;
 using Evderen.Services.CommonLogic.Common;
 using Evderen.Services.CommonLogic.Enums;
 using Evderen.Services.CommonLogic.Interfaces.Objects;
-using Evderen.Services.CommonLogic.ServiceInterfaces;
 using Evderen.Services.CommonLogic.Transactions;
 
 namespace Evderen.Services.CommonLogic.Categories
