@@ -5,7 +5,7 @@ using Android.Runtime;
 
 namespace Android.App
 {
-    public class Application : Context
+    public class Application : ContextWrapper
     {
         private static string dataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evderen-phone");
 
@@ -25,23 +25,6 @@ namespace Android.App
         {
             get => dataFolder;
             set => dataFolder = value;
-        }
-
-        public override Java.IO.File FilesDir
-        {
-            get
-            {
-                var path = System.IO.Path.Combine(DataFolder, "files");
-                System.IO.Directory.CreateDirectory(path);
-                return new Java.IO.File(path);
-            }
-        }
-
-        public override Java.IO.File GetDatabasePath(string name)
-        {
-            var path = System.IO.Path.Combine(DataFolder, "databases");
-            System.IO.Directory.CreateDirectory(path);
-            return new Java.IO.File(System.IO.Path.Combine(path, name));
         }
 
         public virtual void OnCreate()

@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace Java.Lang
 {
-    public class Object : IDisposable
+    public class Object : IJavaObject, IDisposable
     {
         public Object()
         {
@@ -12,10 +12,44 @@ namespace Java.Lang
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
         {
-            Handle = handle;
+            SetHandle(handle, transfer);
         }
 
-        public IntPtr Handle { get; protected set; }
+        public IntPtr Handle { get; private set; }
+
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        protected virtual Type ThresholdType => typeof(Object);
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            Handle = value;
+            if (value != IntPtr.Zero)
+            {
+                JNIEnv.SetPeer(value, this);
+            }
+        }
+
+        internal void AttachHandle(IntPtr value)
+        {
+            Handle = value;
+            JNIEnv.SetPeer(value, this);
+        }
+
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+        {
+            return JNIEnv.GetObject<T>(handle);
+        }
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+        {
+            return JNIEnv.GetObject<T>(handle);
+        }
+
+        public virtual Object Clone()
+        {
+            return (Object)MemberwiseClone();
+        }
 
         public void Dispose()
         {
@@ -24,6 +58,16 @@ namespace Java.Lang
 
         protected virtual void Dispose(bool disposing)
         {
+        }
+
+        public static implicit operator Object(int value)
+        {
+            return new Boxed(value);
+        }
+
+        public static implicit operator Object(string value)
+        {
+            return value == null ? null : new String(value);
         }
     }
 }

@@ -1,0 +1,21 @@
+// Stand-in of Android (Mono.Android): declares the app's Application class in its manifest.
+using System;
+
+namespace Android.App
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute
+    {
+        public bool Debuggable { get; set; }
+
+        public bool HardwareAccelerated { get; set; }
+
+        public string Icon { get; set; }
+
+        public string Label { get; set; }
+
+        public string Name { get; set; }
+
+        public string Theme { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in of Android (Mono.Android): the intents a component of the manifest answers.
+using System;
+
+namespace Android.App
+{
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions)
+        {
+            Actions = actions;
+        }
+
+        public string[] Actions { get; }
+
+        public string[] Categories { get; set; }
+
+        public string DataScheme { get; set; }
+    }
+}

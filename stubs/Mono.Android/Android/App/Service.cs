@@ -1,0 +1,23 @@
+// Stand-in of Android (Mono.Android): a service; the phone creates it for StartService.
+using System;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.App
+{
+    public abstract class Service : ContextWrapper
+    {
+        protected Service()
+        {
+        }
+
+        protected Service(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        // What the phone does with a started service's intent.
+        internal virtual void HandleStart(Intent intent)
+        {
+        }
+    }
+}

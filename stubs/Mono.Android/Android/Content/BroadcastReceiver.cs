@@ -1,0 +1,19 @@
+// Stand-in of Android (Mono.Android): receives the broadcasts the phone delivers.
+using System;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    public abstract class BroadcastReceiver : Java.Lang.Object
+    {
+        protected BroadcastReceiver()
+        {
+        }
+
+        protected BroadcastReceiver(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public abstract void OnReceive(Context context, Intent intent);
+    }
+}

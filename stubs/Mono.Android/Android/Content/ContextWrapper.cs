@@ -1,0 +1,24 @@
+// Stand-in of Android (Mono.Android): a context built over another; every context here shares the phone.
+using System;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    public class ContextWrapper : Context
+    {
+        public ContextWrapper(Context baseContext)
+        {
+            BaseContext = baseContext;
+        }
+
+        protected ContextWrapper()
+        {
+        }
+
+        protected ContextWrapper(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public Context BaseContext { get; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in of Android (Mono.Android): android.content.DialogInterface.
+using Android.Runtime;
+
+namespace Android.Content
+{
+    public interface IDialogInterface : IJavaObject
+    {
+        void Dismiss();
+    }
+}

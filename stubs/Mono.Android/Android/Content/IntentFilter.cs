@@ -1,0 +1,15 @@
+// Stand-in of Android (Mono.Android): the actions a registered receiver listens for.
+using System.Collections.Generic;
+
+namespace Android.Content
+{
+    public class IntentFilter : Java.Lang.Object
+    {
+        public IntentFilter(string action)
+        {
+            Actions.Add(action);
+        }
+
+        internal List<string> Actions { get; } = new List<string>();
+    }
+}

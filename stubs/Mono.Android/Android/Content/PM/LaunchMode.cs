@@ -1,0 +1,11 @@
+// Stand-in of Android (Mono.Android): how an activity is launched.
+namespace Android.Content.PM
+{
+    public enum LaunchMode
+    {
+        Multiple = 0,
+        SingleTop = 1,
+        SingleTask = 2,
+        SingleInstance = 3
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in of Android (Mono.Android): java.lang.Exception.
+namespace Java.Lang
+{
+    public class Exception : Throwable
+    {
+        public Exception()
+        {
+        }
+
+        public Exception(string message) : base(message)
+        {
+        }
+    }
+}

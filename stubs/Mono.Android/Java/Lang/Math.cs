@@ -1,0 +1,7 @@
+// Stand-in of Android (Mono.Android): java.lang.Math.
+namespace Java.Lang
+{
+    public static class Math
+    {
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in of Android (Mono.Android): java.lang.RuntimeException.
+namespace Java.Lang
+{
+    public class RuntimeException : Exception
+    {
+        public RuntimeException()
+        {
+        }
+
+        public RuntimeException(string message) : base(message)
+        {
+        }
+    }
+}
