@@ -1,0 +1,9 @@
+// Stand-in of Android (Mono.Android): font styles.
+namespace Android.Graphics
+{
+    public enum TypefaceStyle
+    {
+        Normal = 0,
+        Bold = 1
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in of Android's design library: a round action button.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Widget;
+
+namespace Android.Support.Design.Widget
+{
+    public class FloatingActionButton : ImageButton
+    {
+        public FloatingActionButton(Context context) : base(context)
+        {
+        }
+
+        public FloatingActionButton(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public FloatingActionButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+}

@@ -1,0 +1,69 @@
+// Stand-in of Android's support library: ties a drawer to the toolbar's navigation button and to "home" in the options menu.
+using Android.App;
+using Android.Support.V4.Widget;
+using Android.Support.V7.Widget;
+using Android.Views;
+
+namespace Android.Support.V7.App
+{
+    public class ActionBarDrawerToggle : Java.Lang.Object, DrawerLayout.IDrawerListener
+    {
+        private readonly DrawerLayout drawerLayout;
+        private bool open;
+
+        public ActionBarDrawerToggle(Activity activity, DrawerLayout drawerLayout, Toolbar toolbar, int openDrawerContentDescRes, int closeDrawerContentDescRes)
+        {
+            this.drawerLayout = drawerLayout;
+            if (toolbar != null)
+            {
+                toolbar.NavigationAction = Toggle;
+            }
+        }
+
+        public bool DrawerIndicatorEnabled { get; set; } = true;
+
+        public void SyncState()
+        {
+        }
+
+        public bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item != null && item.ItemId == Android.Resource.Id.Home && DrawerIndicatorEnabled)
+            {
+                Toggle();
+                return true;
+            }
+            return false;
+        }
+
+        public virtual void OnDrawerOpened(Android.Views.View drawerView)
+        {
+            open = true;
+        }
+
+        public virtual void OnDrawerClosed(Android.Views.View drawerView)
+        {
+            open = false;
+        }
+
+        public virtual void OnDrawerSlide(Android.Views.View drawerView, float slideOffset)
+        {
+        }
+
+        public virtual void OnDrawerStateChanged(int newState)
+        {
+        }
+
+        private void Toggle()
+        {
+            if (open)
+            {
+                drawerLayout.CloseDrawers();
+            }
+            else
+            {
+                drawerLayout.OpenDrawer(Android.Support.V4.View.GravityCompat.Start);
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in of Android's support library: a frame drawn as a card.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Widget;
+
+namespace Android.Support.V7.Widget
+{
+    public class CardView : FrameLayout
+    {
+        public CardView(Context context) : base(context)
+        {
+        }
+
+        public CardView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public CardView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in of Android's support library: an on/off switch.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Widget;
+
+namespace Android.Support.V7.Widget
+{
+    public class SwitchCompat : CompoundButton
+    {
+        public SwitchCompat(Context context) : base(context)
+        {
+        }
+
+        public SwitchCompat(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public SwitchCompat(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in of Android (Mono.Android): a text whose markup can be set.
+namespace Android.Text
+{
+    public interface ISpannable : ISpanned
+    {
+        void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags);
+    }
+}

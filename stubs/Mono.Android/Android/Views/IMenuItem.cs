@@ -1,0 +1,18 @@
+// Stand-in of Android (Mono.Android): an item of a menu.
+using Android.Graphics.Drawables;
+
+namespace Android.Views
+{
+    public interface IMenuItem
+    {
+        int ItemId { get; }
+
+        IMenuItem SetIcon(Drawable icon);
+
+        IMenuItem SetIcon(int iconRes);
+
+        IMenuItem SetTitle(string title);
+
+        IMenuItem SetTitle(int titleRes);
+    }
+}

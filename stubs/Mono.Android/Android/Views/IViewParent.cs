@@ -1,0 +1,12 @@
+// Stand-in of Android (Mono.Android): the parent of a view.
+namespace Android.Views
+{
+    public interface IViewParent
+    {
+        IViewParent Parent { get; }
+
+        void RequestDisallowInterceptTouchEvent(bool disallowIntercept);
+
+        void RequestLayout();
+    }
+}

@@ -1,0 +1,70 @@
+// Stand-in of Android (Mono.Android): a one-finger touch event, in the coordinates of the view receiving it.
+namespace Android.Views
+{
+    public sealed class MotionEvent : InputEvent
+    {
+        private readonly float x;
+        private readonly float y;
+
+        private MotionEvent(MotionEventActions action, float x, float y, float rawX, float rawY, long eventTime)
+        {
+            Action = action;
+            this.x = x;
+            this.y = y;
+            RawX = rawX;
+            RawY = rawY;
+            EventTime = eventTime;
+        }
+
+        public MotionEventActions Action { get; set; }
+
+        public MotionEventActions ActionMasked => Action;
+
+        public float RawX { get; }
+
+        public float RawY { get; }
+
+        public int PointerCount => 1;
+
+        public long EventTime { get; }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
+        {
+            return new MotionEvent(action, x, y, x, y, eventTime);
+        }
+
+        public float GetX()
+        {
+            return x;
+        }
+
+        public float GetX(int pointerIndex)
+        {
+            return x;
+        }
+
+        public float GetY()
+        {
+            return y;
+        }
+
+        public float GetY(int pointerIndex)
+        {
+            return y;
+        }
+
+        public void Recycle()
+        {
+        }
+
+        internal MotionEvent Offset(float dx, float dy)
+        {
+            return new MotionEvent(Action, x + dx, y + dy, RawX, RawY, EventTime);
+        }
+
+        internal MotionEvent WithAction(MotionEventActions action)
+        {
+            return new MotionEvent(action, x, y, RawX, RawY, EventTime);
+        }
+    }
+}

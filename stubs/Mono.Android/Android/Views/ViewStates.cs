@@ -1,0 +1,10 @@
+// Stand-in of Android (Mono.Android): view visibility.
+namespace Android.Views
+{
+    public enum ViewStates
+    {
+        Visible = 0,
+        Invisible = 4,
+        Gone = 8
+    }
+}

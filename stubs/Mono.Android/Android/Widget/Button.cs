@@ -1,0 +1,31 @@
+// Stand-in of Android (Mono.Android): a push button.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class Button : TextView
+    {
+        public Button(Context context) : base(context)
+        {
+            Clickable = true;
+        }
+
+        public Button(Context context, IAttributeSet attrs) : this(context, attrs, 0)
+        {
+        }
+
+        public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+            Clickable = true;
+        }
+
+        public Button(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        protected override int SuggestedMinimumHeight => 144;
+    }
+}

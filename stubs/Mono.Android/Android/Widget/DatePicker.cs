@@ -1,0 +1,52 @@
+// Stand-in of Android (Mono.Android): a date picker (month 0-11, as Android counts).
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class DatePicker : FrameLayout
+    {
+        private IOnDateChangedListener listener;
+
+        public DatePicker(Context context) : base(context)
+        {
+        }
+
+        public DatePicker(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public DatePicker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public int Year { get; private set; }
+
+        public int Month { get; private set; }
+
+        public int DayOfMonth { get; private set; }
+
+        public void Init(int year, int monthOfYear, int dayOfMonth, IOnDateChangedListener onDateChangedListener)
+        {
+            Year = year;
+            Month = monthOfYear;
+            DayOfMonth = dayOfMonth;
+            listener = onDateChangedListener;
+        }
+
+        public void UpdateDate(int year, int month, int dayOfMonth)
+        {
+            Year = year;
+            Month = month;
+            DayOfMonth = dayOfMonth;
+            listener?.OnDateChanged(this, year, month, dayOfMonth);
+        }
+
+        public interface IOnDateChangedListener
+        {
+            void OnDateChanged(DatePicker view, int year, int monthOfYear, int dayOfMonth);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in of Android (Mono.Android): RelativeLayout rules.
+namespace Android.Widget
+{
+    public enum LayoutRules
+    {
+        LeftOf = 0,
+        RightOf = 1,
+        Above = 2,
+        Below = 3,
+        AlignLeft = 5,
+        AlignTop = 6,
+        AlignRight = 7,
+        AlignBottom = 8,
+        AlignParentLeft = 9,
+        AlignParentTop = 10,
+        AlignParentRight = 11,
+        AlignParentBottom = 12,
+        CenterInParent = 13,
+        CenterHorizontal = 14,
+        CenterVertical = 15,
+        AlignParentStart = 20,
+        AlignParentEnd = 21
+    }
+}

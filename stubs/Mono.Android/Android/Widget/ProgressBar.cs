@@ -1,0 +1,44 @@
+// Stand-in of Android (Mono.Android): a progress bar or spinner.
+using System;
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public class ProgressBar : View
+    {
+        public ProgressBar(Context context) : base(context)
+        {
+        }
+
+        public ProgressBar(Context context, IAttributeSet attrs) : this(context, attrs, 0)
+        {
+        }
+
+        public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        public ProgressBar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public Drawable IndeterminateDrawable { get; set; } = new Drawable();
+
+        public int Progress { get; set; }
+
+        public int Max { get; set; } = 100;
+
+        protected override int SuggestedMinimumWidth => 144;
+
+        protected override int SuggestedMinimumHeight => 144;
+
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            SetMeasuredDimension(ResolveSize(SuggestedMinimumWidth, widthMeasureSpec), ResolveSize(SuggestedMinimumHeight, heightMeasureSpec));
+        }
+    }
+}

@@ -1,0 +1,35 @@
+// Stand-in of Android (Mono.Android): a radio button (a click checks it; it does not uncheck).
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class RadioButton : CompoundButton
+    {
+        public RadioButton(Context context) : base(context)
+        {
+        }
+
+        public RadioButton(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public RadioButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        public RadioButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public override void Toggle()
+        {
+            if (!Checked)
+            {
+                Checked = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in of Android (Mono.Android): toast durations.
+namespace Android.Widget
+{
+    public enum ToastLength
+    {
+        Short = 0,
+        Long = 1
+    }
+}

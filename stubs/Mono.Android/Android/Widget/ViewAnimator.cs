@@ -1,0 +1,23 @@
+// Stand-in of Android (Mono.Android): a frame showing one of its children at a time.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class ViewAnimator : FrameLayout
+    {
+        public ViewAnimator(Context context) : base(context)
+        {
+        }
+
+        public ViewAnimator(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public ViewAnimator(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+}
