@@ -153,7 +153,7 @@ namespace Evderen.Services.CommonLogic.Currencies
 				{
 					// Example: 123400000 becomes 123.4 and shows as 123.4M.
 					amount = amount / 1000000;
-					numberFormatString = " # ##0.#";
+					numberFormatString = " ##0.#";
 					suffix = "M";
 				}
 				else if (amount < 99999500000m) // 99999.5M
