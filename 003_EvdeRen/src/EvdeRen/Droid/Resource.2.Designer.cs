@@ -244,6 +244,9 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f02004e
 			public const int ac_input_field = 2130837582;
 			
+			// aapt resource value: 0x7f020329
+			public const int account_circle_white = 2130838313;
+			
 			// aapt resource value: 0x7f02004f
 			public const int add = 2130837583;
 			
@@ -340,6 +343,9 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f02006e
 			public const int arrow_unlim = 2130837614;
 			
+			// aapt resource value: 0x7f02032a
+			public const int ArrowRight = 2130838314;
+			
 			// aapt resource value: 0x7f02006f
 			public const int auto_complete_bg_line = 2130837615;
 			
@@ -348,6 +354,15 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f020071
 			public const int auto_complete_edit_text_selector = 2130837617;
+			
+			// aapt resource value: 0x7f02032b
+			public const int background_coin_account = 2130838315;
+			
+			// aapt resource value: 0x7f02032c
+			public const int background_coin_expense = 2130838316;
+			
+			// aapt resource value: 0x7f02032d
+			public const int background_coin_income = 2130838317;
 			
 			// aapt resource value: 0x7f020072
 			public const int backspace = 2130837618;
@@ -381,6 +396,12 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f02007c
 			public const int bg_bage_pr_red = 2130837628;
+			
+			// aapt resource value: 0x7f02032e
+			public const int bg_chart_green = 2130838318;
+			
+			// aapt resource value: 0x7f02032f
+			public const int bg_chart_red = 2130838319;
 			
 			// aapt resource value: 0x7f02007d
 			public const int bg_edit_text = 2130837629;
@@ -450,6 +471,9 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f020093
 			public const int bottom_bar = 2130837651;
+			
+			// aapt resource value: 0x7f020330
+			public const int bottom_buttons_container_bg = 2130838320;
 			
 			// aapt resource value: 0x7f020094
 			public const int bt_at_add_tag = 2130837652;
@@ -727,6 +751,12 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f0200ef
 			public const int button_welcome_text_color = 2130837743;
 			
+			// aapt resource value: 0x7f020331
+			public const int ButtonOrangeSelector = 2130838321;
+			
+			// aapt resource value: 0x7f020332
+			public const int card_cut = 2130838322;
+			
 			// aapt resource value: 0x7f0200f0
 			public const int check = 2130837744;
 			
@@ -760,6 +790,9 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f0200fa
 			public const int close = 2130837754;
 			
+			// aapt resource value: 0x7f020333
+			public const int close_button = 2130838323;
+			
 			// aapt resource value: 0x7f0200fb
 			public const int close_light = 2130837755;
 			
@@ -781,6 +814,12 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020101
 			public const int coin_bg = 2130837761;
 			
+			// aapt resource value: 0x7f020334
+			public const int Coin_border = 2130838324;
+			
+			// aapt resource value: 0x7f020335
+			public const int Coin_border_goal = 2130838325;
+			
 			// aapt resource value: 0x7f020102
 			public const int coin_green_bg = 2130837762;
 			
@@ -796,8 +835,32 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020106
 			public const int coin_progress = 2130837766;
 			
+			// aapt resource value: 0x7f020336
+			public const int Coin_Small_Grey = 2130838326;
+			
+			// aapt resource value: 0x7f020337
+			public const int Coin_Stack = 2130838327;
+			
 			// aapt resource value: 0x7f020107
 			public const int coin_top = 2130837767;
+			
+			// aapt resource value: 0x7f020338
+			public const int coinbc = 2130838328;
+			
+			// aapt resource value: 0x7f020339
+			public const int CoinDebtKeeperDirectional = 2130838329;
+			
+			// aapt resource value: 0x7f02033a
+			public const int CoinExpenseDirectional = 2130838330;
+			
+			// aapt resource value: 0x7f02033b
+			public const int CoinExpenseUncheckedDirectional = 2130838331;
+			
+			// aapt resource value: 0x7f02033c
+			public const int CoinGoalDirectional = 2130838332;
+			
+			// aapt resource value: 0x7f02033d
+			public const int CoinIncomeDirectional = 2130838333;
 			
 			// aapt resource value: 0x7f020108
 			public const int common_full_open_on_phone = 2130837768;
@@ -931,6 +994,12 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020133
 			public const int currency_bg = 2130837811;
 			
+			// aapt resource value: 0x7f02033e
+			public const int debt_details_minus = 2130838334;
+			
+			// aapt resource value: 0x7f02033f
+			public const int debt_details_plus = 2130838335;
+			
 			// aapt resource value: 0x7f020134
 			public const int delete = 2130837812;
 			
@@ -963,6 +1032,12 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f02013e
 			public const int dialog_list_item_pressed = 2130837822;
+			
+			// aapt resource value: 0x7f020340
+			public const int disclosure_pro_badge = 2130838336;
+			
+			// aapt resource value: 0x7f020341
+			public const int disclosure_pro_badge_pumpkin = 2130838337;
 			
 			// aapt resource value: 0x7f02013f
 			public const int done_btn_bg = 2130837823;
@@ -1003,6 +1078,9 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020147
 			public const int edit_amount_selector = 2130837831;
 			
+			// aapt resource value: 0x7f020342
+			public const int edit_tags_btn_new = 2130838338;
+			
 			// aapt resource value: 0x7f020148
 			public const int edit_text_cursor = 2130837832;
 			
@@ -1014,6 +1092,12 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f02014b
 			public const int equal = 2130837835;
+			
+			// aapt resource value: 0x7f020343
+			public const int expand_icon = 2130838339;
+			
+			// aapt resource value: 0x7f020344
+			public const int expense_circle_white = 2130838340;
 			
 			// aapt resource value: 0x7f02014c
 			public const int expenses_portrait = 2130837836;
@@ -1036,6 +1120,9 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020152
 			public const int feed_transaction_bg_top = 2130837842;
 			
+			// aapt resource value: 0x7f020345
+			public const int feedperiodcategorycard_gobtn = 2130838341;
+			
 			// aapt resource value: 0x7f020153
 			public const int frame_passcode_digit = 2130837843;
 			
@@ -1053,6 +1140,15 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f020158
 			public const int fromto_row = 2130837848;
+			
+			// aapt resource value: 0x7f020346
+			public const int go_to_button_large_black = 2130838342;
+			
+			// aapt resource value: 0x7f020347
+			public const int go_to_button_small_white = 2130838343;
+			
+			// aapt resource value: 0x7f020348
+			public const int goal_circle_white = 2130838344;
 			
 			// aapt resource value: 0x7f020159
 			public const int graph_mask = 2130837849;
@@ -1075,6 +1171,9 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f02015f
 			public const int guide_income = 2130837855;
 			
+			// aapt resource value: 0x7f020349
+			public const int halloween_sale_pointer_7 = 2130838345;
+			
 			// aapt resource value: 0x7f020160
 			public const int help_bar = 2130837856;
 			
@@ -1086,6 +1185,9 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f020163
 			public const int help_screen_button = 2130837859;
+			
+			// aapt resource value: 0x7f02034a
+			public const int hide_icon = 2130838346;
 			
 			// aapt resource value: 0x7f020164
 			public const int history_green = 2130837860;
@@ -1144,11 +1246,26 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020176
 			public const int ic_action_expand = 2130837878;
 			
+			// aapt resource value: 0x7f02034b
+			public const int ic_action_filter = 2130838347;
+			
+			// aapt resource value: 0x7f02034c
+			public const int ic_action_filter_applied = 2130838348;
+			
+			// aapt resource value: 0x7f02034d
+			public const int ic_action_filter_disabled = 2130838349;
+			
 			// aapt resource value: 0x7f020177
 			public const int ic_action_new = 2130837879;
 			
 			// aapt resource value: 0x7f020178
 			public const int ic_action_next_item = 2130837880;
+			
+			// aapt resource value: 0x7f02034e
+			public const int ic_action_stat_mode = 2130838350;
+			
+			// aapt resource value: 0x7f02034f
+			public const int ic_action_stat_mode_off = 2130838351;
 			
 			// aapt resource value: 0x7f020179
 			public const int ic_add = 2130837881;
@@ -1243,6 +1360,9 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020197
 			public const int ic_cached = 2130837911;
 			
+			// aapt resource value: 0x7f020350
+			public const int ic_coin_50 = 2130838352;
+			
 			// aapt resource value: 0x7f020198
 			public const int ic_coin_account = 2130837912;
 			
@@ -1264,8 +1384,17 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f02019e
 			public const int ic_edit = 2130837918;
 			
+			// aapt resource value: 0x7f020351
+			public const int ic_empty_state_account = 2130838353;
+			
+			// aapt resource value: 0x7f020352
+			public const int ic_empty_state_income_expenses = 2130838354;
+			
 			// aapt resource value: 0x7f02019f
 			public const int ic_et_trash = 2130837919;
+			
+			// aapt resource value: 0x7f020353
+			public const int ic_evderen_small = 2130838355;
 			
 			// aapt resource value: 0x7f0201a0
 			public const int ic_fail_red = 2130837920;
@@ -1288,6 +1417,15 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f0201a6
 			public const int ic_fm_check = 2130837926;
 			
+			// aapt resource value: 0x7f020354
+			public const int Ic_gray_trash = 2130838356;
+			
+			// aapt resource value: 0x7f020355
+			public const int Ic_gray_v = 2130838357;
+			
+			// aapt resource value: 0x7f020356
+			public const int Ic_green_repeat = 2130838358;
+			
 			// aapt resource value: 0x7f0201a7
 			public const int ic_info = 2130837927;
 			
@@ -1302,6 +1440,21 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f0201ab
 			public const int ic_main_percent = 2130837931;
+			
+			// aapt resource value: 0x7f020357
+			public const int ic_math_cross = 2130838359;
+			
+			// aapt resource value: 0x7f020358
+			public const int ic_math_division = 2130838360;
+			
+			// aapt resource value: 0x7f020359
+			public const int ic_math_minus = 2130838361;
+			
+			// aapt resource value: 0x7f02035a
+			public const int ic_math_percent = 2130838362;
+			
+			// aapt resource value: 0x7f02035b
+			public const int ic_math_plus = 2130838363;
 			
 			// aapt resource value: 0x7f0201ac
 			public const int ic_menu = 2130837932;
@@ -1783,6 +1936,9 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f02024b
 			public const int ic_premium_restaurant = 2130838091;
 			
+			// aapt resource value: 0x7f02035c
+			public const int ic_repeating_transaction = 2130838364;
+			
 			// aapt resource value: 0x7f02024c
 			public const int ic_sb_arrow_left = 2130838092;
 			
@@ -1942,8 +2098,17 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020280
 			public const int ic_stat_plus = 2130838144;
 			
+			// aapt resource value: 0x7f02035d
+			public const int ic_toggle_d_p = 2130838365;
+			
+			// aapt resource value: 0x7f02035e
+			public const int ic_toggle_p_d = 2130838366;
+			
 			// aapt resource value: 0x7f020281
 			public const int Icon = 2130838145;
+			
+			// aapt resource value: 0x7f02035f
+			public const int icon = 2130838367;
 			
 			// aapt resource value: 0x7f020282
 			public const int icon_beta = 2130838146;
@@ -1990,8 +2155,17 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020290
 			public const int icon_premium_webversion = 2130838160;
 			
+			// aapt resource value: 0x7f020360
+			public const int icon_recalculation = 2130838368;
+			
+			// aapt resource value: 0x7f020361
+			public const int icon_shadow = 2130838369;
+			
 			// aapt resource value: 0x7f020291
 			public const int icon_sms_chat = 2130838161;
+			
+			// aapt resource value: 0x7f020362
+			public const int icon_statistics = 2130838370;
 			
 			// aapt resource value: 0x7f020292
 			public const int icon_thanks = 2130838162;
@@ -1999,8 +2173,29 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020293
 			public const int IconOld = 2130838163;
 			
+			// aapt resource value: 0x7f020363
+			public const int income_circle_white = 2130838371;
+			
 			// aapt resource value: 0x7f020294
 			public const int income_portrait = 2130838164;
+			
+			// aapt resource value: 0x7f020364
+			public const int item_circle_disabled = 2130838372;
+			
+			// aapt resource value: 0x7f020365
+			public const int item_circle_enabled = 2130838373;
+			
+			// aapt resource value: 0x7f020366
+			public const int item_note_disabled = 2130838374;
+			
+			// aapt resource value: 0x7f020367
+			public const int item_note_enabled = 2130838375;
+			
+			// aapt resource value: 0x7f020368
+			public const int LargeCoinXxh = 2130838376;
+			
+			// aapt resource value: 0x7f020369
+			public const int last_simple_card = 2130838377;
 			
 			// aapt resource value: 0x7f020295
 			public const int line_premium = 2130838165;
@@ -2011,14 +2206,29 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f020297
 			public const int lock_stat_subc = 2130838167;
 			
+			// aapt resource value: 0x7f02036a
+			public const int Lock_White_Background = 2130838378;
+			
 			// aapt resource value: 0x7f020298
 			public const int logo_evderen = 2130838168;
+			
+			// aapt resource value: 0x7f02036b
+			public const int Main_Plus = 2130838379;
 			
 			// aapt resource value: 0x7f020299
 			public const int minus = 2130838169;
 			
+			// aapt resource value: 0x7f02036c
+			public const int mod_statistic_filter_linear_chart_icon = 2130838380;
+			
+			// aapt resource value: 0x7f02036d
+			public const int mod_statistic_filter_linear_chart_icon_active = 2130838381;
+			
 			// aapt resource value: 0x7f02029a
 			public const int multiply = 2130838170;
+			
+			// aapt resource value: 0x7f02036e
+			public const int navigation_back = 2130838382;
 			
 			// aapt resource value: 0x7f02029b
 			public const int net_1 = 2130838171;
@@ -2028,6 +2238,18 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f02029d
 			public const int net_3 = 2130838173;
+			
+			// aapt resource value: 0x7f02036f
+			public const int new_badge = 2130838383;
+			
+			// aapt resource value: 0x7f020370
+			public const int nomoon = 2130838384;
+			
+			// aapt resource value: 0x7f020371
+			public const int nomoon_coin_bottom = 2130838385;
+			
+			// aapt resource value: 0x7f020372
+			public const int nomoon_coin_top = 2130838386;
 			
 			// aapt resource value: 0x7f02029e
 			public const int note = 2130838174;
@@ -2043,6 +2265,9 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f0202a2
 			public const int note_selector = 2130838178;
+			
+			// aapt resource value: 0x7f020373
+			public const int notif_icon = 2130838387;
 
             // aapt resource value: 0x7f020324
             public const int notification_template_icon_bg = 2130838308;
@@ -2079,6 +2304,9 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f0202ad
 			public const int percent = 2130838189;
+			
+			// aapt resource value: 0x7f020374
+			public const int plus_icon_big_inactive_picaso = 2130838388;
 			
 			// aapt resource value: 0x7f0202ae
 			public const int plus_yellow = 2130838190;
@@ -2140,11 +2368,86 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f0202c1
 			public const int premium_6 = 2130838209;
 			
+			// aapt resource value: 0x7f020375
+			public const int premium_btn_one_year = 2130838389;
+			
+			// aapt resource value: 0x7f020376
+			public const int premium_btn_one_year_wallet = 2130838390;
+			
+			// aapt resource value: 0x7f020377
+			public const int premium_btn_unlimited = 2130838391;
+			
+			// aapt resource value: 0x7f020378
+			public const int premium_net_by_ck = 2130838392;
+			
+			// aapt resource value: 0x7f020379
+			public const int premium_pitch_1_en = 2130838393;
+			
+			// aapt resource value: 0x7f02037a
+			public const int premium_pitch_1_ru = 2130838394;
+			
+			// aapt resource value: 0x7f02037b
+			public const int premium_pitch_2_en = 2130838395;
+			
+			// aapt resource value: 0x7f02037c
+			public const int premium_pitch_2_ru = 2130838396;
+			
+			// aapt resource value: 0x7f02037d
+			public const int premium_pitch_3_en = 2130838397;
+			
+			// aapt resource value: 0x7f02037e
+			public const int premium_pitch_3_ru = 2130838398;
+			
+			// aapt resource value: 0x7f02037f
+			public const int premium_pitch_4_en = 2130838399;
+			
+			// aapt resource value: 0x7f020380
+			public const int premium_pitch_4_ru = 2130838400;
+			
+			// aapt resource value: 0x7f020381
+			public const int premium_pitch_5_en = 2130838401;
+			
+			// aapt resource value: 0x7f020382
+			public const int premium_pitch_5_ru = 2130838402;
+			
+			// aapt resource value: 0x7f020383
+			public const int premium_pitch_pointer_1 = 2130838403;
+			
+			// aapt resource value: 0x7f020384
+			public const int premium_pitch_pointer_2 = 2130838404;
+			
+			// aapt resource value: 0x7f020385
+			public const int premium_pitch_pointer_3 = 2130838405;
+			
+			// aapt resource value: 0x7f020386
+			public const int premium_pitch_pointer_4 = 2130838406;
+			
+			// aapt resource value: 0x7f020387
+			public const int premium_pitch_pointer_5 = 2130838407;
+			
+			// aapt resource value: 0x7f020388
+			public const int premium_pitch_pointer_6 = 2130838408;
+			
+			// aapt resource value: 0x7f020389
+			public const int premium_pitch_wallet_balance = 2130838409;
+			
+			// aapt resource value: 0x7f02038a
+			public const int premium_pitch_wallet_balance_1 = 2130838410;
+			
 			// aapt resource value: 0x7f0202c2
 			public const int premium_sync = 2130838210;
 			
 			// aapt resource value: 0x7f0202c3
 			public const int progress_bar = 2130838211;
+			
+			// aapt resource value: 0x7f02038b
+			public const int progress_exp = 2130838411;
+			
+			// aapt resource value: 0x7f02038c
+			public const int progress_exp_red = 2130838412;
+			
+			// aapt resource value: 0x7f02038d
+			public const int progress_exp_yellow = 2130838413;
 			
 			// aapt resource value: 0x7f0202c4
 			public const int progress_green = 2130838212;
@@ -2154,6 +2457,15 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f0202c6
 			public const int progress_orange = 2130838214;
+			
+			// aapt resource value: 0x7f02038e
+			public const int progress_red = 2130838414;
+			
+			// aapt resource value: 0x7f02038f
+			public const int ps_indicator_grey = 2130838415;
+			
+			// aapt resource value: 0x7f020390
+			public const int ps_indicator_white = 2130838416;
 			
 			// aapt resource value: 0x7f0202c7
 			public const int question_black = 2130838215;
@@ -2172,6 +2484,12 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f0202cc
 			public const int rate_us_star_checked = 2130838220;
+			
+			// aapt resource value: 0x7f020391
+			public const int rateUsEmptyStar = 2130838417;
+			
+			// aapt resource value: 0x7f020392
+			public const int rateUsFillStar = 2130838418;
 			
 			// aapt resource value: 0x7f0202cd
 			public const int red = 2130838221;
@@ -2221,6 +2539,48 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f0202dc
 			public const int settings_spinner_bg = 2130838236;
 			
+			// aapt resource value: 0x7f020393
+			public const int SettingsIconBankOffers = 2130838419;
+			
+			// aapt resource value: 0x7f020394
+			public const int SettingsIconBudget = 2130838420;
+			
+			// aapt resource value: 0x7f020395
+			public const int SettingsIconBudgetPeriod = 2130838421;
+			
+			// aapt resource value: 0x7f020396
+			public const int SettingsIconBudgetStart = 2130838422;
+			
+			// aapt resource value: 0x7f020397
+			public const int SettingsIconCalendar = 2130838423;
+			
+			// aapt resource value: 0x7f020398
+			public const int SettingsIconColoredExpense = 2130838424;
+			
+			// aapt resource value: 0x7f020399
+			public const int SettingsIconCurrency = 2130838425;
+			
+			// aapt resource value: 0x7f02039a
+			public const int SettingsIconDailyReports = 2130838426;
+			
+			// aapt resource value: 0x7f02039b
+			public const int SettingsIconExport = 2130838427;
+			
+			// aapt resource value: 0x7f02039c
+			public const int SettingsIconLanguage = 2130838428;
+			
+			// aapt resource value: 0x7f02039d
+			public const int SettingsIconNotifications = 2130838429;
+			
+			// aapt resource value: 0x7f02039e
+			public const int SettingsIconPassword = 2130838430;
+			
+			// aapt resource value: 0x7f02039f
+			public const int SettingsIconPasswordDelay = 2130838431;
+			
+			// aapt resource value: 0x7f0203a0
+			public const int SettingsIconSounds = 2130838432;
+			
 			// aapt resource value: 0x7f0202dd
 			public const int sh_at = 2130838237;
 			
@@ -2263,6 +2623,12 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f0202ea
 			public const int silver_phone = 2130838250;
 			
+			// aapt resource value: 0x7f0203a1
+			public const int simple_card = 2130838433;
+			
+			// aapt resource value: 0x7f0203a2
+			public const int simple_card_bottom_corners_rounded = 2130838434;
+			
 			// aapt resource value: 0x7f0202eb
 			public const int sms_card_number_help = 2130838251;
 			
@@ -2281,11 +2647,17 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f0202f0
 			public const int sms_left_arrow_pressed = 2130838256;
 			
+			// aapt resource value: 0x7f0203a3
+			public const int sms_logo = 2130838435;
+			
 			// aapt resource value: 0x7f0202f1
 			public const int sms_right_arrow = 2130838257;
 			
 			// aapt resource value: 0x7f0202f2
 			public const int sms_right_arrow_pressed = 2130838258;
+			
+			// aapt resource value: 0x7f0203a4
+			public const int sms_settings_screenshot = 2130838436;
 			
 			// aapt resource value: 0x7f0202f3
 			public const int sms_up_arrow = 2130838259;
@@ -2310,6 +2682,33 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f0202fa
 			public const int snippet_6 = 2130838266;
+			
+			// aapt resource value: 0x7f0203a5
+			public const int snippet_btn = 2130838437;
+			
+			// aapt resource value: 0x7f0203a6
+			public const int snippet_btn_no_account = 2130838438;
+			
+			// aapt resource value: 0x7f0203a7
+			public const int snippet_btn_signup = 2130838439;
+			
+			// aapt resource value: 0x7f0203a8
+			public const int snippet_icon0 = 2130838440;
+			
+			// aapt resource value: 0x7f0203a9
+			public const int snippet_icon1 = 2130838441;
+			
+			// aapt resource value: 0x7f0203aa
+			public const int snippet_icon2 = 2130838442;
+			
+			// aapt resource value: 0x7f0203ab
+			public const int snippet_icon3 = 2130838443;
+			
+			// aapt resource value: 0x7f0203ac
+			public const int snippet_icon4 = 2130838444;
+			
+			// aapt resource value: 0x7f0203ad
+			public const int snippet_icon5 = 2130838445;
 			
 			// aapt resource value: 0x7f0202fb
 			public const int spendings_portrait = 2130838267;
@@ -2371,6 +2770,12 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f02030e
 			public const int symb_button_selector = 2130838286;
 			
+			// aapt resource value: 0x7f0203ae
+			public const int sync_button = 2130838446;
+			
+			// aapt resource value: 0x7f0203af
+			public const int sync_button_gray = 2130838447;
+			
 			// aapt resource value: 0x7f02030f
 			public const int tab_center = 2130838287;
 			
@@ -2407,6 +2812,18 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f02031a
 			public const int title_bar = 2130838298;
 			
+			// aapt resource value: 0x7f0203b0
+			public const int toolbar_debt = 2130838448;
+			
+			// aapt resource value: 0x7f0203b1
+			public const int toolbar_expense = 2130838449;
+			
+			// aapt resource value: 0x7f0203b2
+			public const int toolbar_goal = 2130838450;
+			
+			// aapt resource value: 0x7f0203b3
+			public const int toolbar_income = 2130838451;
+			
 			// aapt resource value: 0x7f02031b
 			public const int trans_bg = 2130838299;
 			
@@ -2422,6 +2839,12 @@ namespace EvdeRen.Droid {
 			// aapt resource value: 0x7f02031f
 			public const int tw = 2130838303;
 			
+			// aapt resource value: 0x7f0203b4
+			public const int update_done = 2130838452;
+			
+			// aapt resource value: 0x7f0203b5
+			public const int update_failed = 2130838453;
+			
 			// aapt resource value: 0x7f020320
 			public const int value = 2130838304;
 			
@@ -2433,6 +2856,9 @@ namespace EvdeRen.Droid {
 			
 			// aapt resource value: 0x7f020323
 			public const int widget_preview = 2130838307;
+			
+			// aapt resource value: 0x7f0203b6
+			public const int yellow_plus_tags_btn = 2130838454;
         }
 	}
 }

@@ -7,11 +7,263 @@ namespace EvdeRen.Droid
 		public partial class Id
 		{
 			
+			// aapt resource value: 0x7f0d031e
+			public const int AccountCheckBox = 2131559198;
+			
+			// aapt resource value: 0x7f0d031f
+			public const int BalanceLbl = 2131559199;
+			
+			// aapt resource value: 0x7f0d0320
+			public const int BalanceValue = 2131559200;
+			
+			// aapt resource value: 0x7f0d0321
+			public const int BlogImageButton = 2131559201;
+			
+			// aapt resource value: 0x7f0d0322
+			public const int BlogTextView = 2131559202;
+			
+			// aapt resource value: 0x7f0d0323
+			public const int ChangeLanguageRadioButton = 2131559203;
+			
+			// aapt resource value: 0x7f0d0324
+			public const int ChangeUserDataBtn = 2131559204;
+			
+			// aapt resource value: 0x7f0d0325
+			public const int CheckableRelativeLayout = 2131559205;
+			
+			// aapt resource value: 0x7f0d0326
+			public const int CurrencyCode = 2131559206;
+			
+			// aapt resource value: 0x7f0d0327
+			public const int CurrencySymbol = 2131559207;
+			
 			// aapt resource value: 0x7f0d01e3
 			public const int DataRow = 2131558883;
 			
+			// aapt resource value: 0x7f0d0328
+			public const int Description = 2131559208;
+			
+			// aapt resource value: 0x7f0d0329
+			public const int EditText = 2131559209;
+			
+			// aapt resource value: 0x7f0d032a
+			public const int EmailEditTxt = 2131559210;
+			
+			// aapt resource value: 0x7f0d032b
+			public const int EmailTxtView = 2131559211;
+			
+			// aapt resource value: 0x7f0d032c
+			public const int ExpandButton = 2131559212;
+			
+			// aapt resource value: 0x7f0d032d
+			public const int ExpenseLbl = 2131559213;
+			
+			// aapt resource value: 0x7f0d032e
+			public const int ExpenseValue = 2131559214;
+			
+			// aapt resource value: 0x7f0d032f
+			public const int FacebookImageButton = 2131559215;
+			
+			// aapt resource value: 0x7f0d0330
+			public const int FacebookTextView = 2131559216;
+			
+			// aapt resource value: 0x7f0d0331
+			public const int Header = 2131559217;
+			
+			// aapt resource value: 0x7f0d0332
+			public const int IconImageView = 2131559218;
+			
+			// aapt resource value: 0x7f0d0333
+			public const int Label = 2131559219;
+			
+			// aapt resource value: 0x7f0d0334
+			public const int LeftButton = 2131559220;
+			
+			// aapt resource value: 0x7f0d0335
+			public const int LicExpireLbl = 2131559221;
+			
+			// aapt resource value: 0x7f0d0336
+			public const int LicTypeLbl = 2131559222;
+			
+			// aapt resource value: 0x7f0d0337
+			public const int LogoutButton = 2131559223;
+			
 			// aapt resource value: 0x7f0d01ef
 			public const int MSTopShadow = 2131558895;
+			
+			// aapt resource value: 0x7f0d0338
+			public const int MainScreenSmsToolBarView = 2131559224;
+			
+			// aapt resource value: 0x7f0d0339
+			public const int MainToolbar = 2131559225;
+			
+			// aapt resource value: 0x7f0d033a
+			public const int MenuButton = 2131559226;
+			
+			// aapt resource value: 0x7f0d033b
+			public const int NegativeButton = 2131559227;
+			
+			// aapt resource value: 0x7f0d033c
+			public const int ParentLayout = 2131559228;
+			
+			// aapt resource value: 0x7f0d033d
+			public const int PassEditTxt = 2131559229;
+			
+			// aapt resource value: 0x7f0d033e
+			public const int PlanLbl = 2131559230;
+			
+			// aapt resource value: 0x7f0d033f
+			public const int PlanValue = 2131559231;
+			
+			// aapt resource value: 0x7f0d0340
+			public const int PositiveButton = 2131559232;
+			
+			// aapt resource value: 0x7f0d0341
+			public const int PrivacyPolicyContainer = 2131559233;
+			
+			// aapt resource value: 0x7f0d0342
+			public const int PrivacyPolicyTextView = 2131559234;
+			
+			// aapt resource value: 0x7f0d0343
+			public const int PumpkinImageView = 2131559235;
+			
+			// aapt resource value: 0x7f0d0344
+			public const int RadioButton = 2131559236;
+			
+			// aapt resource value: 0x7f0d0345
+			public const int RadioButtonText = 2131559237;
+			
+			// aapt resource value: 0x7f0d0346
+			public const int RavenImageView = 2131559238;
+			
+			// aapt resource value: 0x7f0d0347
+			public const int SelectAccountViewStub = 2131559239;
+			
+			// aapt resource value: 0x7f0d0348
+			public const int SelectCategoryShadowView = 2131559240;
+			
+			// aapt resource value: 0x7f0d0349
+			public const int SendBtnLinearLayout = 2131559241;
+			
+			// aapt resource value: 0x7f0d034a
+			public const int SendButton = 2131559242;
+			
+			// aapt resource value: 0x7f0d034b
+			public const int SendLinearLayout = 2131559243;
+			
+			// aapt resource value: 0x7f0d034c
+			public const int SettingRowLockImageView = 2131559244;
+			
+			// aapt resource value: 0x7f0d034d
+			public const int SettingsRowAbout = 2131559245;
+			
+			// aapt resource value: 0x7f0d034e
+			public const int SettingsRowAdvertisement = 2131559246;
+			
+			// aapt resource value: 0x7f0d034f
+			public const int SettingsRowBudget = 2131559247;
+			
+			// aapt resource value: 0x7f0d0350
+			public const int SettingsRowBudgetPeriod = 2131559248;
+			
+			// aapt resource value: 0x7f0d0351
+			public const int SettingsRowBudgetStartDate = 2131559249;
+			
+			// aapt resource value: 0x7f0d0352
+			public const int SettingsRowColoredExpenses = 2131559250;
+			
+			// aapt resource value: 0x7f0d0353
+			public const int SettingsRowCurrency = 2131559251;
+			
+			// aapt resource value: 0x7f0d0354
+			public const int SettingsRowDailyReports = 2131559252;
+			
+			// aapt resource value: 0x7f0d0355
+			public const int SettingsRowExport = 2131559253;
+			
+			// aapt resource value: 0x7f0d0356
+			public const int SettingsRowLanguage = 2131559254;
+			
+			// aapt resource value: 0x7f0d0357
+			public const int SettingsRowNotifications = 2131559255;
+			
+			// aapt resource value: 0x7f0d0358
+			public const int SettingsRowPasscode = 2131559256;
+			
+			// aapt resource value: 0x7f0d0359
+			public const int SettingsRowPasscodeDelay = 2131559257;
+			
+			// aapt resource value: 0x7f0d035a
+			public const int SettingsRowResynchronization = 2131559258;
+			
+			// aapt resource value: 0x7f0d035b
+			public const int SettingsRowSeparator = 2131559259;
+			
+			// aapt resource value: 0x7f0d035c
+			public const int SettingsRowSms = 2131559260;
+			
+			// aapt resource value: 0x7f0d035d
+			public const int SettingsRowSounds = 2131559261;
+			
+			// aapt resource value: 0x7f0d035e
+			public const int SettingsSubheader1 = 2131559262;
+			
+			// aapt resource value: 0x7f0d035f
+			public const int SettingsSubheader2 = 2131559263;
+			
+			// aapt resource value: 0x7f0d0360
+			public const int SettingsSubheader3 = 2131559264;
+			
+			// aapt resource value: 0x7f0d0361
+			public const int SettingsSubheader4 = 2131559265;
+			
+			// aapt resource value: 0x7f0d0362
+			public const int SettingsSwitch = 2131559266;
+			
+			// aapt resource value: 0x7f0d0363
+			public const int ShadowView = 2131559267;
+			
+			// aapt resource value: 0x7f0d0364
+			public const int SmallHeaderTextView = 2131559268;
+			
+			// aapt resource value: 0x7f0d0365
+			public const int SmallValueTextView = 2131559269;
+			
+			// aapt resource value: 0x7f0d0366
+			public const int SocialNetworksContainer = 2131559270;
+			
+			// aapt resource value: 0x7f0d0367
+			public const int SocialNetworksTextView = 2131559271;
+			
+			// aapt resource value: 0x7f0d0368
+			public const int Star1 = 2131559272;
+			
+			// aapt resource value: 0x7f0d0369
+			public const int Star2 = 2131559273;
+			
+			// aapt resource value: 0x7f0d036a
+			public const int Star3 = 2131559274;
+			
+			// aapt resource value: 0x7f0d036b
+			public const int Star4 = 2131559275;
+			
+			// aapt resource value: 0x7f0d036c
+			public const int Star5 = 2131559276;
+			
+			// aapt resource value: 0x7f0d036d
+			public const int TextViewContent = 2131559277;
+			
+			// aapt resource value: 0x7f0d036e
+			public const int TextViewDescribeProblem = 2131559278;
+			
+			// aapt resource value: 0x7f0d036f
+			public const int TextViewTitle = 2131559279;
+			
+			// aapt resource value: 0x7f0d0370
+			public const int ToolBarIndicatorView = 2131559280;
+			
+			// aapt resource value: 0x7f0d0371
+			public const int Toolbar = 2131559281;
 			
 			// aapt resource value: 0x7f0d01fd
 			public const int TopBarBalanceHeader = 2131558909;
@@ -30,6 +282,24 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0204
 			public const int TopBarPlanValue = 2131558916;
+			
+			// aapt resource value: 0x7f0d0372
+			public const int TwitterImageButton = 2131559282;
+			
+			// aapt resource value: 0x7f0d0373
+			public const int TwitterTextView = 2131559283;
+			
+			// aapt resource value: 0x7f0d0374
+			public const int UpdateBtn = 2131559284;
+			
+			// aapt resource value: 0x7f0d0375
+			public const int YourDataLbl = 2131559285;
+			
+			// aapt resource value: 0x7f0d0376
+			public const int ab_menu_filter = 2131559286;
+			
+			// aapt resource value: 0x7f0d0377
+			public const int ab_menu_stat_mode = 2131559287;
 			
 			// aapt resource value: 0x7f0d007e
 			public const int about_blog_btn = 2131558526;
@@ -82,6 +352,15 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0072
 			public const int about_version_text_view = 2131558514;
 			
+			// aapt resource value: 0x7f0d0378
+			public const int account_name_data = 2131559288;
+			
+			// aapt resource value: 0x7f0d0379
+			public const int account_name_label = 2131559289;
+			
+			// aapt resource value: 0x7f0d037a
+			public const int account_name_layout = 2131559290;
+			
 			// aapt resource value: 0x7f0d0197
 			public const int account_panel = 2131558807;
 			
@@ -124,8 +403,14 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d020c
 			public const int action_divider = 2131558924;
 			
+			// aapt resource value: 0x7f0d037b
+			public const int action_done = 2131559291;
+			
 			// aapt resource value: 0x7f0d0316
 			public const int action_expand = 2131559190;
+			
+			// aapt resource value: 0x7f0d037c
+			public const int action_help = 2131559292;
 			
 			// aapt resource value: 0x7f0d0317
 			public const int action_lol = 2131559191;
@@ -154,6 +439,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0045
 			public const int activity_chooser_view_content = 2131558469;
 			
+			// aapt resource value: 0x7f0d037d
+			public const int addEditBtn = 2131559293;
+			
 			// aapt resource value: 0x7f0d00b8
 			public const int addEditSubcategoriesBtn = 2131558584;
 			
@@ -178,11 +466,41 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0084
 			public const int add_category_toolbar = 2131558532;
 			
+			// aapt resource value: 0x7f0d037e
+			public const int add_transaction_SelectDestinationPanelViewStub = 2131559294;
+			
+			// aapt resource value: 0x7f0d037f
+			public const int add_transaction_SelectSourcePanelViewStub = 2131559295;
+			
+			// aapt resource value: 0x7f0d0380
+			public const int add_transaction_debt_pay_off_btn = 2131559296;
+			
+			// aapt resource value: 0x7f0d0381
+			public const int add_transaction_selected_date = 2131559297;
+			
 			// aapt resource value: 0x7f0d00b6
 			public const int add_transaction_sms_done_button = 2131558582;
 			
 			// aapt resource value: 0x7f0d008d
 			public const int add_transaction_tags_scroll_view = 2131558541;
+			
+			// aapt resource value: 0x7f0d0382
+			public const int add_transaction_toolbar = 2131559298;
+			
+			// aapt resource value: 0x7f0d0383
+			public const int add_transaction_toolbar_BackBtn = 2131559299;
+			
+			// aapt resource value: 0x7f0d0384
+			public const int add_transaction_toolbar_DestinationLabel = 2131559300;
+			
+			// aapt resource value: 0x7f0d0385
+			public const int add_transaction_toolbar_DoneBtn = 2131559301;
+			
+			// aapt resource value: 0x7f0d0386
+			public const int add_transaction_toolbar_SourceLabel = 2131559302;
+			
+			// aapt resource value: 0x7f0d0387
+			public const int additionBtn = 2131559303;
 			
 			// aapt resource value: 0x7f0d0011
 			public const int adjust_height = 2131558417;
@@ -193,8 +511,23 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d004f
 			public const int alertTitle = 2131558479;
 			
+			// aapt resource value: 0x7f0d0388
+			public const int already_have_profile_txt = 2131559304;
+			
 			// aapt resource value: 0x7f0d003b
 			public const int always = 2131558459;
+			
+			// aapt resource value: 0x7f0d0389
+			public const int amountDownTxt = 2131559305;
+			
+			// aapt resource value: 0x7f0d038a
+			public const int amountEditText = 2131559306;
+			
+			// aapt resource value: 0x7f0d038b
+			public const int amountTxt = 2131559307;
+			
+			// aapt resource value: 0x7f0d038c
+			public const int amount_textview = 2131559308;
 			
 			// aapt resource value: 0x7f0d00d1
 			public const int animator = 2131558609;
@@ -214,14 +547,65 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d000e
 			public const int auto = 2131558414;
 			
+			// aapt resource value: 0x7f0d038d
+			public const int avg_expenses_title = 2131559309;
+			
+			// aapt resource value: 0x7f0d038e
+			public const int avg_expenses_value = 2131559310;
+			
+			// aapt resource value: 0x7f0d038f
+			public const int avg_income_title = 2131559311;
+			
+			// aapt resource value: 0x7f0d0390
+			public const int avg_income_value = 2131559312;
+			
+			// aapt resource value: 0x7f0d0391
+			public const int backButton = 2131559313;
+			
+			// aapt resource value: 0x7f0d0392
+			public const int backgroundSettingsDone = 2131559314;
+			
 			// aapt resource value: 0x7f0d01fb
 			public const int balanceView = 2131558907;
 			
 			// aapt resource value: 0x7f0d01fc
 			public const int balance_layout = 2131558908;
 			
+			// aapt resource value: 0x7f0d0393
+			public const int bankSetupRow = 2131559315;
+			
+			// aapt resource value: 0x7f0d0394
+			public const int bank_coin = 2131559316;
+			
+			// aapt resource value: 0x7f0d0395
+			public const int bank_currency = 2131559317;
+			
+			// aapt resource value: 0x7f0d0396
+			public const int bank_edit_amount = 2131559318;
+			
+			// aapt resource value: 0x7f0d0397
+			public const int bank_name_data = 2131559319;
+			
+			// aapt resource value: 0x7f0d0398
+			public const int bank_name_label = 2131559320;
+			
+			// aapt resource value: 0x7f0d0399
+			public const int bank_name_layout = 2131559321;
+			
+			// aapt resource value: 0x7f0d039a
+			public const int bank_text = 2131559322;
+			
 			// aapt resource value: 0x7f0d0174
 			public const int baseCoinView = 2131558772;
+			
+			// aapt resource value: 0x7f0d039b
+			public const int baseForecastLayout = 2131559323;
+			
+			// aapt resource value: 0x7f0d039c
+			public const int baseForecastLengthTitle = 2131559324;
+			
+			// aapt resource value: 0x7f0d039d
+			public const int baseForecastLengthValue = 2131559325;
 			
 			// aapt resource value: 0x7f0d0039
 			public const int beginning = 2131558457;
@@ -259,8 +643,62 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d001a
 			public const int bottom = 2131558426;
 			
+			// aapt resource value: 0x7f0d039e
+			public const int bottomLayout = 2131559326;
+			
+			// aapt resource value: 0x7f0d039f
+			public const int btnBack = 2131559327;
+			
+			// aapt resource value: 0x7f0d03a0
+			public const int btnCancel = 2131559328;
+			
+			// aapt resource value: 0x7f0d03a1
+			public const int btnDatePicker = 2131559329;
+			
+			// aapt resource value: 0x7f0d03a2
+			public const int btnNegativeAction = 2131559330;
+			
+			// aapt resource value: 0x7f0d03a3
+			public const int btnNeutralAction = 2131559331;
+			
+			// aapt resource value: 0x7f0d03a4
+			public const int btnPositiveAction = 2131559332;
+			
+			// aapt resource value: 0x7f0d03a5
+			public const int btnYes = 2131559333;
+			
+			// aapt resource value: 0x7f0d03a6
+			public const int btn_cancel = 2131559334;
+			
+			// aapt resource value: 0x7f0d03a7
+			public const int btn_login = 2131559335;
+			
+			// aapt resource value: 0x7f0d03a8
+			public const int btn_register = 2131559336;
+			
+			// aapt resource value: 0x7f0d03a9
+			public const int btn_reload = 2131559337;
+			
+			// aapt resource value: 0x7f0d03aa
+			public const int btn_save = 2131559338;
+			
+			// aapt resource value: 0x7f0d03ab
+			public const int budgetHeaderText = 2131559339;
+			
+			// aapt resource value: 0x7f0d03ac
+			public const int budgetRowTextCategory = 2131559340;
+			
+			// aapt resource value: 0x7f0d03ad
+			public const int budgetTextView1 = 2131559341;
+			
 			// aapt resource value: 0x7f0d0087
 			public const int buttonAdd = 2131558535;
+			
+			// aapt resource value: 0x7f0d03ae
+			public const int buttonAddTag = 2131559342;
+			
+			// aapt resource value: 0x7f0d03af
+			public const int buttonCategory = 2131559343;
 			
 			// aapt resource value: 0x7f0d00ea
 			public const int buttonClose = 2131558634;
@@ -276,6 +714,45 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0055
 			public const int buttonPanel = 2131558485;
+			
+			// aapt resource value: 0x7f0d03b0
+			public const int button_cancel = 2131559344;
+			
+			// aapt resource value: 0x7f0d03b1
+			public const int button_close = 2131559345;
+			
+			// aapt resource value: 0x7f0d03b2
+			public const int button_eight = 2131559346;
+			
+			// aapt resource value: 0x7f0d03b3
+			public const int button_five = 2131559347;
+			
+			// aapt resource value: 0x7f0d03b4
+			public const int button_four = 2131559348;
+			
+			// aapt resource value: 0x7f0d03b5
+			public const int button_nine = 2131559349;
+			
+			// aapt resource value: 0x7f0d03b6
+			public const int button_one = 2131559350;
+			
+			// aapt resource value: 0x7f0d03b7
+			public const int button_seven = 2131559351;
+			
+			// aapt resource value: 0x7f0d03b8
+			public const int button_six = 2131559352;
+			
+			// aapt resource value: 0x7f0d03b9
+			public const int button_three = 2131559353;
+			
+			// aapt resource value: 0x7f0d03ba
+			public const int button_two = 2131559354;
+			
+			// aapt resource value: 0x7f0d03bb
+			public const int button_zero = 2131559355;
+			
+			// aapt resource value: 0x7f0d03bc
+			public const int buyButton = 2131559356;
 			
 			// aapt resource value: 0x7f0d0099
 			public const int calcBtn0 = 2131558553;
@@ -337,11 +814,32 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d009f
 			public const int calcBtnSub = 2131558559;
 			
+			// aapt resource value: 0x7f0d03bd
+			public const int calculator = 2131559357;
+			
 			// aapt resource value: 0x7f0d008e
 			public const int calculatorView = 2131558542;
 			
+			// aapt resource value: 0x7f0d03be
+			public const int calculator_view = 2131559358;
+			
+			// aapt resource value: 0x7f0d03bf
+			public const int cancelButton = 2131559359;
+			
 			// aapt resource value: 0x7f0d0209
 			public const int cancel_action = 2131558921;
+			
+			// aapt resource value: 0x7f0d03c0
+			public const int cancel_btn = 2131559360;
+			
+			// aapt resource value: 0x7f0d03c1
+			public const int card_number_data = 2131559361;
+			
+			// aapt resource value: 0x7f0d03c2
+			public const int card_number_label = 2131559362;
+			
+			// aapt resource value: 0x7f0d03c3
+			public const int card_number_layout = 2131559363;
 			
 			// aapt resource value: 0x7f0d01ab
 			public const int card_view = 2131558827;
@@ -352,11 +850,32 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0173
 			public const int categoryName = 2131558771;
 			
+			// aapt resource value: 0x7f0d03c4
+			public const int categoryPanel = 2131559364;
+			
+			// aapt resource value: 0x7f0d03c5
+			public const int categoryTypeRow = 2131559365;
+			
+			// aapt resource value: 0x7f0d03c6
+			public const int category_clickable = 2131559366;
+			
 			// aapt resource value: 0x7f0d00d4
 			public const int category_item_edit_btn_layout = 2131558612;
 			
 			// aapt resource value: 0x7f0d00d5
 			public const int category_item_edit_image = 2131558613;
+			
+			// aapt resource value: 0x7f0d03c7
+			public const int category_value_icon_lock = 2131559367;
+			
+			// aapt resource value: 0x7f0d03c8
+			public const int category_value_textview_header = 2131559368;
+			
+			// aapt resource value: 0x7f0d03c9
+			public const int category_value_textview_value = 2131559369;
+			
+			// aapt resource value: 0x7f0d03ca
+			public const int cb_checkbox = 2131559370;
 			
 			// aapt resource value: 0x7f0d001b
 			public const int center = 2131558427;
@@ -373,6 +892,12 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0110
 			public const int chartViewOverlay = 2131558672;
 			
+			// aapt resource value: 0x7f0d03cb
+			public const int check = 2131559371;
+			
+			// aapt resource value: 0x7f0d03cc
+			public const int checkMark = 2131559372;
+			
 			// aapt resource value: 0x7f0d0081
 			public const int checkSelected = 2131558529;
 			
@@ -382,14 +907,29 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d020f
 			public const int chronometer = 2131558927;
 			
+			// aapt resource value: 0x7f0d03cd
+			public const int circleIndicator = 2131559373;
+			
 			// aapt resource value: 0x7f0d0024
 			public const int clip_horizontal = 2131558436;
 			
 			// aapt resource value: 0x7f0d0025
 			public const int clip_vertical = 2131558437;
 			
+			// aapt resource value: 0x7f0d03ce
+			public const int closeBtn = 2131559374;
+			
+			// aapt resource value: 0x7f0d03cf
+			public const int closeButton = 2131559375;
+			
 			// aapt resource value: 0x7f0d02d4
 			public const int close_btn = 2131559124;
+			
+			// aapt resource value: 0x7f0d03d0
+			public const int coinIconBtn = 2131559376;
+			
+			// aapt resource value: 0x7f0d03d1
+			public const int coinLayout = 2131559377;
 			
 			// aapt resource value: 0x7f0d00d3
 			public const int coinView = 2131558611;
@@ -397,17 +937,77 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d003c
 			public const int collapseActionView = 2131558460;
 			
+			// aapt resource value: 0x7f0d03d2
+			public const int colorFrame = 2131559378;
+			
 			// aapt resource value: 0x7f0d010b
 			public const int columnLockIcon = 2131558667;
 			
+			// aapt resource value: 0x7f0d03d3
+			public const int commaBtn = 2131559379;
+			
+			// aapt resource value: 0x7f0d03d4
+			public const int comment_textview = 2131559380;
+			
+			// aapt resource value: 0x7f0d03d5
+			public const int considerInBalanceRow = 2131559381;
+			
+			// aapt resource value: 0x7f0d03d6
+			public const int considerInBalanceText = 2131559382;
+			
+			// aapt resource value: 0x7f0d03d7
+			public const int contactName = 2131559383;
+			
+			// aapt resource value: 0x7f0d03d8
+			public const int contentFrame = 2131559384;
+			
 			// aapt resource value: 0x7f0d0050
 			public const int contentPanel = 2131558480;
+			
+			// aapt resource value: 0x7f0d03d9
+			public const int countPicker = 2131559385;
+			
+			// aapt resource value: 0x7f0d03da
+			public const int crossEditText_destinationAmount = 2131559386;
+			
+			// aapt resource value: 0x7f0d03db
+			public const int crossEditText_sourceAmount = 2131559387;
+			
+			// aapt resource value: 0x7f0d03dc
+			public const int currencyRow = 2131559388;
+			
+			// aapt resource value: 0x7f0d03dd
+			public const int currency_header_text = 2131559389;
+			
+			// aapt resource value: 0x7f0d03de
+			public const int currency_text = 2131559390;
+			
+			// aapt resource value: 0x7f0d03df
+			public const int currency_view = 2131559391;
+			
+			// aapt resource value: 0x7f0d03e0
+			public const int currentBalanceLbl = 2131559392;
+			
+			// aapt resource value: 0x7f0d03e1
+			public const int currentBalanceValue = 2131559393;
+			
+			// aapt resource value: 0x7f0d03e2
+			public const int currentExpenseLayout = 2131559394;
+			
+			// aapt resource value: 0x7f0d03e3
+			public const int currentExpensesLbl = 2131559395;
+			
+			// aapt resource value: 0x7f0d03e4
+			public const int currentExpensesValue = 2131559396;
 			
 			// aapt resource value: 0x7f0d0054
 			public const int custom = 2131558484;
 			
 			// aapt resource value: 0x7f0d0053
 			public const int customPanel = 2131558483;
+			
+			// aapt resource value: 0x7f0d03e5
+			public const int dailyBillSingleFragment = 2131559397;
 			
 			// aapt resource value: 0x7f0d0120
 			public const int daily_bill_amount = 2131558688;
@@ -460,6 +1060,12 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d000f
 			public const int dark = 2131558415;
 			
+			// aapt resource value: 0x7f0d03e6
+			public const int date = 2131559398;
+			
+			// aapt resource value: 0x7f0d03e7
+			public const int dateText = 2131559399;
+			
 			// aapt resource value: 0x7f0d00cf
 			public const int date_picker_day = 2131558607;
 			
@@ -475,20 +1081,41 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d00d0
 			public const int date_picker_year = 2131558608;
 			
+			// aapt resource value: 0x7f0d03e8
+			public const int dayOfWeeksCotnainer = 2131559400;
+			
 			// aapt resource value: 0x7f0d0147
 			public const int day_of_weeks_container = 2131558727;
 			
 			// aapt resource value: 0x7f0d00cc
 			public const int day_picker_selected_date_layout = 2131558604;
 			
+			// aapt resource value: 0x7f0d03e9
+			public const int debt_title_text = 2131559401;
+			
 			// aapt resource value: 0x7f0d005d
 			public const int decor_content_parent = 2131558493;
+			
+			// aapt resource value: 0x7f0d03ea
+			public const int defaultToolbar = 2131559402;
 			
 			// aapt resource value: 0x7f0d0048
 			public const int default_activity_button = 2131558472;
 			
+			// aapt resource value: 0x7f0d03eb
+			public const int deleteButton = 2131559403;
+			
+			// aapt resource value: 0x7f0d03ec
+			public const int delete_btn = 2131559404;
+			
 			// aapt resource value: 0x7f0d00b5
 			public const int destPanel = 2131558581;
+			
+			// aapt resource value: 0x7f0d03ed
+			public const int destination_textview = 2131559405;
+			
+			// aapt resource value: 0x7f0d03ee
+			public const int developerMenuLauncher = 2131559406;
 			
 			// aapt resource value: 0x7f0d012c
 			public const int developer_byr_btn = 2131558700;
@@ -501,6 +1128,15 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0083
 			public const int developer_statistic_text = 2131558531;
+			
+			// aapt resource value: 0x7f0d03ef
+			public const int dialogActionButtonsLayout = 2131559407;
+			
+			// aapt resource value: 0x7f0d03f0
+			public const int dialogContent = 2131559408;
+			
+			// aapt resource value: 0x7f0d03f1
+			public const int dialogTitle = 2131559409;
 			
 			// aapt resource value: 0x7f0d0130
 			public const int dialog_action_layout = 2131558704;
@@ -520,6 +1156,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0134
 			public const int dialog_edit_text = 2131558708;
 			
+			// aapt resource value: 0x7f0d03f2
+			public const int dialog_image = 2131559410;
+			
 			// aapt resource value: 0x7f0d0136
 			public const int dialog_list_item_rdb = 2131558710;
 			
@@ -528,6 +1167,12 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0137
 			public const int dialog_list_item_text_view = 2131558711;
+			
+			// aapt resource value: 0x7f0d03f3
+			public const int dialog_message_text = 2131559411;
+			
+			// aapt resource value: 0x7f0d03f4
+			public const int dialog_no = 2131559412;
 			
 			// aapt resource value: 0x7f0d0142
 			public const int dialog_rate_us_edit_text = 2131558722;
@@ -544,11 +1189,29 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0141
 			public const int dialog_rate_us_send_text_view = 2131558721;
 			
+			// aapt resource value: 0x7f0d03f5
+			public const int dialog_skip = 2131559413;
+			
 			// aapt resource value: 0x7f0d012e
 			public const int dialog_title_text_view = 2131558702;
 			
+			// aapt resource value: 0x7f0d03f6
+			public const int dialog_yes = 2131559414;
+			
 			// aapt resource value: 0x7f0d002e
 			public const int disableHome = 2131558446;
+			
+			// aapt resource value: 0x7f0d03f7
+			public const int divider = 2131559415;
+			
+			// aapt resource value: 0x7f0d03f8
+			public const int divisionBtn = 2131559416;
+			
+			// aapt resource value: 0x7f0d03f9
+			public const int doneBtn = 2131559417;
+			
+			// aapt resource value: 0x7f0d03fa
+			public const int doneButton = 2131559418;
 			
 			// aapt resource value: 0x7f0d02d6
 			public const int done_btn = 2131559126;
@@ -558,6 +1221,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d00ca
 			public const int dp_btn_ok = 2131558602;
+			
+			// aapt resource value: 0x7f0d03fb
+			public const int drawerHeaderBlankView = 2131559419;
 			
 			// aapt resource value: 0x7f0d0148
 			public const int drawer_header_blank_view = 2131558728;
@@ -601,6 +1267,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d01fa
 			public const int drawer_toogle_btn = 2131558906;
 			
+			// aapt resource value: 0x7f0d03fc
+			public const int editAmount = 2131559420;
+			
 			// aapt resource value: 0x7f0d00aa
 			public const int editAmountDestinationCurrencyNew = 2131558570;
 			
@@ -619,6 +1288,33 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0089
 			public const int editPartLL = 2131558537;
 			
+			// aapt resource value: 0x7f0d03fd
+			public const int editRepeatingDueDateHeader = 2131559421;
+			
+			// aapt resource value: 0x7f0d03fe
+			public const int editRepeatingDueDateRow = 2131559422;
+			
+			// aapt resource value: 0x7f0d03ff
+			public const int editRepeatingDueDateValue = 2131559423;
+			
+			// aapt resource value: 0x7f0d0400
+			public const int editRepeatingPeriodicityHeader = 2131559424;
+			
+			// aapt resource value: 0x7f0d0401
+			public const int editRepeatingPeriodicityRow = 2131559425;
+			
+			// aapt resource value: 0x7f0d0402
+			public const int editRepeatingPeriodicityValue = 2131559426;
+			
+			// aapt resource value: 0x7f0d0403
+			public const int editRepeatingStopBtn = 2131559427;
+			
+			// aapt resource value: 0x7f0d0404
+			public const int editText = 2131559428;
+			
+			// aapt resource value: 0x7f0d0405
+			public const int editText_amount = 2131559429;
+			
 			// aapt resource value: 0x7f0d017a
 			public const int editTransactionCloseBtn = 2131558778;
 			
@@ -636,6 +1332,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0157
 			public const int edit_category_amount_edit_text = 2131558743;
+			
+			// aapt resource value: 0x7f0d0406
+			public const int edit_category_amount_panel = 2131559430;
 			
 			// aapt resource value: 0x7f0d015d
 			public const int edit_category_balance_switch = 2131558749;
@@ -706,11 +1405,26 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d016d
 			public const int edit_tags_recycler_view = 2131558765;
 			
+			// aapt resource value: 0x7f0d0407
+			public const int eightBtn = 2131559431;
+			
+			// aapt resource value: 0x7f0d0408
+			public const int email = 2131559432;
+			
+			// aapt resource value: 0x7f0d0409
+			public const int emailField = 2131559433;
+			
+			// aapt resource value: 0x7f0d040a
+			public const int empty_statistic_label = 2131559434;
+			
 			// aapt resource value: 0x7f0d001e
 			public const int end = 2131558430;
 			
 			// aapt resource value: 0x7f0d0213
 			public const int end_padder = 2131558931;
+			
+			// aapt resource value: 0x7f0d040b
+			public const int end_period_clickable = 2131559435;
 			
 			// aapt resource value: 0x7f0d0014
 			public const int enterAlways = 2131558420;
@@ -739,6 +1453,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0046
 			public const int expand_activities_button = 2131558470;
 			
+			// aapt resource value: 0x7f0d040c
+			public const int expandableCheckbox = 2131559436;
+			
 			// aapt resource value: 0x7f0d0056
 			public const int expanded_menu = 2131558486;
 			
@@ -750,6 +1467,15 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d01ff
 			public const int expense_layout = 2131558911;
+			
+			// aapt resource value: 0x7f0d040d
+			public const int expenses_tab_lock = 2131559437;
+			
+			// aapt resource value: 0x7f0d040e
+			public const int export_account_layout = 2131559438;
+			
+			// aapt resource value: 0x7f0d040f
+			public const int export_btn_done = 2131559439;
 			
 			// aapt resource value: 0x7f0d018d
 			public const int export_category_name_text_view = 2131558797;
@@ -766,8 +1492,38 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0186
 			public const int export_end_period_text_view = 2131558790;
 			
+			// aapt resource value: 0x7f0d0410
+			public const int export_listView = 2131559440;
+			
 			// aapt resource value: 0x7f0d018c
 			public const int export_list_item_layout = 2131558796;
+			
+			// aapt resource value: 0x7f0d0411
+			public const int export_period_end = 2131559441;
+			
+			// aapt resource value: 0x7f0d0412
+			public const int export_period_end_clickable = 2131559442;
+			
+			// aapt resource value: 0x7f0d0413
+			public const int export_period_end_label = 2131559443;
+			
+			// aapt resource value: 0x7f0d0414
+			public const int export_period_layout = 2131559444;
+			
+			// aapt resource value: 0x7f0d0415
+			public const int export_period_start = 2131559445;
+			
+			// aapt resource value: 0x7f0d0416
+			public const int export_period_start_clickable = 2131559446;
+			
+			// aapt resource value: 0x7f0d0417
+			public const int export_period_start_label = 2131559447;
+			
+			// aapt resource value: 0x7f0d0418
+			public const int export_select_all_chb = 2131559448;
+			
+			// aapt resource value: 0x7f0d0419
+			public const int export_select_all_text = 2131559449;
 			
 			// aapt resource value: 0x7f0d018b
 			public const int export_selectall = 2131558795;
@@ -793,6 +1549,30 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d018f
 			public const int facebook_service_activity_webview = 2131558799;
 			
+			// aapt resource value: 0x7f0d041a
+			public const int fb_webview = 2131559450;
+			
+			// aapt resource value: 0x7f0d041b
+			public const int feedGuideImg = 2131559451;
+			
+			// aapt resource value: 0x7f0d041c
+			public const int feedGuideLayout = 2131559452;
+			
+			// aapt resource value: 0x7f0d041d
+			public const int feedGuideTxt = 2131559453;
+			
+			// aapt resource value: 0x7f0d041e
+			public const int feedHeaderCardDatePreview = 2131559454;
+			
+			// aapt resource value: 0x7f0d041f
+			public const int feedRecyclerView = 2131559455;
+			
+			// aapt resource value: 0x7f0d0420
+			public const int feedRecyclerViewLoader = 2131559456;
+			
+			// aapt resource value: 0x7f0d0421
+			public const int feedToolbar = 2131559457;
+			
 			// aapt resource value: 0x7f0d0198
 			public const int feed_goal_card_ll = 2131558808;
 			
@@ -817,6 +1597,27 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0193
 			public const int feed_guide_text = 2131558803;
 			
+			// aapt resource value: 0x7f0d0422
+			public const int feed_news_card_button_TextView = 2131559458;
+			
+			// aapt resource value: 0x7f0d0423
+			public const int feed_news_card_close_button_ImageView = 2131559459;
+			
+			// aapt resource value: 0x7f0d0424
+			public const int feed_news_card_content_TextView = 2131559460;
+			
+			// aapt resource value: 0x7f0d0425
+			public const int feed_news_card_icon_ImageView = 2131559461;
+			
+			// aapt resource value: 0x7f0d0426
+			public const int feed_news_card_image_ImageView = 2131559462;
+			
+			// aapt resource value: 0x7f0d0427
+			public const int feed_news_card_name_TextView = 2131559463;
+			
+			// aapt resource value: 0x7f0d0428
+			public const int feed_news_card_title_TextView = 2131559464;
+			
 			// aapt resource value: 0x7f0d019f
 			public const int feed_news_snippet_indicator = 2131558815;
 			
@@ -837,6 +1638,39 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d01b8
 			public const int feed_rep_help_text = 2131558840;
+			
+			// aapt resource value: 0x7f0d0429
+			public const int feedperiodpresentationcard_firstamount = 2131559465;
+			
+			// aapt resource value: 0x7f0d042a
+			public const int feedperiodpresentationcard_firstbackground = 2131559466;
+			
+			// aapt resource value: 0x7f0d042b
+			public const int feedperiodpresentationcard_firstcolumn = 2131559467;
+			
+			// aapt resource value: 0x7f0d042c
+			public const int feedperiodpresentationcard_firstlegendcircle = 2131559468;
+			
+			// aapt resource value: 0x7f0d042d
+			public const int feedperiodpresentationcard_firstlegendhint = 2131559469;
+			
+			// aapt resource value: 0x7f0d042e
+			public const int feedperiodpresentationcard_gobtn = 2131559470;
+			
+			// aapt resource value: 0x7f0d042f
+			public const int feedperiodpresentationcard_graphic = 2131559471;
+			
+			// aapt resource value: 0x7f0d0430
+			public const int feedperiodpresentationcard_infobtn = 2131559472;
+			
+			// aapt resource value: 0x7f0d0431
+			public const int feedperiodpresentationcard_secondamount = 2131559473;
+			
+			// aapt resource value: 0x7f0d0432
+			public const int feedperiodpresentationcard_secondlegendcircle = 2131559474;
+			
+			// aapt resource value: 0x7f0d0433
+			public const int feedperiodpresentationcard_secondlegendhint = 2131559475;
 			
 			// aapt resource value: 0x7f0d0026
 			public const int fill = 2131558438;
@@ -871,11 +1705,62 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d002a
 			public const int @fixed = 2131558442;
 			
+			// aapt resource value: 0x7f0d0434
+			public const int first_item_label = 2131559476;
+			
+			// aapt resource value: 0x7f0d0435
+			public const int fiveBtn = 2131559477;
+			
+			// aapt resource value: 0x7f0d0436
+			public const int forbiddenLayout = 2131559478;
+			
+			// aapt resource value: 0x7f0d0437
+			public const int forbiddenLayoutTitle = 2131559479;
+			
+			// aapt resource value: 0x7f0d0438
+			public const int forbiddenProfileLayout = 2131559480;
+			
+			// aapt resource value: 0x7f0d0439
+			public const int forecast = 2131559481;
+			
 			// aapt resource value: 0x7f0d00fc
 			public const int forecastLayout = 2131558652;
 			
+			// aapt resource value: 0x7f0d043a
+			public const int forecastLengthLayout = 2131559482;
+			
+			// aapt resource value: 0x7f0d043b
+			public const int forecastLengthTitle = 2131559483;
+			
+			// aapt resource value: 0x7f0d043c
+			public const int forecastLengthValue = 2131559484;
+			
+			// aapt resource value: 0x7f0d043d
+			public const int forgot_password = 2131559485;
+			
+			// aapt resource value: 0x7f0d043e
+			public const int fourBtn = 2131559486;
+			
+			// aapt resource value: 0x7f0d043f
+			public const int frameDot1 = 2131559487;
+			
+			// aapt resource value: 0x7f0d0440
+			public const int frameDot2 = 2131559488;
+			
+			// aapt resource value: 0x7f0d0441
+			public const int frameDot3 = 2131559489;
+			
+			// aapt resource value: 0x7f0d0442
+			public const int frameDot4 = 2131559490;
+			
 			// aapt resource value: 0x7f0d0109
 			public const int frameStat = 2131558665;
+			
+			// aapt resource value: 0x7f0d0443
+			public const int freeBot = 2131559491;
+			
+			// aapt resource value: 0x7f0d0444
+			public const int freeBotText = 2131559492;
 			
 			// aapt resource value: 0x7f0d01df
 			public const int general_average_expense_txt = 2131558879;
@@ -918,6 +1803,15 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d00f7
 			public const int goalTitle = 2131558647;
+			
+			// aapt resource value: 0x7f0d0445
+			public const int goal_management_close_btn_green = 2131559493;
+			
+			// aapt resource value: 0x7f0d0446
+			public const int guide_text = 2131559494;
+			
+			// aapt resource value: 0x7f0d0447
+			public const int header = 2131559495;
 			
 			// aapt resource value: 0x7f0d019d
 			public const int header_card_date = 2131558813;
@@ -1054,8 +1948,14 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d004a
 			public const int icon = 2131558474;
 			
+			// aapt resource value: 0x7f0d0448
+			public const int iconTextView = 2131559496;
+			
 			// aapt resource value: 0x7f0d000b
 			public const int icon_only = 2131558411;
+			
+			// aapt resource value: 0x7f0d0449
+			public const int iconsList = 2131559497;
 			
 			// aapt resource value: 0x7f0d003d
 			public const int ifRoom = 2131558461;
@@ -1066,11 +1966,26 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d00da
 			public const int imageArrow = 2131558618;
 			
+			// aapt resource value: 0x7f0d044a
+			public const int imageButtonBackspace = 2131559498;
+			
 			// aapt resource value: 0x7f0d0113
 			public const int imageLegendDot1 = 2131558675;
 			
 			// aapt resource value: 0x7f0d0116
 			public const int imageLegendDot2 = 2131558678;
+			
+			// aapt resource value: 0x7f0d044b
+			public const int imageViewSync = 2131559499;
+			
+			// aapt resource value: 0x7f0d044c
+			public const int imageView_mathSign = 2131559500;
+			
+			// aapt resource value: 0x7f0d044d
+			public const int img_pitch = 2131559501;
+			
+			// aapt resource value: 0x7f0d044e
+			public const int inBudgetPeriodTextView = 2131559502;
 			
 			// aapt resource value: 0x7f0d00f3
 			public const int income = 2131558643;
@@ -1078,8 +1993,17 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d00f1
 			public const int incomeTitle = 2131558641;
 			
+			// aapt resource value: 0x7f0d044f
+			public const int incomes_tab_lock = 2131559503;
+			
+			// aapt resource value: 0x7f0d0450
+			public const int indicator = 2131559504;
+			
 			// aapt resource value: 0x7f0d0212
 			public const int info = 2131558930;
+			
+			// aapt resource value: 0x7f0d0451
+			public const int innerLayout = 2131559505;
 			
 			// aapt resource value: 0x7f0d00fe
 			public const int isForecastCheck = 2131558654;
@@ -1141,17 +2065,41 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0020
 			public const int left = 2131558432;
 			
+			// aapt resource value: 0x7f0d0452
+			public const int leftBtn = 2131559506;
+			
 			// aapt resource value: 0x7f0d010d
 			public const int legendView = 2131558669;
 			
 			// aapt resource value: 0x7f0d0010
 			public const int light = 2131558416;
 			
+			// aapt resource value: 0x7f0d0453
+			public const int linLayoutDot1 = 2131559507;
+			
+			// aapt resource value: 0x7f0d0454
+			public const int linLayoutDot2 = 2131559508;
+			
+			// aapt resource value: 0x7f0d0455
+			public const int linLayoutDot3 = 2131559509;
+			
+			// aapt resource value: 0x7f0d0456
+			public const int linLayoutDot4 = 2131559510;
+			
+			// aapt resource value: 0x7f0d0457
+			public const int linLayoutHeaderBill = 2131559511;
+			
+			// aapt resource value: 0x7f0d0458
+			public const int linLayoutIncomeExpense = 2131559512;
+			
 			// aapt resource value: 0x7f0d020d
 			public const int line1 = 2131558925;
 			
 			// aapt resource value: 0x7f0d0211
 			public const int line3 = 2131558929;
+			
+			// aapt resource value: 0x7f0d0459
+			public const int linearlayout_tagline = 2131559513;
 			
 			// aapt resource value: 0x7f0d00df
 			public const int listExpenses = 2131558623;
@@ -1165,8 +2113,17 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d017e
 			public const int listView = 2131558782;
 			
+			// aapt resource value: 0x7f0d045a
+			public const int listViewBudget = 2131559514;
+			
 			// aapt resource value: 0x7f0d0049
 			public const int list_item = 2131558473;
+			
+			// aapt resource value: 0x7f0d045b
+			public const int loginButton = 2131559515;
+			
+			// aapt resource value: 0x7f0d045c
+			public const int login_bar = 2131559516;
 			
 			// aapt resource value: 0x7f0d027a
 			public const int login_bottom_txt = 2131559034;
@@ -1186,6 +2143,18 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d027b
 			public const int login_register_btn = 2131559035;
 			
+			// aapt resource value: 0x7f0d045d
+			public const int login_txt = 2131559517;
+			
+			// aapt resource value: 0x7f0d045e
+			public const int ls_drawer = 2131559518;
+			
+			// aapt resource value: 0x7f0d045f
+			public const int lvSmsInbox = 2131559519;
+			
+			// aapt resource value: 0x7f0d0460
+			public const int lvTransactionsBill = 2131559520;
+			
 			// aapt resource value: 0x7f0d0206
 			public const int main_expand_btn = 2131558918;
 			
@@ -1195,20 +2164,65 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d01f1
 			public const int main_screen_root_layout = 2131558897;
 			
+			// aapt resource value: 0x7f0d0461
+			public const int main_screen_root_view = 2131559521;
+			
 			// aapt resource value: 0x7f0d008f
 			public const int mathOperationSign = 2131558543;
+			
+			// aapt resource value: 0x7f0d0462
+			public const int max_expenses_title = 2131559522;
+			
+			// aapt resource value: 0x7f0d0463
+			public const int max_expenses_value = 2131559523;
+			
+			// aapt resource value: 0x7f0d0464
+			public const int max_income_title = 2131559524;
+			
+			// aapt resource value: 0x7f0d0465
+			public const int max_income_value = 2131559525;
 			
 			// aapt resource value: 0x7f0d020b
 			public const int media_actions = 2131558923;
 			
+			// aapt resource value: 0x7f0d0466
+			public const int menu_action_wizard_manual = 2131559526;
+			
+			// aapt resource value: 0x7f0d0467
+			public const int message = 2131559527;
+			
+			// aapt resource value: 0x7f0d0468
+			public const int messageText = 2131559528;
+			
 			// aapt resource value: 0x7f0d003a
 			public const int middle = 2131558458;
+			
+			// aapt resource value: 0x7f0d0469
+			public const int min_expenses_title = 2131559529;
+			
+			// aapt resource value: 0x7f0d046a
+			public const int min_expenses_value = 2131559530;
+			
+			// aapt resource value: 0x7f0d046b
+			public const int min_income_title = 2131559531;
+			
+			// aapt resource value: 0x7f0d046c
+			public const int min_income_value = 2131559532;
 			
 			// aapt resource value: 0x7f0d0028
 			public const int mini = 2131558440;
 			
+			// aapt resource value: 0x7f0d046d
+			public const int month_activity_fragment = 2131559533;
+			
 			// aapt resource value: 0x7f0d02e6
 			public const int month_amount = 2131559142;
+			
+			// aapt resource value: 0x7f0d046e
+			public const int month_categories_list = 2131559534;
+			
+			// aapt resource value: 0x7f0d046f
+			public const int month_categories_list_layout = 2131559535;
 			
 			// aapt resource value: 0x7f0d02dd
 			public const int month_expenses_tab = 2131559133;
@@ -1218,6 +2232,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d02e2
 			public const int month_fragment_layout = 2131559138;
+			
+			// aapt resource value: 0x7f0d0470
+			public const int month_fragment_pager = 2131559536;
 			
 			// aapt resource value: 0x7f0d02de
 			public const int month_incomes_tab = 2131559134;
@@ -1240,6 +2257,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d02e8
 			public const int month_no_data_text = 2131559144;
 			
+			// aapt resource value: 0x7f0d0471
+			public const int month_pieView = 2131559537;
+			
 			// aapt resource value: 0x7f0d02e4
 			public const int month_pie_view = 2131559140;
 			
@@ -1251,6 +2271,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d031a
 			public const int month_stat_action_switch_tags = 2131559194;
+			
+			// aapt resource value: 0x7f0d0472
+			public const int month_tab_fragment = 2131559538;
 			
 			// aapt resource value: 0x7f0d02ed
 			public const int month_tab_indicator = 2131559149;
@@ -1270,8 +2293,23 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d00a8
 			public const int multiCurrencyEditAmountLayout = 2131558568;
 			
+			// aapt resource value: 0x7f0d0473
+			public const int multiplicationBtn = 2131559539;
+			
 			// aapt resource value: 0x7f0d0034
 			public const int multiply = 2131558452;
+			
+			// aapt resource value: 0x7f0d0474
+			public const int nameEditText = 2131559540;
+			
+			// aapt resource value: 0x7f0d0475
+			public const int nameTextView = 2131559541;
+			
+			// aapt resource value: 0x7f0d0476
+			public const int negativeBtn = 2131559542;
+			
+			// aapt resource value: 0x7f0d0477
+			public const int netForecastTitle = 2131559543;
 			
 			// aapt resource value: 0x7f0d00ee
 			public const int netIncome = 2131558638;
@@ -1282,11 +2320,29 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d003e
 			public const int never = 2131558462;
 			
+			// aapt resource value: 0x7f0d0478
+			public const int news_block_circle_indicator = 2131559544;
+			
+			// aapt resource value: 0x7f0d0479
+			public const int news_block_view_pager = 2131559545;
+			
+			// aapt resource value: 0x7f0d047a
+			public const int nextButton = 2131559546;
+			
+			// aapt resource value: 0x7f0d047b
+			public const int nineBtn = 2131559547;
+			
+			// aapt resource value: 0x7f0d047c
+			public const int no_profile_txt = 2131559548;
+			
 			// aapt resource value: 0x7f0d0013
 			public const int none = 2131558419;
 			
 			// aapt resource value: 0x7f0d0029
 			public const int normal = 2131558441;
+			
+			// aapt resource value: 0x7f0d047d
+			public const int noteBtn = 2131559549;
 			
 			// aapt resource value: 0x7f0d021e
 			public const int onboarding_bank_coin = 2131558942;
@@ -1354,14 +2410,35 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0215
 			public const int onboarding_welcome_txt = 2131558933;
 			
+			// aapt resource value: 0x7f0d047e
+			public const int oneBtn = 2131559550;
+			
+			// aapt resource value: 0x7f0d047f
+			public const int one_month_btn = 2131559551;
+			
+			// aapt resource value: 0x7f0d0480
+			public const int one_year_btn = 2131559552;
+			
 			// aapt resource value: 0x7f0d00af
 			public const int otherDateBtn = 2131558575;
+			
+			// aapt resource value: 0x7f0d0481
+			public const int otherDayBtn = 2131559553;
+			
+			// aapt resource value: 0x7f0d0482
+			public const int pager_indicator = 2131559554;
 			
 			// aapt resource value: 0x7f0d0018
 			public const int parallax = 2131558424;
 			
 			// aapt resource value: 0x7f0d004c
 			public const int parentPanel = 2131558476;
+			
+			// aapt resource value: 0x7f0d0483
+			public const int pass = 2131559555;
+			
+			// aapt resource value: 0x7f0d0484
+			public const int passField = 2131559556;
 			
 			// aapt resource value: 0x7f0d023a
 			public const int passcode_btn_0 = 2131558970;
@@ -1450,6 +2527,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d023e
 			public const int pay_off_root_lt = 2131558974;
 			
+			// aapt resource value: 0x7f0d0485
+			public const int percentBtn = 2131559557;
+			
 			// aapt resource value: 0x7f0d01b7
 			public const int period_card_action_btn = 2131558839;
 			
@@ -1486,6 +2566,18 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d01b4
 			public const int period_card_second_value = 2131558836;
 			
+			// aapt resource value: 0x7f0d0486
+			public const int periodfeedcard_balance = 2131559558;
+			
+			// aapt resource value: 0x7f0d0487
+			public const int periodfeedcard_budget = 2131559559;
+			
+			// aapt resource value: 0x7f0d0488
+			public const int periodfeedcard_expenses = 2131559560;
+			
+			// aapt resource value: 0x7f0d0489
+			public const int periodfeedcard_title = 2131559561;
+			
 			// aapt resource value: 0x7f0d0145
 			public const int picker_count = 2131558725;
 			
@@ -1495,8 +2587,80 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0019
 			public const int pin = 2131558425;
 			
+			// aapt resource value: 0x7f0d048a
+			public const int pitch_layout = 2131559562;
+			
 			// aapt resource value: 0x7f0d0202
 			public const int plan_layout = 2131558914;
+			
+			// aapt resource value: 0x7f0d048b
+			public const int plannedExpensesLbl = 2131559563;
+			
+			// aapt resource value: 0x7f0d048c
+			public const int plannedExpensesValue = 2131559564;
+			
+			// aapt resource value: 0x7f0d048d
+			public const int pocket_coin = 2131559565;
+			
+			// aapt resource value: 0x7f0d048e
+			public const int pocket_currency = 2131559566;
+			
+			// aapt resource value: 0x7f0d048f
+			public const int pocket_edit_amount = 2131559567;
+			
+			// aapt resource value: 0x7f0d0490
+			public const int pocket_text = 2131559568;
+			
+			// aapt resource value: 0x7f0d0491
+			public const int positiveBtn = 2131559569;
+			
+			// aapt resource value: 0x7f0d0492
+			public const int premiumButtonOneMonthContainer = 2131559570;
+			
+			// aapt resource value: 0x7f0d0493
+			public const int premiumButtonOneMonthInfo = 2131559571;
+			
+			// aapt resource value: 0x7f0d0494
+			public const int premiumButtonOneMonthPrice = 2131559572;
+			
+			// aapt resource value: 0x7f0d0495
+			public const int premiumButtonOneMonthTitle = 2131559573;
+			
+			// aapt resource value: 0x7f0d0496
+			public const int premiumButtonOneYearContainer = 2131559574;
+			
+			// aapt resource value: 0x7f0d0497
+			public const int premiumButtonOneYearHopImage = 2131559575;
+			
+			// aapt resource value: 0x7f0d0498
+			public const int premiumButtonOneYearInfo = 2131559576;
+			
+			// aapt resource value: 0x7f0d0499
+			public const int premiumButtonOneYearPrice = 2131559577;
+			
+			// aapt resource value: 0x7f0d049a
+			public const int premiumButtonOneYearTitle = 2131559578;
+			
+			// aapt resource value: 0x7f0d049b
+			public const int premiumButtonUnlimitedContainer = 2131559579;
+			
+			// aapt resource value: 0x7f0d049c
+			public const int premiumButtonUnlimitedHotImage = 2131559580;
+			
+			// aapt resource value: 0x7f0d049d
+			public const int premiumButtonUnlimitedInfo = 2131559581;
+			
+			// aapt resource value: 0x7f0d049e
+			public const int premiumButtonUnlimitedPrice = 2131559582;
+			
+			// aapt resource value: 0x7f0d049f
+			public const int premiumButtonUnlimitedTitle = 2131559583;
+			
+			// aapt resource value: 0x7f0d04a0
+			public const int premiumButtonsView = 2131559584;
+			
+			// aapt resource value: 0x7f0d04a1
+			public const int premiumViewPagerLayout = 2131559585;
 			
 			// aapt resource value: 0x7f0d0264
 			public const int premium_btn_one_month_progress = 2131559012;
@@ -1573,6 +2737,39 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0251
 			public const int premium_free_text = 2131558993;
 			
+			// aapt resource value: 0x7f0d04a2
+			public const int premium_new_btn_one_month = 2131559586;
+			
+			// aapt resource value: 0x7f0d04a3
+			public const int premium_new_btn_one_year = 2131559587;
+			
+			// aapt resource value: 0x7f0d04a4
+			public const int premium_new_btn_unlimited = 2131559588;
+			
+			// aapt resource value: 0x7f0d04a5
+			public const int premium_new_info_one_month = 2131559589;
+			
+			// aapt resource value: 0x7f0d04a6
+			public const int premium_new_info_one_year = 2131559590;
+			
+			// aapt resource value: 0x7f0d04a7
+			public const int premium_new_info_unlimited = 2131559591;
+			
+			// aapt resource value: 0x7f0d04a8
+			public const int premium_new_load_progressbar_one_month_title = 2131559592;
+			
+			// aapt resource value: 0x7f0d04a9
+			public const int premium_new_load_progressbar_one_year_title = 2131559593;
+			
+			// aapt resource value: 0x7f0d04aa
+			public const int premium_new_load_progressbar_unlimited_title = 2131559594;
+			
+			// aapt resource value: 0x7f0d04ab
+			public const int premium_new_tag_one_month = 2131559595;
+			
+			// aapt resource value: 0x7f0d04ac
+			public const int premium_new_tag_unlimited = 2131559596;
+			
 			// aapt resource value: 0x7f0d026a
 			public const int premium_pitch_page_image = 2131559018;
 			
@@ -1608,6 +2805,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0247
 			public const int premium_toolbar_title = 2131558983;
+			
+			// aapt resource value: 0x7f0d04ad
+			public const int premium_unlimited_btn = 2131559597;
 			
 			// aapt resource value: 0x7f0d024a
 			public const int premium_view_pager = 2131558986;
@@ -1651,6 +2851,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0008
 			public const int progress_horizontal = 2131558408;
 			
+			// aapt resource value: 0x7f0d04ae
+			public const int r_pass = 2131559598;
+			
 			// aapt resource value: 0x7f0d0059
 			public const int radio = 2131558489;
 			
@@ -1668,6 +2871,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d013f
 			public const int rate_us_star5 = 2131558719;
+			
+			// aapt resource value: 0x7f0d04af
+			public const int recurrencyPicker = 2131559599;
 			
 			// aapt resource value: 0x7f0d0168
 			public const int recurrency_due_date = 2131558760;
@@ -1690,11 +2896,17 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d016b
 			public const int recurrency_stop_btn = 2131558763;
 			
+			// aapt resource value: 0x7f0d04b0
+			public const int recurringBtn = 2131559600;
+			
 			// aapt resource value: 0x7f0d00a6
 			public const int recurringHeaderText = 2131558566;
 			
 			// aapt resource value: 0x7f0d00a7
 			public const int recurringListView = 2131558567;
+			
+			// aapt resource value: 0x7f0d04b1
+			public const int recurringTypes = 2131559601;
 			
 			// aapt resource value: 0x7f0d0161
 			public const int recyclerView = 2131558753;
@@ -1702,11 +2914,29 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0107
 			public const int relativeHeader = 2131558663;
 			
+			// aapt resource value: 0x7f0d04b2
+			public const int removeBtn = 2131559602;
+			
+			// aapt resource value: 0x7f0d04b3
+			public const int repeatHelpBannerText = 2131559603;
+			
+			// aapt resource value: 0x7f0d04b4
+			public const int resultBtn = 2131559604;
+			
 			// aapt resource value: 0x7f0d0021
 			public const int right = 2131558433;
 			
+			// aapt resource value: 0x7f0d04b5
+			public const int rightBtn = 2131559605;
+			
+			// aapt resource value: 0x7f0d04b6
+			public const int saleBtn = 2131559606;
+			
 			// aapt resource value: 0x7f0d0035
 			public const int screen = 2131558453;
+			
+			// aapt resource value: 0x7f0d04b7
+			public const int scrimInsetsFrameLayout = 2131559607;
 			
 			// aapt resource value: 0x7f0d0017
 			public const int scroll = 2131558423;
@@ -1750,6 +2980,15 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d006c
 			public const int search_voice_btn = 2131558508;
 			
+			// aapt resource value: 0x7f0d04b8
+			public const int selectIconBackgroundImage = 2131559608;
+			
+			// aapt resource value: 0x7f0d04b9
+			public const int selectIconBtn = 2131559609;
+			
+			// aapt resource value: 0x7f0d04ba
+			public const int select_category_panel = 2131559610;
+			
 			// aapt resource value: 0x7f0d006d
 			public const int select_dialog_listview = 2131558509;
 			
@@ -1780,6 +3019,12 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0288
 			public const int selectable_coin_view = 2131559048;
 			
+			// aapt resource value: 0x7f0d04bb
+			public const int selectedHeaderText = 2131559611;
+			
+			// aapt resource value: 0x7f0d04bc
+			public const int separator = 2131559612;
+			
 			// aapt resource value: 0x7f0d0183
 			public const int separator1 = 2131558787;
 			
@@ -1788,6 +3033,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0188
 			public const int separator3 = 2131558792;
+			
+			// aapt resource value: 0x7f0d04bd
+			public const int settingsItemText = 2131559613;
 			
 			// aapt resource value: 0x7f0d0292
 			public const int settings_budget_subheader_text_view = 2131559058;
@@ -1879,6 +3127,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0163
 			public const int settings_value_text = 2131558755;
 			
+			// aapt resource value: 0x7f0d04be
+			public const int sevenBtn = 2131559614;
+			
 			// aapt resource value: 0x7f0d0195
 			public const int shadow_view = 2131558805;
 			
@@ -1893,6 +3144,12 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0032
 			public const int showTitle = 2131558450;
+			
+			// aapt resource value: 0x7f0d04bf
+			public const int signupTxt = 2131559615;
+			
+			// aapt resource value: 0x7f0d04c0
+			public const int signup_bar = 2131559616;
 			
 			// aapt resource value: 0x7f0d0280
 			public const int signup_bottom_txt = 2131559040;
@@ -1914,6 +3171,12 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d02ef
 			public const int single_month_fragment_layout = 2131559151;
+			
+			// aapt resource value: 0x7f0d04c1
+			public const int sixBtn = 2131559617;
+			
+			// aapt resource value: 0x7f0d04c2
+			public const int skipBtn = 2131559618;
 			
 			// aapt resource value: 0x7f0d02a8
 			public const int sms_bank_delete_btn = 2131559080;
@@ -1948,8 +3211,14 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d02ad
 			public const int sms_coin_view = 2131559085;
 			
+			// aapt resource value: 0x7f0d04c3
+			public const int sms_listview = 2131559619;
+			
 			// aapt resource value: 0x7f0d0041
 			public const int sms_settings_activity_tutorial_text = 2131558465;
+			
+			// aapt resource value: 0x7f0d04c4
+			public const int sms_settings_add_smsbank = 2131559620;
 			
 			// aapt resource value: 0x7f0d02b5
 			public const int sms_settings_card_account_header = 2131559093;
@@ -2014,6 +3283,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d02c5
 			public const int sms_settings_wizard_account_select_panel = 2131559109;
 			
+			// aapt resource value: 0x7f0d04c5
+			public const int sms_settings_wizard_saved_list = 2131559621;
+			
 			// aapt resource value: 0x7f0d02c6
 			public const int sms_settings_wizard_select_sms_list_view = 2131559110;
 			
@@ -2077,6 +3349,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d00b3
 			public const int sourcePanel = 2131558579;
 			
+			// aapt resource value: 0x7f0d04c6
+			public const int source_textview = 2131559622;
+			
 			// aapt resource value: 0x7f0d0009
 			public const int split_action_bar = 2131558409;
 			
@@ -2095,8 +3370,56 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0022
 			public const int start = 2131558434;
 			
+			// aapt resource value: 0x7f0d04c7
+			public const int start_period_clickable = 2131559623;
+			
+			// aapt resource value: 0x7f0d04c8
+			public const int stat_button_exp = 2131559624;
+			
+			// aapt resource value: 0x7f0d04c9
+			public const int stat_button_inc = 2131559625;
+			
+			// aapt resource value: 0x7f0d04ca
+			public const int stat_cat_category = 2131559626;
+			
+			// aapt resource value: 0x7f0d04cb
+			public const int stat_cat_navigate_next = 2131559627;
+			
+			// aapt resource value: 0x7f0d04cc
+			public const int stat_cat_percent = 2131559628;
+			
+			// aapt resource value: 0x7f0d04cd
+			public const int stat_color_amount = 2131559629;
+			
+			// aapt resource value: 0x7f0d04ce
+			public const int statisticType = 2131559630;
+			
+			// aapt resource value: 0x7f0d04cf
+			public const int statistic_card_category_tags_picker_dialog_button = 2131559631;
+			
+			// aapt resource value: 0x7f0d04d0
+			public const int statistic_card_chart_type_button = 2131559632;
+			
+			// aapt resource value: 0x7f0d04d1
+			public const int statistic_card_linear_chart = 2131559633;
+			
+			// aapt resource value: 0x7f0d04d2
+			public const int statistic_card_percent_kind_of_calculation_picker_dialog_button = 2131559634;
+			
+			// aapt resource value: 0x7f0d04d3
+			public const int statistic_card_period_picker_dialog_button = 2131559635;
+			
+			// aapt resource value: 0x7f0d04d4
+			public const int statistic_card_type_button = 2131559636;
+			
 			// aapt resource value: 0x7f0d01ba
 			public const int statistic_chart_type = 2131558842;
+			
+			// aapt resource value: 0x7f0d04d5
+			public const int statistic_circle_indicator = 2131559637;
+			
+			// aapt resource value: 0x7f0d04d6
+			public const int statistic_graph_view = 2131559638;
 			
 			// aapt resource value: 0x7f0d01bf
 			public const int statistic_legend_view = 2131558847;
@@ -2122,6 +3445,21 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d02e0
 			public const int statistics_month_filter_listView = 2131559136;
 			
+			// aapt resource value: 0x7f0d04d7
+			public const int statistics_reload_time = 2131559639;
+			
+			// aapt resource value: 0x7f0d04d8
+			public const int stats_history_pager = 2131559640;
+			
+			// aapt resource value: 0x7f0d04d9
+			public const int stats_history_tabs = 2131559641;
+			
+			// aapt resource value: 0x7f0d04da
+			public const int stats_list = 2131559642;
+			
+			// aapt resource value: 0x7f0d04db
+			public const int stats_toggle = 2131559643;
+			
 			// aapt resource value: 0x7f0d020a
 			public const int status_bar_latest_event_content = 2131558922;
 			
@@ -2140,14 +3478,35 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d00b2
 			public const int stub_source_panel = 2131558578;
 			
+			// aapt resource value: 0x7f0d04dc
+			public const int subheader = 2131559644;
+			
 			// aapt resource value: 0x7f0d006a
 			public const int submit_area = 2131558506;
+			
+			// aapt resource value: 0x7f0d04dd
+			public const int substractionBtn = 2131559645;
+			
+			// aapt resource value: 0x7f0d04de
+			public const int syncBtnView = 2131559646;
+			
+			// aapt resource value: 0x7f0d04df
+			public const int sync_indicator = 2131559647;
+			
+			// aapt resource value: 0x7f0d04e0
+			public const int sync_layout = 2131559648;
 			
 			// aapt resource value: 0x7f0d002d
 			public const int tabMode = 2131558445;
 			
+			// aapt resource value: 0x7f0d04e1
+			public const int tagScrollView = 2131559649;
+			
 			// aapt resource value: 0x7f0d00b7
 			public const int tags_scroll_view = 2131558583;
+			
+			// aapt resource value: 0x7f0d04e2
+			public const int target_card_close_button = 2131559650;
 			
 			// aapt resource value: 0x7f0d02f7
 			public const int testId = 2131559159;
@@ -2218,6 +3577,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d00eb
 			public const int textNoTransactons = 2131558635;
 			
+			// aapt resource value: 0x7f0d04e3
+			public const int textSourceName = 2131559651;
+			
 			// aapt resource value: 0x7f0d0052
 			public const int textSpacerNoButtons = 2131558482;
 			
@@ -2230,8 +3592,56 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d00dc
 			public const int textValue = 2131558620;
 			
+			// aapt resource value: 0x7f0d04e4
+			public const int textViewCategoryNameBillItem = 2131559652;
+			
+			// aapt resource value: 0x7f0d04e5
+			public const int textViewContent = 2131559653;
+			
+			// aapt resource value: 0x7f0d04e6
+			public const int textViewDateBill = 2131559654;
+			
+			// aapt resource value: 0x7f0d04e7
+			public const int textViewExpenseAmount = 2131559655;
+			
+			// aapt resource value: 0x7f0d04e8
+			public const int textViewExpenseBill = 2131559656;
+			
+			// aapt resource value: 0x7f0d04e9
+			public const int textViewHeader = 2131559657;
+			
+			// aapt resource value: 0x7f0d04ea
+			public const int textViewIncomeAmountBill = 2131559658;
+			
+			// aapt resource value: 0x7f0d04eb
+			public const int textViewIncomeBill = 2131559659;
+			
+			// aapt resource value: 0x7f0d04ec
+			public const int textViewNoTransactionsBill = 2131559660;
+			
+			// aapt resource value: 0x7f0d04ed
+			public const int textViewTitle = 2131559661;
+			
+			// aapt resource value: 0x7f0d04ee
+			public const int textViewTotalAmountBill = 2131559662;
+			
+			// aapt resource value: 0x7f0d04ef
+			public const int textViewValueBillItem = 2131559663;
+			
+			// aapt resource value: 0x7f0d04f0
+			public const int textViewVersion = 2131559664;
+			
+			// aapt resource value: 0x7f0d04f1
+			public const int textView_currency = 2131559665;
+			
 			// aapt resource value: 0x7f0d0108
 			public const int textYear = 2131558664;
+			
+			// aapt resource value: 0x7f0d04f2
+			public const int text_sync = 2131559666;
+			
+			// aapt resource value: 0x7f0d04f3
+			public const int threeBtn = 2131559667;
 			
 			// aapt resource value: 0x7f0d020e
 			public const int time = 2131558926;
@@ -2239,17 +3649,41 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d004b
 			public const int title = 2131558475;
 			
+			// aapt resource value: 0x7f0d04f4
+			public const int titleTextView = 2131559668;
+			
 			// aapt resource value: 0x7f0d004e
 			public const int title_template = 2131558478;
+			
+			// aapt resource value: 0x7f0d04f5
+			public const int title_text = 2131559669;
 			
 			// aapt resource value: 0x7f0d00ae
 			public const int todayBtn = 2131558574;
 			
+			// aapt resource value: 0x7f0d04f6
+			public const int toggle = 2131559670;
+			
 			// aapt resource value: 0x7f0d00b9
 			public const int toolBarLayout = 2131558585;
 			
+			// aapt resource value: 0x7f0d04f7
+			public const int tool_bar = 2131559671;
+			
 			// aapt resource value: 0x7f0d006f
 			public const int toolbar = 2131558511;
+			
+			// aapt resource value: 0x7f0d04f8
+			public const int toolbarEditCategoryDoneBtn = 2131559672;
+			
+			// aapt resource value: 0x7f0d04f9
+			public const int toolbarEditCategoryHomeBtn = 2131559673;
+			
+			// aapt resource value: 0x7f0d04fa
+			public const int toolbarSmsTitleView = 2131559674;
+			
+			// aapt resource value: 0x7f0d04fb
+			public const int toolbarTitle = 2131559675;
 			
 			// aapt resource value: 0x7f0d01f6
 			public const int toolbar_edit_finished_btn = 2131558902;
@@ -2259,6 +3693,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d0207
 			public const int toolbar_indicator = 2131558919;
+			
+			// aapt resource value: 0x7f0d04fc
+			public const int toolbar_layout = 2131559676;
 			
 			// aapt resource value: 0x7f0d01f7
 			public const int toolbar_sms_later = 2131558903;
@@ -2274,6 +3711,21 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0d004d
 			public const int topPanel = 2131558477;
+			
+			// aapt resource value: 0x7f0d04fd
+			public const int top_messages_button = 2131559677;
+			
+			// aapt resource value: 0x7f0d04fe
+			public const int transaction_card_summary_amount = 2131559678;
+			
+			// aapt resource value: 0x7f0d04ff
+			public const int transaction_card_summary_balance = 2131559679;
+			
+			// aapt resource value: 0x7f0d0500
+			public const int transaction_card_summary_balance_title = 2131559680;
+			
+			// aapt resource value: 0x7f0d0501
+			public const int transaction_card_summary_title = 2131559681;
 			
 			// aapt resource value: 0x7f0d02f3
 			public const int transaction_list_guide_image = 2131559155;
@@ -2308,14 +3760,59 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d02f0
 			public const int transactions_list_view = 2131559152;
 			
+			// aapt resource value: 0x7f0d0502
+			public const int tvTitle = 2131559682;
+			
+			// aapt resource value: 0x7f0d0503
+			public const int tv_cateName = 2131559683;
+			
+			// aapt resource value: 0x7f0d0504
+			public const int tv_coin_text = 2131559684;
+			
+			// aapt resource value: 0x7f0d0505
+			public const int twoBtn = 2131559685;
+			
+			// aapt resource value: 0x7f0d0506
+			public const int txtDebtCreditor = 2131559686;
+			
+			// aapt resource value: 0x7f0d0507
+			public const int txtDebtPayDate = 2131559687;
+			
+			// aapt resource value: 0x7f0d0508
+			public const int txtDestinationCategory = 2131559688;
+			
+			// aapt resource value: 0x7f0d0509
+			public const int txtSourceCategory = 2131559689;
+			
+			// aapt resource value: 0x7f0d050a
+			public const int txt_dialog_content = 2131559690;
+			
+			// aapt resource value: 0x7f0d050b
+			public const int txt_dialog_title = 2131559691;
+			
+			// aapt resource value: 0x7f0d050c
+			public const int txt_pitch_badge = 2131559692;
+			
+			// aapt resource value: 0x7f0d050d
+			public const int txt_pitch_text = 2131559693;
+			
 			// aapt resource value: 0x7f0d000a
 			public const int up = 2131558410;
 			
 			// aapt resource value: 0x7f0d0033
 			public const int useLogo = 2131558451;
 			
+			// aapt resource value: 0x7f0d050e
+			public const int viewPager = 2131559694;
+			
 			// aapt resource value: 0x7f0d0001
 			public const int view_offset_helper = 2131558401;
+			
+			// aapt resource value: 0x7f0d050f
+			public const int view_selectable_coin = 2131559695;
+			
+			// aapt resource value: 0x7f0d0510
+			public const int viewstub_debts_header = 2131559696;
 			
 			// aapt resource value: 0x7f0d02fc
 			public const int vk_login_dlg_progress = 2131559164;
@@ -2323,11 +3820,26 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d02fd
 			public const int vk_login_dlg_webview = 2131559165;
 			
+			// aapt resource value: 0x7f0d0511
+			public const int vk_progressbar = 2131559697;
+			
+			// aapt resource value: 0x7f0d0512
+			public const int vk_webView = 2131559698;
+			
 			// aapt resource value: 0x7f0d02fe
 			public const int wdiget_amount_text = 2131559166;
 			
+			// aapt resource value: 0x7f0d0513
+			public const int webHelp = 2131559699;
+			
 			// aapt resource value: 0x7f0d000d
 			public const int wide = 2131558413;
+			
+			// aapt resource value: 0x7f0d0514
+			public const int widgetLoginLayout = 2131559700;
+			
+			// aapt resource value: 0x7f0d0515
+			public const int widgetNotLoginLayout = 2131559701;
 			
 			// aapt resource value: 0x7f0d030e
 			public const int widget_balance_header = 2131559182;
@@ -2398,8 +3910,14 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0d0040
 			public const int wrap_content = 2131558464;
 			
+			// aapt resource value: 0x7f0d0516
+			public const int xToolbar = 2131559702;
+			
 			// aapt resource value: 0x7f0d00ad
 			public const int yesterdayBtn = 2131558573;
+			
+			// aapt resource value: 0x7f0d0517
+			public const int zeroBtn = 2131559703;
 		}
 	}
 }

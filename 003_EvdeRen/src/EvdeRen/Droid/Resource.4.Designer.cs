@@ -5,6 +5,307 @@ namespace EvdeRen.Droid
 	public partial class Resource
 	{
 
+		public partial class Animation
+		{
+			
+			// aapt resource value: 0x7f040000
+			public const int no = 2130968576;
+			
+			// aapt resource value: 0x7f040001
+			public const int slide_in_right = 2130968577;
+			
+			// aapt resource value: 0x7f040002
+			public const int slide_out_left = 2130968578;
+			
+			static Animation()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation()
+			{
+			}
+		}
+		
+		public partial class Animator
+		{
+			
+			// aapt resource value: 0x7f050000
+			public const int scale_with_alpha = 2131034112;
+			
+			static Animator()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animator()
+			{
+			}
+		}
+		
+		public partial class Attribute
+		{
+			
+			// aapt resource value: 0x7f010000
+			public const int actionBarSize = 2130771968;
+			
+			// aapt resource value: 0x7f010001
+			public const int ic_expense_for_day = 2130771969;
+			
+			// aapt resource value: 0x7f010002
+			public const int ic_help = 2130771970;
+			
+			// aapt resource value: 0x7f010003
+			public const int ic_history = 2130771971;
+			
+			// aapt resource value: 0x7f010004
+			public const int ic_profile = 2130771972;
+			
+			// aapt resource value: 0x7f010005
+			public const int ic_rate_us = 2130771973;
+			
+			// aapt resource value: 0x7f010006
+			public const int ic_settings = 2130771974;
+			
+			// aapt resource value: 0x7f010007
+			public const int ic_sms_en = 2130771975;
+			
+			// aapt resource value: 0x7f010008
+			public const int ic_sms_ru = 2130771976;
+			
+			// aapt resource value: 0x7f010009
+			public const int ic_statistic = 2130771977;
+			
+			static Attribute()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Attribute()
+			{
+			}
+		}
+		
+		public partial class Color
+		{
+			
+			// aapt resource value: 0x7f0c0000
+			public const int BrightGreenish = 2131492864;
+			
+			// aapt resource value: 0x7f0c0001
+			public const int BrightOrangey = 2131492865;
+			
+			// aapt resource value: 0x7f0c0002
+			public const int BrightPinkish = 2131492866;
+			
+			// aapt resource value: 0x7f0c0003
+			public const int BrightPurplish = 2131492867;
+			
+			// aapt resource value: 0x7f0c0004
+			public const int ImperialPurple = 2131492868;
+			
+			// aapt resource value: 0x7f0c0005
+			public const int WhiteBasic = 2131492869;
+			
+			// aapt resource value: 0x7f0c0006
+			public const int accent = 2131492870;
+			
+			// aapt resource value: 0x7f0c0007
+			public const int all_mystic = 2131492871;
+			
+			// aapt resource value: 0x7f0c0008
+			public const int background_tundora = 2131492872;
+			
+			// aapt resource value: 0x7f0c0009
+			public const int black = 2131492873;
+			
+			// aapt resource value: 0x7f0c000a
+			public const int blue = 2131492874;
+			
+			// aapt resource value: 0x7f0c000b
+			public const int bluecolor = 2131492875;
+			
+			// aapt resource value: 0x7f0c000c
+			public const int bluelightcolor = 2131492876;
+			
+			// aapt resource value: 0x7f0c000d
+			public const int brown_dark_and_bright = 2131492877;
+			
+			// aapt resource value: 0x7f0c000e
+			public const int btn_red = 2131492878;
+			
+			// aapt resource value: 0x7f0c000f
+			public const int caption_disabled = 2131492879;
+			
+			// aapt resource value: 0x7f0c0010
+			public const int cherry_pink = 2131492880;
+			
+			// aapt resource value: 0x7f0c0011
+			public const int cherry_pink_dark = 2131492881;
+			
+			// aapt resource value: 0x7f0c0012
+			public const int ck_dark_green = 2131492882;
+			
+			// aapt resource value: 0x7f0c0013
+			public const int ck_salmon = 2131492883;
+			
+			// aapt resource value: 0x7f0c0014
+			public const int common_text_color = 2131492884;
+			
+			// aapt resource value: 0x7f0c0015
+			public const int complete_recurring_transaction = 2131492885;
+			
+			// aapt resource value: 0x7f0c0016
+			public const int dark_grey = 2131492886;
+			
+			// aapt resource value: 0x7f0c0017
+			public const int day_gradient_end = 2131492887;
+			
+			// aapt resource value: 0x7f0c0018
+			public const int dd_view_color_blue_washed_out = 2131492888;
+			
+			// aapt resource value: 0x7f0c0019
+			public const int delete_material_red = 2131492889;
+			
+			// aapt resource value: 0x7f0c001a
+			public const int divider_line_gray = 2131492890;
+			
+			// aapt resource value: 0x7f0c001b
+			public const int divider_line_red = 2131492891;
+			
+			// aapt resource value: 0x7f0c001c
+			public const int edit_text_hint_color = 2131492892;
+			
+			// aapt resource value: 0x7f0c001d
+			public const int expense_main = 2131492893;
+			
+			// aapt resource value: 0x7f0c001e
+			public const int gray = 2131492894;
+			
+			// aapt resource value: 0x7f0c001f
+			public const int gray_transaction_def = 2131492895;
+			
+			// aapt resource value: 0x7f0c0020
+			public const int green = 2131492896;
+			
+			// aapt resource value: 0x7f0c0021
+			public const int grey = 2131492897;
+			
+			// aapt resource value: 0x7f0c0022
+			public const int grey_2 = 2131492898;
+			
+			// aapt resource value: 0x7f0c0023
+			public const int hallowen_gray_purple = 2131492899;
+			
+			// aapt resource value: 0x7f0c0024
+			public const int hallowen_white_red = 2131492900;
+			
+			// aapt resource value: 0x7f0c0025
+			public const int header_text_material_dark = 2131492901;
+			
+			// aapt resource value: 0x7f0c0026
+			public const int income_main = 2131492902;
+			
+			// aapt resource value: 0x7f0c0027
+			public const int lightGreen = 2131492903;
+			
+			// aapt resource value: 0x7f0c0028
+			public const int lightRed = 2131492904;
+			
+			// aapt resource value: 0x7f0c0029
+			public const int light_blue = 2131492905;
+			
+			// aapt resource value: 0x7f0c002a
+			public const int light_green = 2131492906;
+			
+			// aapt resource value: 0x7f0c002b
+			public const int light_orange = 2131492907;
+			
+			// aapt resource value: 0x7f0c002c
+			public const int light_theme_background_color = 2131492908;
+			
+			// aapt resource value: 0x7f0c002d
+			public const int maintextcolor = 2131492909;
+			
+			// aapt resource value: 0x7f0c002e
+			public const int medium_gray = 2131492910;
+			
+			// aapt resource value: 0x7f0c002f
+			public const int money_green = 2131492911;
+			
+			// aapt resource value: 0x7f0c0030
+			public const int neutral_9B9B9B = 2131492912;
+			
+			// aapt resource value: 0x7f0c0031
+			public const int new_drawer_bg = 2131492913;
+			
+			// aapt resource value: 0x7f0c0032
+			public const int orange = 2131492914;
+			
+			// aapt resource value: 0x7f0c0033
+			public const int orange_FF9900 = 2131492915;
+			
+			// aapt resource value: 0x7f0c0034
+			public const int perano = 2131492916;
+			
+			// aapt resource value: 0x7f0c0035
+			public const int pinkcolor = 2131492917;
+			
+			// aapt resource value: 0x7f0c0036
+			public const int pinklightcolor = 2131492918;
+			
+			// aapt resource value: 0x7f0c0037
+			public const int port_gore = 2131492919;
+			
+			// aapt resource value: 0x7f0c0038
+			public const int port_gore_60 = 2131492920;
+			
+			// aapt resource value: 0x7f0c0039
+			public const int port_gore_80 = 2131492921;
+			
+			// aapt resource value: 0x7f0c003a
+			public const int purplecolor = 2131492922;
+			
+			// aapt resource value: 0x7f0c003b
+			public const int purplelightcolor = 2131492923;
+			
+			// aapt resource value: 0x7f0c003c
+			public const int red = 2131492924;
+			
+			// aapt resource value: 0x7f0c003d
+			public const int regular_sale_pink = 2131492925;
+			
+			// aapt resource value: 0x7f0c003e
+			public const int regular_sale_white = 2131492926;
+			
+			// aapt resource value: 0x7f0c003f
+			public const int return_debt_material_green = 2131492927;
+			
+			// aapt resource value: 0x7f0c0040
+			public const int tapa = 2131492928;
+			
+			// aapt resource value: 0x7f0c0041
+			public const int text_passcode_header = 2131492929;
+			
+			// aapt resource value: 0x7f0c0042
+			public const int text_primary_inverse = 2131492930;
+			
+			// aapt resource value: 0x7f0c0043
+			public const int text_secondary_opposite = 2131492931;
+			
+			// aapt resource value: 0x7f0c0044
+			public const int white = 2131492932;
+			
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+		}
+		
 		public partial class Id
 		{
 			
@@ -142,8 +443,26 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f03001c
 			public const int AccountsFilterListItem = 2130903068;
 			
+			// aapt resource value: 0x7f0300c9
+			public const int activity_about = 2130903241;
+			
 			// aapt resource value: 0x7f03001d
 			public const int activity_developer = 2130903069;
+			
+			// aapt resource value: 0x7f0300ca
+			public const int activity_month = 2130903242;
+			
+			// aapt resource value: 0x7f0300cb
+			public const int activity_passcode = 2130903243;
+			
+			// aapt resource value: 0x7f0300cc
+			public const int activity_pie_stat = 2130903244;
+			
+			// aapt resource value: 0x7f0300cd
+			public const int activity_repeating = 2130903245;
+			
+			// aapt resource value: 0x7f0300ce
+			public const int activity_stats_history_tab = 2130903246;
 			
 			// aapt resource value: 0x7f03001e
 			public const int add_category_toolbar = 2130903070;
@@ -172,6 +491,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f030026
 			public const int add_transaction_debts = 2130903078;
 			
+			// aapt resource value: 0x7f0300cf
+			public const int add_transaction_debts_header = 2130903247;
+			
 			// aapt resource value: 0x7f030027
 			public const int add_transaction_done_buttons = 2130903079;
 			
@@ -187,14 +509,38 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f03002b
 			public const int add_transaction_toolbar = 2130903083;
 			
+			// aapt resource value: 0x7f0300d0
+			public const int AddNewMenu = 2130903248;
+			
+			// aapt resource value: 0x7f0300d1
+			public const int AddTransactionLayout = 2130903249;
+			
+			// aapt resource value: 0x7f0300d2
+			public const int BlankCardLayout = 2130903250;
+			
+			// aapt resource value: 0x7f0300d3
+			public const int BlankLayout = 2130903251;
+			
 			// aapt resource value: 0x7f03002c
 			public const int block_activity = 2130903084;
 			
 			// aapt resource value: 0x7f03002d
 			public const int block_activity_category_row = 2130903085;
 			
+			// aapt resource value: 0x7f0300d4
+			public const int BlockCategoryActivity = 2130903252;
+			
+			// aapt resource value: 0x7f0300d5
+			public const int BlockCategoryListViewItem = 2130903253;
+			
 			// aapt resource value: 0x7f03002e
 			public const int btn_green = 2130903086;
+			
+			// aapt resource value: 0x7f0300d6
+			public const int BudgetCategoryDialogLayout = 2130903254;
+			
+			// aapt resource value: 0x7f0300d7
+			public const int calculator_controls = 2130903255;
 			
 			// aapt resource value: 0x7f03002f
 			public const int calendar_date_picker_dialog = 2130903087;
@@ -214,8 +560,17 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f030034
 			public const int calendar_year_label_text_view = 2130903092;
 			
+			// aapt resource value: 0x7f0300d8
+			public const int category_autocomplete_item = 2130903256;
+			
 			// aapt resource value: 0x7f030035
 			public const int category_item_view = 2130903093;
+			
+			// aapt resource value: 0x7f0300d9
+			public const int category_picker_coin_icon = 2130903257;
+			
+			// aapt resource value: 0x7f0300da
+			public const int CategoryItemLayout = 2130903258;
 			
 			// aapt resource value: 0x7f030036
 			public const int CategorySelector = 2130903094;
@@ -225,6 +580,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f030038
 			public const int CheckView = 2130903096;
+			
+			// aapt resource value: 0x7f0300db
+			public const int choose_recurring_layout = 2130903259;
 			
 			// aapt resource value: 0x7f030039
 			public const int ColumnStatsFilterDialog = 2130903097;
@@ -243,6 +601,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f03003e
 			public const int daily_bill_fragment_layout = 2130903102;
+			
+			// aapt resource value: 0x7f0300dc
+			public const int daily_bill_list_item = 2130903260;
 			
 			// aapt resource value: 0x7f03003f
 			public const int daily_bill_single_activity = 2130903103;
@@ -277,11 +638,20 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f030049
 			public const int design_navigation_menu = 2130903113;
 			
+			// aapt resource value: 0x7f0300dd
+			public const int Developer = 2130903261;
+			
 			// aapt resource value: 0x7f03004a
 			public const int developer_activity = 2130903114;
 			
+			// aapt resource value: 0x7f0300de
+			public const int dialog_alert_horizontal = 2130903262;
+			
 			// aapt resource value: 0x7f03004b
 			public const int dialog_alert_layout = 2130903115;
+			
+			// aapt resource value: 0x7f0300df
+			public const int dialog_alert_vertical = 2130903263;
 			
 			// aapt resource value: 0x7f03004c
 			public const int dialog_alert_vertical_layout = 2130903116;
@@ -295,11 +665,17 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f03004f
 			public const int dialog_help_layout = 2130903119;
 			
+			// aapt resource value: 0x7f0300e0
+			public const int dialog_list = 2130903264;
+			
 			// aapt resource value: 0x7f030050
 			public const int dialog_list_item_currency = 2130903120;
 			
 			// aapt resource value: 0x7f030051
 			public const int dialog_list_item_single_choice = 2130903121;
+			
+			// aapt resource value: 0x7f0300e1
+			public const int dialog_list_item_single_select_currency = 2130903265;
 			
 			// aapt resource value: 0x7f030052
 			public const int dialog_option_layout = 2130903122;
@@ -316,6 +692,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f030056
 			public const int dialog_repeating_settings = 2130903126;
 			
+			// aapt resource value: 0x7f0300e2
+			public const int DialogListSingleChoiceItem = 2130903266;
+			
 			// aapt resource value: 0x7f030057
 			public const int drawer_header = 2130903127;
 			
@@ -324,6 +703,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f030059
 			public const int drawer_sync_btn = 2130903129;
+			
+			// aapt resource value: 0x7f0300e3
+			public const int DrawerHeader = 2130903267;
 			
 			// aapt resource value: 0x7f03005a
 			public const int dump_activity = 2130903130;
@@ -340,6 +722,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f03005e
 			public const int edit_category_row_value_view = 2130903134;
 			
+			// aapt resource value: 0x7f0300e4
+			public const int edit_category_value_row = 2130903268;
+			
 			// aapt resource value: 0x7f03005f
 			public const int edit_recurrency_activity = 2130903135;
 			
@@ -351,6 +736,18 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f030062
 			public const int edit_transaction_activity = 2130903138;
+			
+			// aapt resource value: 0x7f0300e5
+			public const int EditAmountView = 2130903269;
+			
+			// aapt resource value: 0x7f0300e6
+			public const int EditAmountView_CrossCurrency = 2130903270;
+			
+			// aapt resource value: 0x7f0300e7
+			public const int EditTextDialog = 2130903271;
+			
+			// aapt resource value: 0x7f0300e8
+			public const int EditTransactionActivity = 2130903272;
 			
 			// aapt resource value: 0x7f030063
 			public const int et_category_icon_view = 2130903139;
@@ -367,8 +764,14 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f030067
 			public const int et_toolbar = 2130903143;
 			
+			// aapt resource value: 0x7f0300e9
+			public const int EvdeRenWidget = 2130903273;
+			
 			// aapt resource value: 0x7f030068
 			public const int export_activity = 2130903144;
+			
+			// aapt resource value: 0x7f0300ea
+			public const int export_category_header = 2130903274;
 			
 			// aapt resource value: 0x7f030069
 			public const int export_header = 2130903145;
@@ -376,11 +779,23 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f03006a
 			public const int export_list_item = 2130903146;
 			
+			// aapt resource value: 0x7f0300eb
+			public const int export_settings = 2130903275;
+			
 			// aapt resource value: 0x7f03006b
 			public const int facebook_service_activity = 2130903147;
 			
+			// aapt resource value: 0x7f0300ec
+			public const int fb_login = 2130903276;
+			
+			// aapt resource value: 0x7f0300ed
+			public const int Feed = 2130903277;
+			
 			// aapt resource value: 0x7f03006c
 			public const int feed_activity = 2130903148;
+			
+			// aapt resource value: 0x7f0300ee
+			public const int feed_add_cat_card = 2130903278;
 			
 			// aapt resource value: 0x7f03006d
 			public const int feed_goal_card = 2130903149;
@@ -396,6 +811,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f030071
 			public const int feed_news_block_card_ll = 2130903153;
+			
+			// aapt resource value: 0x7f0300ef
+			public const int feed_news_card = 2130903279;
 			
 			// aapt resource value: 0x7f030072
 			public const int feed_period_card = 2130903154;
@@ -418,14 +836,47 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f030078
 			public const int feed_transaction_card_summary = 2130903160;
 			
+			// aapt resource value: 0x7f0300f0
+			public const int FeedHeaderCardLayout = 2130903280;
+			
 			// aapt resource value: 0x7f030079
 			public const int finance_year_summary_activity = 2130903161;
+			
+			// aapt resource value: 0x7f0300f1
+			public const int fragment_daily_bill = 2130903281;
+			
+			// aapt resource value: 0x7f0300f2
+			public const int fragment_month = 2130903282;
+			
+			// aapt resource value: 0x7f0300f3
+			public const int fragment_month_tab = 2130903283;
+			
+			// aapt resource value: 0x7f0300f4
+			public const int fragment_statistic_expenses_tab = 2130903284;
+			
+			// aapt resource value: 0x7f0300f5
+			public const int fragment_statistic_income_tab = 2130903285;
+			
+			// aapt resource value: 0x7f0300f6
+			public const int fragment_statistic_tab = 2130903286;
+			
+			// aapt resource value: 0x7f0300f7
+			public const int goal_management_card = 2130903287;
 			
 			// aapt resource value: 0x7f03007a
 			public const int green_btn_layout = 2130903162;
 			
+			// aapt resource value: 0x7f0300f8
+			public const int guide_bot_card = 2130903288;
+			
+			// aapt resource value: 0x7f0300f9
+			public const int HeaderSyncImage = 2130903289;
+			
 			// aapt resource value: 0x7f03007b
 			public const int help_activity = 2130903163;
+			
+			// aapt resource value: 0x7f0300fa
+			public const int help_dialog = 2130903290;
 			
 			// aapt resource value: 0x7f03007c
 			public const int history_expenses_fragment = 2130903164;
@@ -451,6 +902,30 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f030083
 			public const int launcher_activity = 2130903171;
 			
+			// aapt resource value: 0x7f0300fb
+			public const int LauncherLayout = 2130903291;
+			
+			// aapt resource value: 0x7f0300fc
+			public const int layout_daily_bill_single = 2130903292;
+			
+			// aapt resource value: 0x7f0300fd
+			public const int layout_premium_buttons = 2130903293;
+			
+			// aapt resource value: 0x7f0300fe
+			public const int layout_sms_settings = 2130903294;
+			
+			// aapt resource value: 0x7f0300ff
+			public const int layout_sms_settings_list_item = 2130903295;
+			
+			// aapt resource value: 0x7f030100
+			public const int layout_sms_settings_list_item_dummy = 2130903296;
+			
+			// aapt resource value: 0x7f030101
+			public const int list_item_month = 2130903297;
+			
+			// aapt resource value: 0x7f030102
+			public const int login = 2130903298;
+			
 			// aapt resource value: 0x7f030084
 			public const int main_screen_activity = 2130903172;
 			
@@ -465,6 +940,27 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f030088
 			public const int main_screen_toolbar_view = 2130903176;
+			
+			// aapt resource value: 0x7f030103
+			public const int MainScreenActivity = 2130903299;
+			
+			// aapt resource value: 0x7f030104
+			public const int MainScreenSaleLayout = 2130903300;
+			
+			// aapt resource value: 0x7f030105
+			public const int MainScreenSmsToolBarLayout = 2130903301;
+			
+			// aapt resource value: 0x7f030106
+			public const int MainScreenToolBar = 2130903302;
+			
+			// aapt resource value: 0x7f030107
+			public const int MaterialAddTrans = 2130903303;
+			
+			// aapt resource value: 0x7f030108
+			public const int net_forecast = 2130903304;
+			
+			// aapt resource value: 0x7f030109
+			public const int news_block_layout = 2130903305;
 			
 			// aapt resource value: 0x7f030089
 			public const int notification_media_action = 2130903177;
@@ -496,6 +992,12 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f030092
 			public const int onboarding_subscription_activity = 2130903186;
 			
+			// aapt resource value: 0x7f03010a
+			public const int OnboardingAmounts = 2130903306;
+			
+			// aapt resource value: 0x7f03010b
+			public const int OnboardingSubscriptionView = 2130903307;
+			
 			// aapt resource value: 0x7f030093
 			public const int passcode_activity = 2130903187;
 			
@@ -504,6 +1006,15 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f030095
 			public const int pay_off_debt_activity = 2130903189;
+			
+			// aapt resource value: 0x7f03010c
+			public const int PayOffDebtTransactionView = 2130903308;
+			
+			// aapt resource value: 0x7f03010d
+			public const int periodcategorycard = 2130903309;
+			
+			// aapt resource value: 0x7f03010e
+			public const int periodfeedcard = 2130903310;
 			
 			// aapt resource value: 0x7f030096
 			public const int premium_activity = 2130903190;
@@ -526,8 +1037,26 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f03009c
 			public const int premium_buttons_view_old = 2130903196;
 			
+			// aapt resource value: 0x7f03010f
+			public const int premium_new_pitch_page = 2130903311;
+			
+			// aapt resource value: 0x7f030110
+			public const int premium_new_pitch_page_halloween_sale = 2130903312;
+			
+			// aapt resource value: 0x7f030111
+			public const int premium_new_pitch_page_sale = 2130903313;
+			
 			// aapt resource value: 0x7f03009d
 			public const int premium_pitch_page = 2130903197;
+			
+			// aapt resource value: 0x7f030112
+			public const int PremiumButtonsLayout = 2130903314;
+			
+			// aapt resource value: 0x7f030113
+			public const int PremiumPitchScreen = 2130903315;
+			
+			// aapt resource value: 0x7f030114
+			public const int Profile = 2130903316;
 			
 			// aapt resource value: 0x7f03009e
 			public const int profile_activity = 2130903198;
@@ -537,6 +1066,15 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0300a0
 			public const int profile_registration_activity = 2130903200;
+			
+			// aapt resource value: 0x7f030115
+			public const int rate_us_dialog = 2130903317;
+			
+			// aapt resource value: 0x7f030116
+			public const int repeating_help_banner = 2130903318;
+			
+			// aapt resource value: 0x7f030117
+			public const int select_category_panel_view = 2130903319;
 			
 			// aapt resource value: 0x7f0300a1
 			public const int select_dialog_item_material = 2130903201;
@@ -556,14 +1094,38 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0300a6
 			public const int selectable_coin_item_view = 2130903206;
 			
+			// aapt resource value: 0x7f030118
+			public const int SelectableCoinItemLayout = 2130903320;
+			
+			// aapt resource value: 0x7f030119
+			public const int SelectBankFromSms = 2130903321;
+			
+			// aapt resource value: 0x7f03011a
+			public const int SelectIconScreen = 2130903322;
+			
 			// aapt resource value: 0x7f0300a7
 			public const int settings_activity = 2130903207;
+			
+			// aapt resource value: 0x7f03011b
+			public const int settings_item = 2130903323;
 			
 			// aapt resource value: 0x7f0300a8
 			public const int settings_row_toggle_view = 2130903208;
 			
 			// aapt resource value: 0x7f0300a9
 			public const int settings_row_value_view = 2130903209;
+			
+			// aapt resource value: 0x7f03011c
+			public const int SettingsScreen = 2130903324;
+			
+			// aapt resource value: 0x7f03011d
+			public const int SettingsToggleRow = 2130903325;
+			
+			// aapt resource value: 0x7f03011e
+			public const int SettingsValueRow = 2130903326;
+			
+			// aapt resource value: 0x7f03011f
+			public const int signup = 2130903327;
 			
 			// aapt resource value: 0x7f0300aa
 			public const int sms_bank_setup = 2130903210;
@@ -592,11 +1154,35 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0300b2
 			public const int sms_settings_wizard_bank_fragment = 2130903218;
 			
+			// aapt resource value: 0x7f030120
+			public const int sms_settings_wizard_number = 2130903328;
+			
 			// aapt resource value: 0x7f0300b3
 			public const int sms_settings_wizard_number_fragment = 2130903219;
 			
 			// aapt resource value: 0x7f0300b4
 			public const int sms_wizard_sms_item = 2130903220;
+			
+			// aapt resource value: 0x7f030121
+			public const int SmsCoin = 2130903329;
+			
+			// aapt resource value: 0x7f030122
+			public const int smscontactlist = 2130903330;
+			
+			// aapt resource value: 0x7f030123
+			public const int SmsSettingsEditActivity = 2130903331;
+			
+			// aapt resource value: 0x7f030124
+			public const int SmsSettingsWizardAccountFragment = 2130903332;
+			
+			// aapt resource value: 0x7f030125
+			public const int SmsSettingsWizardActivity = 2130903333;
+			
+			// aapt resource value: 0x7f030126
+			public const int SmsSettingsWizardBankFragment = 2130903334;
+			
+			// aapt resource value: 0x7f030127
+			public const int SmsSettingsWizardMessagesFragmentListItem = 2130903335;
 			
 			// aapt resource value: 0x7f0300b5
 			public const int snippet_activity = 2130903221;
@@ -604,8 +1190,20 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0300b6
 			public const int snippet_layout = 2130903222;
 			
+			// aapt resource value: 0x7f030128
+			public const int snippet_view = 2130903336;
+			
+			// aapt resource value: 0x7f030129
+			public const int snippetPage = 2130903337;
+			
 			// aapt resource value: 0x7f0300b7
 			public const int standard_toolbar = 2130903223;
+			
+			// aapt resource value: 0x7f03012a
+			public const int statistic_card = 2130903338;
+			
+			// aapt resource value: 0x7f03012b
+			public const int statistic_filter = 2130903339;
 			
 			// aapt resource value: 0x7f0300b8
 			public const int statistics_history_activity = 2130903224;
@@ -631,6 +1229,30 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0300bf
 			public const int support_simple_spinner_dropdown_item = 2130903231;
 			
+			// aapt resource value: 0x7f03012c
+			public const int tag_checkbox = 2130903340;
+			
+			// aapt resource value: 0x7f03012d
+			public const int tags_scroll_view = 2130903341;
+			
+			// aapt resource value: 0x7f03012e
+			public const int tbl_AllCategory = 2130903342;
+			
+			// aapt resource value: 0x7f03012f
+			public const int toolbar_custom_with_text_title = 2130903343;
+			
+			// aapt resource value: 0x7f030130
+			public const int toolbar_edit_category = 2130903344;
+			
+			// aapt resource value: 0x7f030131
+			public const int toolbar_main_screen_edit_mode_tool_bar_view = 2130903345;
+			
+			// aapt resource value: 0x7f030132
+			public const int transaction_history_card = 2130903346;
+			
+			// aapt resource value: 0x7f030133
+			public const int transaction_summary_layout = 2130903347;
+			
 			// aapt resource value: 0x7f0300c0
 			public const int transactions_list_activity = 2130903232;
 			
@@ -649,14 +1271,32 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0300c5
 			public const int transactions_list_item_viewNewRecycler = 2130903237;
 			
+			// aapt resource value: 0x7f030134
+			public const int view_day_of_week = 2130903348;
+			
+			// aapt resource value: 0x7f030135
+			public const int view_page_pitch = 2130903349;
+			
+			// aapt resource value: 0x7f030136
+			public const int view_repeating_select_settings = 2130903350;
+			
+			// aapt resource value: 0x7f030137
+			public const int vk_login = 2130903351;
+			
 			// aapt resource value: 0x7f0300c6
 			public const int vk_login_dialog = 2130903238;
+			
+			// aapt resource value: 0x7f030138
+			public const int WebHelpLayout = 2130903352;
 			
 			// aapt resource value: 0x7f0300c7
 			public const int widget_add_transaction = 2130903239;
 			
 			// aapt resource value: 0x7f0300c8
 			public const int widget_layout = 2130903240;
+			
+			// aapt resource value: 0x7f030139
+			public const int windowTitleCategoryNames = 2130903353;
 			
 			static Layout()
 			{
@@ -671,6 +1311,9 @@ namespace EvdeRen.Droid
 		public partial class Menu
 		{
 			
+			// aapt resource value: 0x7f110007
+			public const int actionmode_done = 2131820551;
+			
 			// aapt resource value: 0x7f110000
 			public const int edit_tags_menu = 2131820544;
 			
@@ -683,6 +1326,12 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f110003
 			public const int menu_main = 2131820547;
 			
+			// aapt resource value: 0x7f110008
+			public const int menu_statistics = 2131820552;
+			
+			// aapt resource value: 0x7f110009
+			public const int menu_stats = 2131820553;
+			
 			// aapt resource value: 0x7f110004
 			public const int month_stat_menu = 2131820548;
 			
@@ -691,6 +1340,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f110006
 			public const int sms_wizard_number_menu = 2131820550;
+			
+			// aapt resource value: 0x7f11000a
+			public const int wizard_manual = 2131820554;
 			
 			static Menu()
 			{
@@ -751,6 +1403,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f070002
 			public const int transaction = 2131165186;
 			
+			// aapt resource value: 0x7f070003
+			public const int transaction_save_sound = 2131165187;
+			
 			static Raw()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -763,6 +1418,15 @@ namespace EvdeRen.Droid
 		
 		public partial class String
 		{
+			
+			// aapt resource value: 0x7f090074
+			public const int BuildVersion = 2131296372;
+			
+			// aapt resource value: 0x7f090075
+			public const int QualifierExpression = 2131296373;
+			
+			// aapt resource value: 0x7f090076
+			public const int ResourceFolder = 2131296374;
 			
 			// aapt resource value: 0x7f090020
 			public const int abc_action_bar_home_description = 2131296288;
@@ -829,6 +1493,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f09001c
 			public const int auth_google_play_services_client_google_display_name = 2131296284;
+			
+			// aapt resource value: 0x7f090077
+			public const int close_drawer = 2131296375;
 			
 			// aapt resource value: 0x7f090015
 			public const int common_google_play_services_api_unavailable_text = 2131296277;
@@ -1016,6 +1683,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f090051
 			public const int number_picker_seperator = 2131296337;
 			
+			// aapt resource value: 0x7f090078
+			public const int open_drawer = 2131296376;
+			
 			// aapt resource value: 0x7f090052
 			public const int palestine_display_name = 2131296338;
 			
@@ -1051,6 +1721,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f09005c
 			public const int save_label = 2131296348;
+			
+			// aapt resource value: 0x7f090079
+			public const int screenType = 2131296377;
 			
 			// aapt resource value: 0x7f09005d
 			public const int searchview_description_clear = 2131296349;
@@ -1118,6 +1791,50 @@ namespace EvdeRen.Droid
 			}
 			
 			private String()
+			{
+			}
+		}
+		
+		public partial class Style
+		{
+			
+			// aapt resource value: 0x7f0e0000
+			public const int ChartViewValueLabelTextStyle = 2131623936;
+			
+			// aapt resource value: 0x7f0e0001
+			public const int Custom_LauncherBackground = 2131623937;
+			
+			// aapt resource value: 0x7f0e0002
+			public const int GreenThemeAddTrans = 2131623938;
+			
+			// aapt resource value: 0x7f0e0003
+			public const int ThemeLight = 2131623939;
+			
+			// aapt resource value: 0x7f0e0004
+			public const int value_text_appearance_white = 2131623940;
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+		}
+		
+		public partial class Xml
+		{
+			
+			// aapt resource value: 0x7f060000
+			public const int widget_info = 2131099648;
+			
+			static Xml()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Xml()
 			{
 			}
 		}

@@ -10,6 +10,39 @@ namespace EvdeRen.Droid
 		public partial class Dimension
 		{
 			
+			// aapt resource value: 0x7f0b0112
+			public const int CircledBorder = 2131427602;
+			
+			// aapt resource value: 0x7f0b0113
+			public const int DrawerMaxWidth = 2131427603;
+			
+			// aapt resource value: 0x7f0b0114
+			public const int FragmentLine = 2131427604;
+			
+			// aapt resource value: 0x7f0b0115
+			public const int ListPopUp_LR_margin = 2131427605;
+			
+			// aapt resource value: 0x7f0b0116
+			public const int PieCategoryTextBaseline = 2131427606;
+			
+			// aapt resource value: 0x7f0b0117
+			public const int PieCategoryTextMargin = 2131427607;
+			
+			// aapt resource value: 0x7f0b0118
+			public const int PieCategoryTextSize = 2131427608;
+			
+			// aapt resource value: 0x7f0b0119
+			public const int _10dp = 2131427609;
+			
+			// aapt resource value: 0x7f0b011a
+			public const int _20dp = 2131427610;
+			
+			// aapt resource value: 0x7f0b011b
+			public const int _30dp = 2131427611;
+			
+			// aapt resource value: 0x7f0b011c
+			public const int _7dp = 2131427612;
+			
 			// aapt resource value: 0x7f0b002b
 			public const int abc_action_bar_content_inset_material = 2131427371;
 			
@@ -256,6 +289,12 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0b00d1
 			public const int btn_flat_padding = 2131427537;
 			
+			// aapt resource value: 0x7f0b011d
+			public const int card_feed_margin = 2131427613;
+			
+			// aapt resource value: 0x7f0b011e
+			public const int card_view_vertical_margin = 2131427614;
+			
 			// aapt resource value: 0x7f0b0000
 			public const int cardview_compat_inset_shadow = 2131427328;
 			
@@ -264,6 +303,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0b0002
 			public const int cardview_default_radius = 2131427330;
+			
+			// aapt resource value: 0x7f0b011f
+			public const int cardview_margin_list = 2131427615;
 			
 			// aapt resource value: 0x7f0b00db
 			public const int chart_height = 2131427547;
@@ -463,6 +505,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0b00aa
 			public const int dialog_input_multiline_min_height = 2131427498;
 			
+			// aapt resource value: 0x7f0b0120
+			public const int dialog_list_height = 2131427616;
+			
 			// aapt resource value: 0x7f0b00c6
 			public const int dialog_list_item_min_height = 2131427526;
 			
@@ -499,6 +544,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0b00ba
 			public const int drawer_right_margin = 2131427514;
 			
+			// aapt resource value: 0x7f0b0121
+			public const int drawer_row_content_height = 2131427617;
+			
 			// aapt resource value: 0x7f0b00d7
 			public const int edit_amount_multi_currency_text = 2131427543;
 			
@@ -522,6 +570,21 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0b0103
 			public const int feed_balance_amount_text = 2131427587;
+			
+			// aapt resource value: 0x7f0b0122
+			public const int feed_card_card_margin_bottom = 2131427618;
+			
+			// aapt resource value: 0x7f0b0123
+			public const int feed_card_card_margin_sides = 2131427619;
+			
+			// aapt resource value: 0x7f0b0124
+			public const int feed_card_card_margin_top = 2131427620;
+			
+			// aapt resource value: 0x7f0b0125
+			public const int feed_card_corner_radius = 2131427621;
+			
+			// aapt resource value: 0x7f0b0126
+			public const int feed_card_returned_debt_font = 2131427622;
 			
 			// aapt resource value: 0x7f0b0102
 			public const int feed_comments_text = 2131427586;
@@ -625,8 +688,17 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0b007c
 			public const int left_side_width = 2131427452;
 			
+			// aapt resource value: 0x7f0b0127
+			public const int line_points_radius = 2131427623;
+			
 			// aapt resource value: 0x7f0b00b8
 			public const int list_view_side_padding = 2131427512;
+			
+			// aapt resource value: 0x7f0b0128
+			public const int magnify_val_item_height = 2131427624;
+			
+			// aapt resource value: 0x7f0b0129
+			public const int margin_15dp = 2131427625;
 			
 			// aapt resource value: 0x7f0b0088
 			public const int medium_date_font_size = 2131427464;
@@ -676,6 +748,9 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0b00ac
 			public const int onboarding_log_expense_text = 2131427500;
 			
+			// aapt resource value: 0x7f0b012a
+			public const int one_full_padding = 2131427626;
+			
 			// aapt resource value: 0x7f0b00f1
 			public const int paging_height = 2131427569;
 			
@@ -712,6 +787,12 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0b0098
 			public const int pieview_summary_month_title = 2131427480;
 			
+			// aapt resource value: 0x7f0b012b
+			public const int pitch_text_size = 2131427627;
+			
+			// aapt resource value: 0x7f0b012c
+			public const int pitch_text_size_big = 2131427628;
+			
 			// aapt resource value: 0x7f0b009c
 			public const int premium_btn_height = 2131427484;
 			
@@ -744,6 +825,9 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0b009f
 			public const int premium_screen_premium_message_new = 2131427487;
+			
+			// aapt resource value: 0x7f0b012d
+			public const int profile_screen_margin = 2131427629;
 			
 			// aapt resource value: 0x7f0b007d
 			public const int recurrence_picker_height = 2131427453;
@@ -793,6 +877,12 @@ namespace EvdeRen.Droid
 			// aapt resource value: 0x7f0b00be
 			public const int settings_value_text_size = 2131427518;
 			
+			// aapt resource value: 0x7f0b012e
+			public const int snippet_6_button_bigger_topmargin = 2131427630;
+			
+			// aapt resource value: 0x7f0b012f
+			public const int snippet_6_button_smaller_topmargin = 2131427631;
+			
 			// aapt resource value: 0x7f0b00a2
 			public const int snippet_btn_margin = 2131427490;
 			
@@ -813,6 +903,15 @@ namespace EvdeRen.Droid
 			
 			// aapt resource value: 0x7f0b0095
 			public const int stat_history_summary_value_size = 2131427477;
+			
+			// aapt resource value: 0x7f0b0130
+			public const int stripSize = 2131427632;
+			
+			// aapt resource value: 0x7f0b0131
+			public const int tag_margin = 2131427633;
+			
+			// aapt resource value: 0x7f0b0132
+			public const int text_extra_tiny = 2131427634;
 			
 			// aapt resource value: 0x7f0b0093
 			public const int time_label_right_padding = 2131427475;
