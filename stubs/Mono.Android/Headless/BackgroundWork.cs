@@ -1,6 +1,6 @@
 // Stand-in of Android: tells whether the app still works in the background: thread-pool work, HTTP
 // requests in flight, or threads the app started (on Linux, threads of /proc/self/task that were not
-// there when the phone started and are not the runtime's own ".NET …" threads).
+// there when the phone started, its UI thread included, and are not the runtime's own ".NET …" threads).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Metrics;
@@ -59,7 +59,7 @@ namespace Android.Headless
                 try
                 {
                     var name = File.ReadAllText(Path.Combine(Tasks, id, "comm")).Trim();
-                    if (!name.StartsWith(".NET") && name != "Phone UI")
+                    if (!name.StartsWith(".NET"))
                     {
                         return true;
                     }

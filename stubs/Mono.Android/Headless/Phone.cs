@@ -95,8 +95,8 @@ namespace Android.Headless
                     inbox.Add(new InboxMessage(inbox.Count + 1, parts[0], parts[1], now - (lines.Count - n) * 60000L));
                 }
             }
-            background = new BackgroundWork();
             queue = new UiQueue(Crashed);
+            background = new BackgroundWork();
             Looper.MainLooper = new Looper(queue);
             RunOnUi(() =>
             {

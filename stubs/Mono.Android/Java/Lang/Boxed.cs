@@ -3,26 +3,26 @@ namespace Java.Lang
 {
     internal sealed class Boxed : Object
     {
-        private readonly object value;
-
         public Boxed(object value)
         {
-            this.value = value;
+            Value = value;
         }
+
+        public object Value { get; }
 
         public override bool Equals(object obj)
         {
-            return obj is Boxed other && Equals(value, other.value);
+            return obj is Boxed other && Equals(Value, other.Value);
         }
 
         public override int GetHashCode()
         {
-            return value.GetHashCode();
+            return Value.GetHashCode();
         }
 
         public override string ToString()
         {
-            return value.ToString();
+            return Value.ToString();
         }
     }
 }

@@ -69,5 +69,20 @@ namespace Java.Lang
         {
             return value == null ? null : new String(value);
         }
+
+        public static explicit operator int(Object value)
+        {
+            return Convert.ToInt32(((Boxed)value).Value);
+        }
+
+        public static explicit operator float(Object value)
+        {
+            return Convert.ToSingle(((Boxed)value).Value);
+        }
+
+        public static explicit operator string(Object value)
+        {
+            return value?.ToString();
+        }
     }
 }
