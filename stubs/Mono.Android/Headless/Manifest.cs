@@ -84,6 +84,13 @@ namespace Android.Headless
 
         public static Type MainLauncher => Types.First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
 
+        // The style an activity's or the app's manifest entry names ("@style/X" gives "X").
+        public static string ThemeOf(Type type)
+        {
+            var theme = type.GetCustomAttribute<ActivityAttribute>()?.Theme ?? ApplicationType?.GetCustomAttribute<ApplicationAttribute>().Theme;
+            return theme?.Replace("@style/", string.Empty);
+        }
+
         // The Java name of an app class: the name its manifest attribute gives, else one made from its namespace.
         public static string NameOf(Type type)
         {

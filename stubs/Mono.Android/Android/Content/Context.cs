@@ -39,7 +39,7 @@ namespace Android.Content
 
         public virtual Resources Resources => Phone.Resources;
 
-        public virtual Resources.Theme Theme => new Resources.Theme();
+        public virtual Resources.Theme Theme => Phone.Resources.NewTheme(Manifest.ThemeOf(GetType()));
 
         public virtual Java.IO.File FilesDir => new Java.IO.File(Phone.DataPath("files"));
 

@@ -1,4 +1,5 @@
-// Stand-in of Android (Mono.Android): a resolved value; a dimension's Data is (whole value << 8) | unit.
+// Stand-in of Android (Mono.Android): a resolved value; a dimension's Data is (whole value << 8) | unit,
+// a reference's ResourceId is the id it names.
 using System;
 
 namespace Android.Util
@@ -6,6 +7,8 @@ namespace Android.Util
     public class TypedValue : Java.Lang.Object
     {
         public int Data { get; set; }
+
+        public int ResourceId { get; set; }
 
         public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics)
         {

@@ -57,11 +57,8 @@ namespace Android.Content.Res
 
         public float GetDimension(int id)
         {
-            var text = Resolve("dimen", Value("dimen", id).Value).Trim();
-            var number = text.TrimEnd('a', 'b', 'c', 'd', 'e', 'f', 'g', 'h', 'i', 'j', 'k', 'l', 'm', 'n', 'o', 'p', 'q', 'r', 's', 't', 'u', 'v', 'w', 'x', 'y', 'z');
-            var value = float.Parse(number, CultureInfo.InvariantCulture);
-            var unit = text.Substring(number.Length);
-            return unit == "px" ? value : value * displayMetrics.Density;
+            var dimension = Dimension(Resolve("dimen", Value("dimen", id).Value));
+            return TypedValue.ApplyDimension(dimension.Unit, dimension.Value, displayMetrics);
         }
 
         public int GetDimensionPixelSize(int id)
@@ -102,17 +99,58 @@ namespace Android.Content.Res
             return kind == "string" ? text.Replace("\\n", "\n").Replace("\\'", "'").Replace("\\\"", "\"") : text;
         }
 
+        internal Theme NewTheme(string styleName)
+        {
+            return new Theme(this, styleName);
+        }
+
+        // Parses a dimension ("56dp", "12sp", "3px") into its value and unit.
+        private static (float Value, ComplexUnitType Unit) Dimension(string text)
+        {
+            text = text.Trim();
+            var number = text.TrimEnd("abcdefghijklmnopqrstuvwxyz".ToCharArray());
+            var unit = text.Substring(number.Length);
+            return (float.Parse(number, CultureInfo.InvariantCulture), unit == "px" ? ComplexUnitType.Px : unit == "sp" ? ComplexUnitType.Sp : ComplexUnitType.Dip);
+        }
+
+        // A theme: the items of a style of values/styles.xml and of its parents.
         public class Theme : Java.Lang.Object
         {
-            // Only the action bar's height (56dp) is a theme attribute the app resolves.
+            private readonly Resources resources;
+            private readonly string styleName;
+
+            internal Theme(Resources resources, string styleName)
+            {
+                this.resources = resources;
+                this.styleName = styleName;
+            }
+
+            // A reference ("@drawable/x") gives its ResourceId, a dimension its Data ((value << 8) | unit).
             public bool ResolveAttribute(int resid, TypedValue outValue, bool resolveRefs)
             {
-                if (ResourceMap.Name(resid) != "actionBarSize")
+                var name = ResourceMap.Name(resid);
+                for (var style = styleName; style != null && resources.values.TryGetValue(("style", style), out var element); style = (string)element.Attribute("parent"))
                 {
-                    return false;
+                    var item = element.Elements("item").FirstOrDefault(i => (string)i.Attribute("name") == name);
+                    if (item == null)
+                    {
+                        continue;
+                    }
+                    var value = item.Value.Trim();
+                    if (value.StartsWith("@") && value.Contains('/'))
+                    {
+                        var slash = value.IndexOf('/');
+                        outValue.ResourceId = ResourceMap.Id(value.Substring(1, slash - 1), value.Substring(slash + 1));
+                        outValue.Data = outValue.ResourceId;
+                    }
+                    else
+                    {
+                        var dimension = Dimension(value);
+                        outValue.Data = (int)dimension.Value << 8 | (int)dimension.Unit;
+                    }
+                    return true;
                 }
-                outValue.Data = 56 << 8 | (int)ComplexUnitType.Dip;
-                return true;
+                return false;
             }
         }
 
