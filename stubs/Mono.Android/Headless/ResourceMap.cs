@@ -96,8 +96,7 @@ namespace Android.Headless
 
         private static Type FindResourceClass()
         {
-            var app = Android.App.Application.Context?.GetType().Assembly;
-            var assemblies = app != null ? new[] { app } : AppDomain.CurrentDomain.GetAssemblies();
+            var assemblies = Phone.App != null ? new[] { Phone.App } : AppDomain.CurrentDomain.GetAssemblies();
             foreach (var assembly in assemblies.Where(a => a != typeof(ResourceMap).Assembly))
             {
                 Type[] types;

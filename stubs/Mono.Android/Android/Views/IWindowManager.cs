@@ -1,7 +1,9 @@
 // Stand-in of Android (Mono.Android): the window manager service.
+using Android.Runtime;
+
 namespace Android.Views
 {
-    public interface IWindowManager
+    public interface IWindowManager : IJavaObject
     {
         Display DefaultDisplay { get; }
     }
