@@ -112,9 +112,10 @@ namespace Android.Headless
             WaitIdle();
         }
 
-        // Ends the phone, so that a fresh one can start.
+        // Ends the phone once the app has settled, so that a fresh one can start.
         public static void Stop()
         {
+            WaitIdle();
             queue?.Stop();
             background?.Dispose();
             queue = null;
@@ -461,15 +462,21 @@ namespace Android.Headless
             return service;
         }
 
+        // Runs the action now on the UI thread, else queues it there (dropped once the phone is off).
         internal static void RunOnUiThread(Action action)
         {
-            if (queue.IsUiThread)
+            var current = queue;
+            if (current == null)
+            {
+                return;
+            }
+            if (current.IsUiThread)
             {
                 action();
             }
             else
             {
-                queue.Post(action, 0);
+                current.Post(action, 0);
             }
         }
 
@@ -485,30 +492,30 @@ namespace Android.Headless
                 {
                     throw new ActivityNotFoundException("No Activity found to handle " + Describe(intent));
                 }
-                queue.Post(() => notices.Add("opened: " + intent.Data), 0);
+                Post(() => notices.Add("opened: " + intent.Data));
                 return;
             }
             var caller = stack.LastOrDefault(r => r.Activity == from);
-            queue.Post(() => Launch(type, intent, caller, requestCode), 0);
+            Post(() => Launch(type, intent, caller, requestCode));
         }
 
         internal static void Finish(Activity activity)
         {
             activity.IsFinishing = true;
-            queue.Post(() =>
+            Post(() =>
             {
                 var record = stack.FirstOrDefault(r => r.Activity == activity);
                 if (record != null)
                 {
                     End(record, true);
                 }
-            }, 0);
+            });
         }
 
         internal static ComponentName StartService(Intent intent)
         {
             var type = intent.Component ?? Manifest.Handlers(intent.Action, null, null).First(t => typeof(Service).IsAssignableFrom(t));
-            queue.Post(() => GetService(type).HandleStart(intent), 0);
+            Post(() => GetService(type).HandleStart(intent));
             return new ComponentName(Manifest.NameOf(type));
         }
 
@@ -522,7 +529,7 @@ namespace Android.Headless
                 targets = receivers.Where(r => r.Filter.Actions.Contains(intent.Action)).Select(r => r.Receiver).ToList();
             }
             var declared = Manifest.Receivers(intent).ToList();
-            queue.Post(() =>
+            Post(() =>
             {
                 foreach (var type in declared)
                 {
@@ -532,7 +539,7 @@ namespace Android.Headless
                 {
                     receiver.OnReceive(Application.Context, intent);
                 }
-            }, 0);
+            });
         }
 
         internal static void RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
@@ -578,6 +585,12 @@ namespace Android.Headless
         internal static void CancelAlarm(PendingIntent operation)
         {
             RunOnUiThread(() => alarms.RemoveAll(a => a.Operation.Matches(operation)));
+        }
+
+        // Queues work on the UI thread after what is queued already (dropped once the phone is off).
+        private static void Post(Action action)
+        {
+            queue?.Post(action, 0);
         }
 
         private static void Launch(Type type, Intent intent, Record caller, int requestCode)
@@ -692,7 +705,8 @@ namespace Android.Headless
             WaitIdle();
         }
 
-        private static void Guard(Action action)
+        // Runs background work of the phone's own making; what it throws is the app's crash.
+        internal static void Guard(Action action)
         {
             try
             {

@@ -1,6 +1,7 @@
 // Stand-in of Android (Mono.Android): a service that handles each start intent on a worker thread.
 using System.Threading;
 using Android.Content;
+using Android.Headless;
 
 namespace Android.App
 {
@@ -14,7 +15,7 @@ namespace Android.App
 
         internal override void HandleStart(Intent intent)
         {
-            new Thread(() => OnHandleIntent(intent)).Start();
+            new Thread(() => Phone.Guard(() => OnHandleIntent(intent))).Start();
         }
     }
 }

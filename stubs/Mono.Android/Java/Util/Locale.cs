@@ -1,5 +1,5 @@
 // Stand-in of Android (Mono.Android): java.util.Locale over a .NET culture; the phone's default is the
-// process's culture, or en-US where that is the invariant culture.
+// process's culture (with its country), or en-US where that is the invariant culture.
 using System.Globalization;
 
 namespace Java.Util
@@ -11,7 +11,7 @@ namespace Java.Util
             Culture = culture;
         }
 
-        public static Locale Default => new Locale(string.IsNullOrEmpty(CultureInfo.CurrentCulture.Name) ? new CultureInfo("en-US") : CultureInfo.CurrentCulture);
+        public static Locale Default => new Locale(CultureInfo.CreateSpecificCulture(string.IsNullOrEmpty(CultureInfo.CurrentCulture.Name) ? "en-US" : CultureInfo.CurrentCulture.Name));
 
         public string Language => Culture.TwoLetterISOLanguageName;
 
