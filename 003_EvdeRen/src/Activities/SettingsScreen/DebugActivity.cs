@@ -7,7 +7,6 @@ using Android.Widget;
 using EvdeRen.Data;
 using EvdeRen.Droid;
 using EvdeRen.Logic;
-using Evderen.Util;
 using Java.IO;
 using Java.Text;
 using Java.Util;

@@ -6,6 +6,9 @@ namespace EvdeRen.Droid
         Negative,
         Neutral,
         Send,
-        TouchOutside
+        TouchOutside,
+        Ok = Positive,
+        Yes = Positive,
+        Right = Positive
     }
 }

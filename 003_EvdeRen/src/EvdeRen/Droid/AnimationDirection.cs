@@ -3,6 +3,7 @@ namespace EvdeRen.Droid
     public enum AnimationDirection
     {
         Right,
-        Down
+        Down,
+        Horizontal = Right
     }
 }

@@ -25,7 +25,6 @@ using Logic.Feed.Builders;
 using Logic.Feed.Snippets;
 using EvdeRen.Droid.TextFormatters;
 using EvdeRen.Droid.Utils;
-using EvdeRen.Droid.Utils.Fragment;
 using Evderen.Services.CommonLogic.Categories;
 using EvdeRen.Data.Feed;
 using Feed.Adapter;

@@ -20,7 +20,7 @@ namespace EvdeRen.Droid
         /// <param name="sender">View that was clicked</param>
         /// <param name="durationBetweenClicks">Duration in ms</param>
         /// <returns>True if the click should be skipped</returns>
-        public static bool PreventFastDoubleClick(object sender, int durationBetweenClicks = 500)
+        public static bool PreventFastDoubleClick(this object sender, int durationBetweenClicks = 500)
         {
             if (lastClicks.ContainsKey(sender))
             {

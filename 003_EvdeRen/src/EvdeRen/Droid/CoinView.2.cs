@@ -10,7 +10,6 @@ using Logic;
 using Logic.Animations.Coin;
 using EvdeRen.Data;
 using Evderen.Services.CommonLogic.Enums;
-using EvdeRen.Droid.CommonGraphics;
 using EvdeRen.Logic;
 
 namespace EvdeRen.Droid

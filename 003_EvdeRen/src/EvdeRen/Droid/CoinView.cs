@@ -11,13 +11,9 @@ using Android.Widget;
 using EvdeRen.Data;
 using EvdeRen.Logic;
 using Evderen.Services.CommonLogic.Enums;
-using MainScreen.Body.MainBody.Expense;
 using MainScreen.Coins;
 using MainScreen.Coins.Factory;
 using MainScreen.Coins.Progress;
-using MainScreen.Coins.View;
-using MainScreen.Controller.Coins.TouchBehavior;
-using MainScreen.Body.MainBody;
 
 namespace EvdeRen.Droid
 {

@@ -15,7 +15,6 @@ using Android.Views;
 using Android.Text.Style;
 using EvdeRen.Data;
 using EvdeRen.Data.Common;
-using EvdeRen.Droid.ReportDialog;
 using EvdeRen.Logic;
 using Android.Support.V4.App;
 using Text = EvdeRen.Data.Text;

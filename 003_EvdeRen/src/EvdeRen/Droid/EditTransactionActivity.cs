@@ -12,7 +12,6 @@ using EvdeRen.Data;
 using EvdeRen.Data.Categories;
 using EvdeRen.Data.Tags;
 using EvdeRen.Data.Transactions.RepeatingTransactions;
-using EvdeRen.Droid.Share;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.Transactions.Repeating;

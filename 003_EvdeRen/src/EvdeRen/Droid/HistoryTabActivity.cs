@@ -18,6 +18,7 @@ using EvdeRen.Logic.License;
 using EvdeRen.Logic.Services;
 using EvdeRen.Premium;
 using Java.Lang;
+using ColumnStats = EvdeRen.Logic.ColumnStats;
 
 namespace EvdeRen.Droid
 {

@@ -18,6 +18,7 @@ using Android.Text;
 using Android.Text.Style;
 using Proto;
 using EvdeRen.Logic.Synchronization;
+using Result = Android.App.Result;
 
 namespace EvdeRen.Droid
 {

@@ -21,7 +21,6 @@ using Logic.Feed.Snippets;
 using Logic.SaleSpace;
 
 using Timer = System.Threading.Timer;
-using EvdeRen.Droid.Transaction;
 using Logic.HalloweenSale;
 using Logic.RemoteConfig;
 using Android.Widget;

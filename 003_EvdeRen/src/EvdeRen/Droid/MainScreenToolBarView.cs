@@ -18,7 +18,6 @@ using EvdeRen.Logic.Services;
 using Evderen.Services.CommonLogic.Budgeting;
 using EvdeRen.Logic;
 using EvdeRen.Droid.MainScreen;
-using EvdeRen.Droid.Bonus;
 using Logic.HalloweenSale;
 using System.Threading;
 

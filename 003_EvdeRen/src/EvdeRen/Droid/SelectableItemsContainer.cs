@@ -104,7 +104,7 @@ namespace EvdeRen.Droid
                     var line = Lines.GetAt(linesCounter);
                     page.AddView(line);
 
-                    for (var j = 0; j < itemsInLine; j++)
+                    for (var j = 0; j < ItemsPerLine; j++)
                     {
                         if (catCounter < catCount)
                         {

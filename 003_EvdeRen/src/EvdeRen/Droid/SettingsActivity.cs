@@ -9,7 +9,7 @@ using Android.Widget;
 using Java.Util;
 using Evderen.Services.CommonLogic.Enums;
 using EvdeRen.Data;
-using EvdeRen.Droid.Activities.SettingsScreen;
+using Activities.SettingsScreen;
 using EvdeRen.Droid.Premium;
 using EvdeRen.Logic;
 using EvdeRen.Logic.License;

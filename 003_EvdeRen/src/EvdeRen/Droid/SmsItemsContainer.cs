@@ -85,7 +85,7 @@ namespace EvdeRen.Droid
                     var line = Lines.GetAt(linesCounter);
                     page.AddView(line);
 
-                    for (var j = 0; j < itemsInLine; j++)
+                    for (var j = 0; j < ItemsPerLine; j++)
                     {
                         if (smsCounter < smsCount)
                         {

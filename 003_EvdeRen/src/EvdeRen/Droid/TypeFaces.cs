@@ -16,6 +16,9 @@ using Android.Graphics;
 
 namespace EvdeRen.Droid {
 	public static class TypeFaces {
+        public const string RobotoMedium = "Roboto-Medium.ttf";
+        public const string RobotoRegular = "Roboto-Regular.ttf";
+
         /// <summary>
         /// A static Dictionary with no locking, shared by every caller in the process.
         /// </summary>

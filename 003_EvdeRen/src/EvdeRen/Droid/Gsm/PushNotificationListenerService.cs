@@ -17,7 +17,6 @@ namespace EvdeRen.Droid.Gsm
     using Logic.License;
     using Logic.Serialization;
     using Premium;
-    using VersionChecker;
     
     /// <summary>
     /// Listens for inbound GCM messages.

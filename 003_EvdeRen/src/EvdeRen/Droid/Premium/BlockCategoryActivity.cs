@@ -8,6 +8,7 @@ using Android.Views;
 using Android.Widget;
 using EvdeRen.Data;
 using EvdeRen.Logic;
+using EvdeRen.Premium;
 using EvdeRen.Logic.Categories;
 using Evderen.Services.CommonLogic.Enums;
 using Android.Runtime;

@@ -14,7 +14,6 @@ using EvdeRen.Data;
 using System.Timers;
 using EvdeRen.Droid.Promo;
 using Android.Support.V4.App;
-using EvdeRen.Droid.GoalScreen;
 
 namespace EvdeRen.Droid.Premium
 {

@@ -14,7 +14,6 @@ namespace EvdeRen.Droid.Sms
     using Android.Widget;
     using Data.Categories;
     using Data.Sms;
-    using Handler;
     using Logic;
     using Logic.Categories;
     using Logic.Sms;
@@ -85,12 +84,12 @@ namespace EvdeRen.Droid.Sms
                 {
                     if (resultCode == Result.Ok)
                     {
-                        UpdateLinking(data.GetStringExtra(SmsSettingsWizardActivity.SmsSettingsLinkingId),
-                          data.GetStringExtra(SmsSettingsWizardActivity.SmsSettingsWizardCategoryUid),
-                          data.GetStringExtra(SmsSettingsWizardActivity.SmsSettingsWizardBankAddress),
-                          data.GetStringExtra(SmsSettingsWizardActivity.SmsSettingsWizardCardNumber));
+                        UpdateLinking(data.GetStringExtra(S.SmsSettingsLinkingId),
+                          data.GetStringExtra(S.SmsSettingsWizardCategoryUid),
+                          data.GetStringExtra(S.SmsSettingsWizardBankAddress),
+                          data.GetStringExtra(S.SmsSettingsWizardCardNumber));
 
-                        _adapter.UpdateItem(data.GetStringExtra(SmsSettingsWizardActivity.SmsSettingsLinkingId));
+                        _adapter.UpdateItem(data.GetStringExtra(S.SmsSettingsLinkingId));
                     }
                 }
                 break;
@@ -99,9 +98,9 @@ namespace EvdeRen.Droid.Sms
                     {
                         if (resultCode == Result.Ok)
                         {
-                            var linking = CreateLinking(data.GetStringExtra(SmsSettingsWizardActivity.SmsSettingsWizardCategoryUid), 
-                                data.GetStringExtra(SmsSettingsWizardActivity.SmsSettingsWizardBankAddress),
-                                data.GetStringExtra(SmsSettingsWizardActivity.SmsSettingsWizardCardNumber));
+                            var linking = CreateLinking(data.GetStringExtra(S.SmsSettingsWizardCategoryUid), 
+                                data.GetStringExtra(S.SmsSettingsWizardBankAddress),
+                                data.GetStringExtra(S.SmsSettingsWizardCardNumber));
 
                             _adapter.UpdateItem(linking.Uid);
                         }
@@ -254,15 +253,15 @@ namespace EvdeRen.Droid.Sms
                 return;
 
             var intent = new Intent(_context, typeof (SmsSettingsEditActivity));
-            intent.PutExtra(SmsSettingsEditActivity.SmsSettingsWizardScreen, (int) screen);
-            intent.PutExtra(SmsSettingsEditActivity.SmsSettingsLinkingId, _items[index].Uid);
-            intent.PutExtra(SmsSettingsEditActivity.SmsSettingsWizardCategoryUid, _items[index].CategoryUid);
-            intent.PutExtra(SmsSettingsEditActivity.SmsSettingsWizardCardNumber, _items[index].Number);
+            intent.PutExtra(S.SmsSettingsWizardScreen, (int) screen);
+            intent.PutExtra(S.SmsSettingsLinkingId, _items[index].Uid);
+            intent.PutExtra(S.SmsSettingsWizardCategoryUid, _items[index].CategoryUid);
+            intent.PutExtra(S.SmsSettingsWizardCardNumber, _items[index].Number);
 
             var bank = _bankService.FindByUid(_items[index].BankUid);
 
             if(bank != null)
-                intent.PutExtra(SmsSettingsEditActivity.SmsSettingsWizardBankAddress, bank.PhoneNumber);
+                intent.PutExtra(S.SmsSettingsWizardBankAddress, bank.PhoneNumber);
 
             _context.StartActivityForResult(intent, (int) RequestCode.EditSmsNotification);
         }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
 using EvdeRen.Data;
-using EvdeRen.Data.Text;
+using static EvdeRen.Data.Text;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.Transactions;

@@ -9,7 +9,6 @@ using Android.Widget;
 using Evderen.Services.CommonLogic.Budgeting;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Services;
-using EvdeRen.Data.Text;
 
 namespace EvdeRen.Droid.Widget
 {

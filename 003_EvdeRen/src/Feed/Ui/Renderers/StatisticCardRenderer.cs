@@ -17,7 +17,6 @@ using EvdeRen.Droid.Presenter;
 using EvdeRen.Droid.Feed.Presenter;
 using EvdeRen.Data;
 using Data.Statistics;
-using EvdeRen.Droid.Statistics.Renderers.Views;
 using EvdeRen.Logic;
 
 namespace Feed.Ui.Renderers

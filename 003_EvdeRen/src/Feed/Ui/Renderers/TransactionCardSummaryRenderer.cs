@@ -13,7 +13,6 @@ using EvdeRen.Droid;
 using EvdeRen.Logic;
 using Com.Lilarcor.Cheeseknife;
 using Feed.Model;
-using Feed.Mvp.Presenter;
 using Feed.Renderer;
 using Java.Lang;
 using Logic.Feed.Cards;

@@ -4,7 +4,6 @@ using Android.App;
 using EvdeRen.Droid.Promo;
 using EvdeRen.Logic.Services;
 using EvdeRen.Logic.Sms;
-using EvdeRen.Utils;
 using EvdeRen.Droid.Utils;
 using Xamarin.InAppBilling;
 
