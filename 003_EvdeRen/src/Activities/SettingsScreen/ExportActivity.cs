@@ -22,7 +22,7 @@ namespace Activities.SettingsScreen
 	[MetaData("android.support.PARENT_ACTIVITY", Value = "com.torrovan.evderen.material.SettingsActivity")]
 	public class ExportActivity: CustomActivity, IOnDateSetListener
 	{
-		DateTime _startDate, _endDate;
+		protected DateTime _startDate, _endDate;
 
 		IExportService exportService;
 		IMailSender mailSender;
