@@ -194,8 +194,13 @@ namespace EvdeRen.Droid
                 toast.Show();
                 _crossCurrencyWarningShowed = true;
 
-                new System.Threading.Timer(OnCloseToast, null, 2500, int.MaxValue);
+                new System.Threading.Timer(OnCloseToast, toast, 2500, int.MaxValue);
             }
+        }
+
+        private void OnCloseToast(object toast)
+        {
+            RunOnUiThread(((Toast)toast).Cancel);
         }
 
         protected override void ShowPayDateDatePicker(object sender, EventArgs e)

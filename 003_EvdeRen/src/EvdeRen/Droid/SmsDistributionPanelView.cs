@@ -42,7 +42,7 @@ namespace EvdeRen.Droid
         protected override RelativeLayout.LayoutParams GenerateLayoutParams()
         {
             var result = base.GenerateLayoutParams();
-            result.AddRule(LayoutRules.Below, Resource.Id.MainScreenSmsToolBarView);
+            result.AddRule(LayoutRules.Below, Resource.Id.MainToolbar);
 
             return result;
         }
