@@ -1,3 +1,4 @@
+namespace Proto;
 public interface IOperationResult
 {
     Proto.Result Result { get; }

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Google.ProtocolBuffers;
-using Proto;
+namespace Proto;
 
 public class CallCompletedEventArgs : AsyncCompletedEventArgs
 {
@@ -38,7 +38,7 @@ public class ServiceClientBase<T> where T : new()
 {
     public const int ServerPort = 80;
     public const string ApiVersion = "/v12";
-    public const string ServerAddress = "sync.moneysync.example";
+    public static readonly string ServerAddress = Environment.GetEnvironmentVariable("EVDEREN_SERVER") ?? "sync.moneysync.example";
     protected const int timeout = 120000;
 
     public string ServiceName;

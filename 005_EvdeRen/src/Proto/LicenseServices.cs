@@ -5,7 +5,6 @@ using System;
 using System.IO;
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.Collections;
-using Google.ProtocolBuffers.Descriptors;
 using pb = global::Google.ProtocolBuffers;
 using Proto.Files;
 namespace Proto {

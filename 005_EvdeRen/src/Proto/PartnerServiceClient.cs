@@ -9,7 +9,6 @@
 using System;
 using System.Threading;
 using Google.ProtocolBuffers;
-using RensaVel.Service;
 using Proto;
 namespace Proto {
   public class PartnerServiceClient : ServiceClientBase<PartnerServiceClient> {

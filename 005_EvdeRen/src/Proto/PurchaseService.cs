@@ -3,8 +3,6 @@ using System.IO;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Proto;
-using EvdeRen.Logic.Base;
-using EvdeRen.Logic.Extensions;
 using EvdeRen.Logic.IoCContainer;
 
 namespace Proto

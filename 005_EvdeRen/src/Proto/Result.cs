@@ -22,6 +22,8 @@ namespace Proto
     GiftApplied = 14,
     GiftFraud = 15,
     GiftAlreadyApplied = 16,
+    Unknown = 17,
+    SUCCEED = OK,
   }
 
 }

@@ -1,12 +1,9 @@
 #pragma warning disable 1591, 0612
 using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
-using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 using System;
 using System.Threading;
-using c = Evderen.Cqrs;
-using Evderen.Service;
 
 namespace Proto {
 public class CompleteTransferCompletedEventArgs : CallCompletedEventArgs {

@@ -3,10 +3,7 @@
 
 using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
-using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-using c = Evderen.Cqrs;
-using Evderen.Service;
 
 namespace Proto.Files {
   public static class Bank {

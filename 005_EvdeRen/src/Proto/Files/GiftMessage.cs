@@ -1,5 +1,4 @@
 using Google.ProtocolBuffers;
-using Google.ProtocolBuffers.Descriptors;
 using System;
 using System.IO;
 using pb = global::Google.ProtocolBuffers;

@@ -6,7 +6,6 @@
 using System;
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.Collections;
-using Google.ProtocolBuffers.Descriptors;
 using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 namespace Proto.Files {
