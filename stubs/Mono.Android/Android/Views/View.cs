@@ -24,6 +24,10 @@ namespace Android.Views
         private ViewTreeObserver observer;
         private Dictionary<int, Java.Lang.Object> keyedTags;
         private bool measured;
+        private bool layoutRequired;
+        private int lastWidthSpec = -1;
+        private int lastHeightSpec = -1;
+        private ViewGroup.LayoutParams layoutParameters;
 
         public View(Context context)
         {
@@ -208,7 +212,15 @@ namespace Android.Views
 
         public int PaddingBottom { get; private set; }
 
-        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public ViewGroup.LayoutParams LayoutParameters
+        {
+            get => layoutParameters;
+            set
+            {
+                layoutParameters = value;
+                RequestLayout();
+            }
+        }
 
         public IViewParent Parent { get; internal set; }
 
@@ -517,14 +529,22 @@ namespace Android.Views
 
         // Measure and layout
 
+        // As Android does, a view is measured again only when it asked for layout or its specs changed.
         public void Measure(int widthMeasureSpec, int heightMeasureSpec)
         {
+            if (!LayoutRequested && widthMeasureSpec == lastWidthSpec && heightMeasureSpec == lastHeightSpec)
+            {
+                return;
+            }
+            lastWidthSpec = widthMeasureSpec;
+            lastHeightSpec = heightMeasureSpec;
             measured = false;
             OnMeasure(widthMeasureSpec, heightMeasureSpec);
             if (!measured)
             {
                 throw new InvalidOperationException(GetType().Name + ".OnMeasure did not call SetMeasuredDimension");
             }
+            layoutRequired = true;
         }
 
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
@@ -576,7 +596,11 @@ namespace Android.Views
             {
                 OnSizeChanged(Width, Height, oldWidth, oldHeight);
             }
-            OnLayout(changed, l, t, r, b);
+            if (changed || layoutRequired)
+            {
+                OnLayout(changed, l, t, r, b);
+            }
+            layoutRequired = false;
             LayoutRequested = false;
         }
 
