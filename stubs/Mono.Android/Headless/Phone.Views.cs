@@ -504,10 +504,11 @@ namespace Android.Headless
             return string.IsNullOrEmpty(shown) ? null : shown;
         }
 
+        // The texts a selector can name a view by: what it shows or draws, and a hint.
         private static IEnumerable<string> Texts(View view)
         {
-            var shown = Shown(view);
-            return shown == null ? view.DrawnTexts : view.DrawnTexts.Append(shown);
+            var texts = view.DrawnTexts.Append(Shown(view));
+            return (view is TextView field ? texts.Append(field.Hint) : texts).Where(t => t != null);
         }
 
         private static string IdName(int id)
@@ -567,20 +568,24 @@ namespace Android.Headless
             return actionMode != null && !actionMode.Finished && actionMode.View.IsShown && actionMode.View.RootView == Screen();
         }
 
-        // The options menu as the activity and its fragments make and prepare it now.
+        // The options menu as the activity and its fragments make and prepare it now (empty when they show none).
         private static MenuBuilder OptionsMenu(Activity activity)
         {
             var menu = new MenuBuilder(activity);
             var fragments = MenuFragments(activity).ToList();
-            activity.OnCreateOptionsMenu(menu);
+            var shown = activity.OnCreateOptionsMenu(menu) || fragments.Count > 0;
             foreach (var fragment in fragments)
             {
                 fragment.OnCreateOptionsMenu(menu, activity.MenuInflater);
             }
-            activity.OnPrepareOptionsMenu(menu);
+            shown = activity.OnPrepareOptionsMenu(menu) && shown;
             foreach (var fragment in fragments)
             {
                 fragment.OnPrepareOptionsMenu(menu);
+            }
+            if (!shown)
+            {
+                menu.Clear();
             }
             return menu;
         }
