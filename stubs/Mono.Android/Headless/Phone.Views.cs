@@ -221,7 +221,8 @@ namespace Android.Headless
             WaitIdle();
         }
 
-        // Touches down on one view's centre, moves in steps (UI work runs between them) and lifts on the other's centre.
+        // Touches down on one view's centre, moves in steps of 16 ms (UI work runs between them) and lifts on the
+        // other's centre, at the pace of a finger (before the app's long-press timers fire).
         public static void Drag(string fromSelector, string toSelector)
         {
             var from = Find(fromSelector);
@@ -230,7 +231,6 @@ namespace Android.Headless
             {
                 throw new InvalidOperationException(fromSelector + " is not on the screen");
             }
-            WaitIdle();
             Steps(i => TouchInput.MoveTowards(to, i));
             RunOnUi(() => TouchInput.Up(to));
             WaitIdle();
@@ -560,7 +560,6 @@ namespace Android.Headless
                 RunOnUi(() => step(n));
                 Thread.Sleep(16);
             }
-            WaitIdle();
         }
 
         private static bool ActionModeShown()
