@@ -1,6 +1,7 @@
-// Stand-in of Android: tells whether the app still works in the background: thread-pool work, HTTP
-// requests in flight, or threads the app started (on Linux, threads of /proc/self/task that were not
-// there when the phone started, its UI thread included, and are not the runtime's own ".NET …" threads).
+// Stand-in of Android: tells whether the app still works in the background: thread-pool work beyond what
+// the host process keeps running (a test runner blocks some pool threads for good), HTTP requests in
+// flight, or threads the app started (on Linux, threads of /proc/self/task that were not there when the
+// phone started, its UI thread included, and are not the runtime's own ".NET …" threads).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Metrics;
@@ -14,8 +15,9 @@ namespace Android.Headless
     {
         private const string Tasks = "/proc/self/task";
         private readonly MeterListener listener = new MeterListener();
-        private readonly HashSet<string> knownThreads;
+        private readonly HashSet<string> knownThreads = new HashSet<string>();
         private long activeRequests;
+        private int hostWorkers = int.MaxValue;
 
         public BackgroundWork()
         {
@@ -28,27 +30,45 @@ namespace Android.Headless
             };
             listener.SetMeasurementEventCallback<long>((instrument, value, tags, state) => Interlocked.Add(ref activeRequests, value));
             listener.Start();
-            knownThreads = new HashSet<string>(ThreadIds());
+            for (var n = 0; n < 10; n++)
+            {
+                hostWorkers = Math.Min(hostWorkers, BusyWorkers());
+                Thread.Sleep(5);
+            }
+            knownThreads.UnionWith(ThreadIds());
         }
 
         public bool Busy
         {
             get
             {
-                ThreadPool.GetAvailableThreads(out var workers, out var io);
-                ThreadPool.GetMaxThreads(out var maxWorkers, out var maxIo);
-                var self = Thread.CurrentThread.IsThreadPoolThread ? 1 : 0;
+                var workers = BusyWorkers();
+                hostWorkers = Math.Min(hostWorkers, workers);
                 return ThreadPool.PendingWorkItemCount > 0
-                    || maxWorkers - workers > self
-                    || maxIo - io > 0
+                    || workers > hostWorkers
                     || Interlocked.Read(ref activeRequests) > 0
                     || AppThreadRunning();
             }
         }
 
+        // What still runs after the phone gave up waiting is taken as the host's own from now on.
+        public void Settle()
+        {
+            hostWorkers = BusyWorkers();
+            knownThreads.UnionWith(ThreadIds());
+        }
+
         public void Dispose()
         {
             listener.Dispose();
+        }
+
+        // Pool threads running work, the caller's own left out.
+        private static int BusyWorkers()
+        {
+            ThreadPool.GetAvailableThreads(out var workers, out var io);
+            ThreadPool.GetMaxThreads(out var maxWorkers, out var maxIo);
+            return maxWorkers - workers + maxIo - io - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
         }
 
         private bool AppThreadRunning()

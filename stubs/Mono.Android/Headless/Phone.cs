@@ -216,6 +216,7 @@ namespace Android.Headless
                 Thread.Sleep(5);
             }
             Console.Error.WriteLine("phone: the app is still busy after " + IdleTimeoutMillis / 1000 + " s");
+            background.Settle();
         }
 
         // Starts an activity of the app by class name (Java name, full or short C# name) with string extras.
