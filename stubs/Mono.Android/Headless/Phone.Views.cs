@@ -614,13 +614,6 @@ namespace Android.Headless
                 {
                     yield return fragment;
                 }
-                if (fragment.ChildManagerIfAny != null)
-                {
-                    foreach (var child in MenuFragments(fragment.ChildManagerIfAny))
-                    {
-                        yield return child;
-                    }
-                }
             }
         }
     }

@@ -13,18 +13,13 @@ namespace Android.Animation
 
         public event EventHandler AnimationEnd;
 
-        public event EventHandler AnimationCancel;
-
         public bool IsRunning { get; private set; }
-
-        public long Duration { get; private set; } = 300;
 
         // Animators that repeat forever stay running (at their end value) until cancelled or ended.
         internal virtual bool Endless => false;
 
         public virtual Animator SetDuration(long duration)
         {
-            Duration = duration;
             return this;
         }
 
@@ -59,7 +54,6 @@ namespace Android.Animation
             if (IsRunning)
             {
                 run++;
-                AnimationCancel?.Invoke(this, EventArgs.Empty);
                 Finish();
             }
         }

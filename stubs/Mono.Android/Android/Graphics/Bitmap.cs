@@ -30,10 +30,6 @@ namespace Android.Graphics
             return scaled;
         }
 
-        public void Recycle()
-        {
-        }
-
         public sealed class Config : Java.Lang.Object
         {
             public static readonly Config Argb8888 = new Config();

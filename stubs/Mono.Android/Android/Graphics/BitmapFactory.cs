@@ -16,7 +16,7 @@ namespace Android.Graphics
             return Task.Run(() => DecodeByteArray(data, offset, length, options));
         }
 
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options options)
+        private static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options options)
         {
             int width = 1, height = 1;
             if (length > 24 && data[offset + 1] == 'P' && data[offset + 2] == 'N' && data[offset + 3] == 'G')

@@ -67,18 +67,5 @@ namespace Android.Graphics
         public void DrawRect(RectF rect, Paint paint)
         {
         }
-
-        public int Save()
-        {
-            return 1;
-        }
-
-        public void Restore()
-        {
-        }
-
-        public void Translate(float dx, float dy)
-        {
-        }
     }
 }

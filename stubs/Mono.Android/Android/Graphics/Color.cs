@@ -45,18 +45,6 @@ namespace Android.Graphics
             return new Color(r, g, b);
         }
 
-        public static Color ParseColor(string text)
-        {
-            var hex = text.TrimStart('#');
-            var value = System.Convert.ToUInt32(hex, 16);
-            return new Color((int)(hex.Length <= 6 ? value | 0xff000000 : value));
-        }
-
-        public int ToArgb()
-        {
-            return argb;
-        }
-
         public static implicit operator int(Color color)
         {
             return color.argb;

@@ -10,8 +10,6 @@ namespace Android.Graphics
             Name = name;
         }
 
-        public static Typeface Default { get; } = new Typeface("default");
-
         internal string Name { get; }
 
         public static Typeface CreateFromAsset(AssetManager assets, string path)

@@ -3,7 +3,6 @@ namespace Android.Graphics
 {
     public enum TypefaceStyle
     {
-        Normal = 0,
-        Bold = 1
+        Normal = 0
     }
 }

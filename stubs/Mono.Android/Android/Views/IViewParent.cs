@@ -5,8 +5,6 @@ namespace Android.Views
     {
         IViewParent Parent { get; }
 
-        void RequestDisallowInterceptTouchEvent(bool disallowIntercept);
-
         void RequestLayout();
     }
 }

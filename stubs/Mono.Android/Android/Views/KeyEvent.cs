@@ -6,11 +6,8 @@ namespace Android.Views
         public KeyEvent(KeyEventActions action, Keycode code)
         {
             Action = action;
-            KeyCode = code;
         }
 
         public KeyEventActions Action { get; }
-
-        public Keycode KeyCode { get; }
     }
 }

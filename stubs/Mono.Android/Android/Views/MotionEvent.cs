@@ -6,19 +6,16 @@ namespace Android.Views
         private readonly float x;
         private readonly float y;
 
-        private MotionEvent(MotionEventActions action, float x, float y, float rawX, float rawY, long eventTime)
+        private MotionEvent(MotionEventActions action, float x, float y, float rawX, float rawY)
         {
             Action = action;
             this.x = x;
             this.y = y;
             RawX = rawX;
             RawY = rawY;
-            EventTime = eventTime;
         }
 
         public MotionEventActions Action { get; set; }
-
-        public MotionEventActions ActionMasked => Action;
 
         public float RawX { get; }
 
@@ -26,11 +23,9 @@ namespace Android.Views
 
         public int PointerCount => 1;
 
-        public long EventTime { get; }
-
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
         {
-            return new MotionEvent(action, x, y, x, y, eventTime);
+            return new MotionEvent(action, x, y, x, y);
         }
 
         public float GetX()
@@ -53,18 +48,14 @@ namespace Android.Views
             return y;
         }
 
-        public void Recycle()
-        {
-        }
-
         internal MotionEvent Offset(float dx, float dy)
         {
-            return new MotionEvent(Action, x + dx, y + dy, RawX, RawY, EventTime);
+            return new MotionEvent(Action, x + dx, y + dy, RawX, RawY);
         }
 
         internal MotionEvent WithAction(MotionEventActions action)
         {
-            return new MotionEvent(action, x, y, RawX, RawY, EventTime);
+            return new MotionEvent(action, x, y, RawX, RawY);
         }
     }
 }

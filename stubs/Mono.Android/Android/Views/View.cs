@@ -170,8 +170,6 @@ namespace Android.Views
 
         public bool FocusableInTouchMode { get; set; }
 
-        public bool IsFocused => focused == this;
-
         public bool DuplicateParentStateEnabled { get; set; }
 
         public bool HasOnClickListeners => clickListener != null;
@@ -416,15 +414,6 @@ namespace Android.Views
             return true;
         }
 
-        public void ClearFocus()
-        {
-            if (focused == this)
-            {
-                focused = null;
-                FocusChanged(false, FocusSearchDirection.Down);
-            }
-        }
-
         internal static View FocusedView => focused;
 
         private void FocusChanged(bool gained, FocusSearchDirection direction)
@@ -494,11 +483,6 @@ namespace Android.Views
             {
                 OnScrollChanged(x, y, oldX, oldY);
             }
-        }
-
-        public void ScrollBy(int x, int y)
-        {
-            ScrollTo(ScrollX + x, ScrollY + y);
         }
 
         protected virtual void OnScrollChanged(int l, int t, int oldl, int oldt)
@@ -619,24 +603,6 @@ namespace Android.Views
         internal void FinishInflate()
         {
             OnFinishInflate();
-        }
-
-        protected virtual void OnAttachedToWindow()
-        {
-        }
-
-        protected virtual void OnDetachedFromWindow()
-        {
-        }
-
-        internal void AttachedToWindow()
-        {
-            OnAttachedToWindow();
-        }
-
-        internal void DetachedFromWindow()
-        {
-            OnDetachedFromWindow();
         }
 
         // Drawing: the canvas keeps the texts; the phone's draw pass points it at each view's DrawnTexts.

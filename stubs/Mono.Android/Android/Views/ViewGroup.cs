@@ -13,7 +13,6 @@ namespace Android.Views
     {
         private readonly List<View> children = new List<View>();
         private View touchTarget;
-        private bool disallowIntercept;
 
         protected ViewGroup(Context context) : base(context)
         {
@@ -196,17 +195,6 @@ namespace Android.Views
                 GetChildMeasureSpec(parentHeightMeasureSpec, vertical, p.Height));
         }
 
-        protected void MeasureChildren(int widthMeasureSpec, int heightMeasureSpec)
-        {
-            foreach (var child in children)
-            {
-                if (child.Visibility != ViewStates.Gone)
-                {
-                    MeasureChild(child, widthMeasureSpec, heightMeasureSpec);
-                }
-            }
-        }
-
         // Drawing: each child's texts go to the child.
 
         protected override void DispatchDraw(Canvas canvas)
@@ -230,22 +218,15 @@ namespace Android.Views
             return false;
         }
 
-        public void RequestDisallowInterceptTouchEvent(bool disallow)
-        {
-            disallowIntercept = disallow;
-            (Parent as ViewGroup)?.RequestDisallowInterceptTouchEvent(disallow);
-        }
-
         public override bool DispatchTouchEvent(MotionEvent e)
         {
             var action = e.Action;
             if (action == MotionEventActions.Down)
             {
                 touchTarget = null;
-                disallowIntercept = false;
             }
             var intercepted = action == MotionEventActions.Down || touchTarget != null
-                ? !disallowIntercept && OnInterceptTouchEvent(e)
+                ? OnInterceptTouchEvent(e)
                 : true;
             var handled = false;
             var alreadyDelivered = false;

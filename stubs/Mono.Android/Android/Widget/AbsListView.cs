@@ -161,11 +161,9 @@ namespace Android.Widget
             return -1;
         }
 
+        // A list's scroll listener (the lists here never scroll by themselves, so nothing calls it).
         public interface IOnScrollListener
         {
-            void OnScroll(AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount);
-
-            void OnScrollStateChanged(AbsListView view, ScrollState scrollState);
         }
     }
 }

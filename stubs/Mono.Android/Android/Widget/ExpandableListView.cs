@@ -73,11 +73,6 @@ namespace Android.Widget
             return changed;
         }
 
-        public bool IsGroupExpanded(int groupPosition)
-        {
-            return expanded.Contains(groupPosition);
-        }
-
         internal override int ItemCount
         {
             get

@@ -7,11 +7,8 @@ namespace Android.Graphics.Drawables
 
         public virtual int IntrinsicHeight => -1;
 
-        public Rect Bounds { get; private set; } = new Rect();
-
         public void SetBounds(int left, int top, int right, int bottom)
         {
-            Bounds = new Rect(left, top, right, bottom);
         }
 
         public void SetColorFilter(Color color, PorterDuff.Mode mode)

@@ -31,8 +31,6 @@ namespace Android.Support.Design.Widget
         {
         }
 
-        public int TabCount => tabs.Count;
-
         public Tab GetTabAt(int index)
         {
             return index >= 0 && index < tabs.Count ? tabs[index] : null;

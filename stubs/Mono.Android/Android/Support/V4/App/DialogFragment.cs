@@ -23,10 +23,6 @@ namespace Android.Support.V4.App
 
         public Dialog Dialog { get; private set; }
 
-        public bool Cancelable { get; set; } = true;
-
-        public bool ShowsDialog { get; set; } = true;
-
         public void SetStyle(int style, int theme)
         {
         }
@@ -58,11 +54,6 @@ namespace Android.Support.V4.App
             }
         }
 
-        public void DismissAllowingStateLoss()
-        {
-            Dismiss();
-        }
-
         public virtual Dialog OnCreateDialog(Bundle savedInstanceState)
         {
             return new Dialog(Activity);
@@ -82,10 +73,9 @@ namespace Android.Support.V4.App
 
         internal override LayoutInflater GetLayoutInflater(Bundle savedInstanceState)
         {
-            if (ShowsDialog && Dialog == null)
+            if (Dialog == null)
             {
                 Dialog = OnCreateDialog(savedInstanceState);
-                Dialog.SetCancelable(Cancelable);
                 Dialog.CancelEvent += (s, e) => OnCancel(Dialog);
                 Dialog.DismissEvent += (s, e) => OnDismiss(Dialog);
             }
@@ -94,7 +84,7 @@ namespace Android.Support.V4.App
 
         internal override void ActivityCreated()
         {
-            if (ShowsDialog && View != null)
+            if (View != null)
             {
                 Dialog.SetContentView(View);
             }
@@ -104,7 +94,7 @@ namespace Android.Support.V4.App
         internal override void Started()
         {
             base.Started();
-            if (ShowsDialog && !dismissed)
+            if (!dismissed)
             {
                 Dialog.Show();
             }

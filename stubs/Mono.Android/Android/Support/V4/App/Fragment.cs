@@ -10,8 +10,6 @@ namespace Android.Support.V4.App
 {
     public class Fragment : Java.Lang.Object
     {
-        private FragmentManager childFragmentManager;
-
         public Fragment()
         {
         }
@@ -31,10 +29,6 @@ namespace Android.Support.V4.App
         // The manager the fragment was added to.
         public FragmentManager FragmentManager { get; internal set; }
 
-        public FragmentManager ChildFragmentManager => childFragmentManager ?? (childFragmentManager = new FragmentManager(this));
-
-        public Fragment ParentFragment => FragmentManager?.Parent;
-
         public bool HasOptionsMenu { get; set; }
 
         public string Tag { get; internal set; }
@@ -42,12 +36,6 @@ namespace Android.Support.V4.App
         public int Id { get; internal set; }
 
         public Android.Views.View View { get; internal set; }
-
-        public bool IsAdded => FragmentManager != null && !Removed;
-
-        public bool IsResumed => State == FragmentState.Resumed;
-
-        public bool IsVisible => IsAdded && View != null && View.IsShown;
 
         internal FragmentState State { get; set; }
 
@@ -65,8 +53,6 @@ namespace Android.Support.V4.App
         // Where its view goes when no container id was given (pager adapters).
         internal ViewGroup Container { get; set; }
 
-        internal FragmentManager ChildManagerIfAny => childFragmentManager;
-
         public string GetString(int resId)
         {
             return Resources.GetString(resId);
@@ -82,10 +68,6 @@ namespace Android.Support.V4.App
             Activity.StartActivityFromFragment(this, intent, requestCode);
         }
 
-        public virtual void OnAttach(Context context)
-        {
-        }
-
         public virtual void OnCreate(Bundle savedInstanceState)
         {
         }
@@ -93,10 +75,6 @@ namespace Android.Support.V4.App
         public virtual Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             return null;
-        }
-
-        public virtual void OnViewCreated(Android.Views.View view, Bundle savedInstanceState)
-        {
         }
 
         public virtual void OnActivityCreated(Bundle savedInstanceState)
@@ -119,15 +97,7 @@ namespace Android.Support.V4.App
         {
         }
 
-        public virtual void OnDestroyView()
-        {
-        }
-
         public virtual void OnDestroy()
-        {
-        }
-
-        public virtual void OnDetach()
         {
         }
 

@@ -1,4 +1,4 @@
-// Stand-in of Android's support library: keeps an activity's (or a fragment's) fragments and moves them through their
+// Stand-in of Android's support library: keeps an activity's fragments and moves them through their
 // lifecycle with their host: created, views made into their containers, started, resumed, and back down.
 using System;
 using System.Collections.Generic;
@@ -20,18 +20,11 @@ namespace Android.Support.V4.App
             this.activity = activity;
         }
 
-        internal FragmentManager(Fragment parent)
-        {
-            Parent = parent;
-        }
-
-        internal Fragment Parent { get; }
-
-        internal FragmentActivity Host => activity ?? Parent.Activity;
+        internal FragmentActivity Host => activity;
 
         internal List<Fragment> Fragments { get; } = new List<Fragment>();
 
-        private FragmentState HostState => Parent?.State ?? activity.FragmentState;
+        private FragmentState HostState => activity.FragmentState;
 
         public FragmentTransaction BeginTransaction()
         {
@@ -122,7 +115,6 @@ namespace Android.Support.V4.App
             if (f.State < FragmentState.Created && target >= FragmentState.Created)
             {
                 f.Activity = Host;
-                f.OnAttach(Host);
                 f.OnCreate(null);
                 f.State = FragmentState.Created;
             }
@@ -135,41 +127,33 @@ namespace Android.Support.V4.App
                     if (f.View != null)
                     {
                         container?.AddView(f.View);
-                        f.OnViewCreated(f.View, null);
                     }
                 }
                 f.State = FragmentState.ActivityCreated;
                 f.ActivityCreated();
-                f.ChildManagerIfAny?.Dispatch(FragmentState.ActivityCreated);
             }
             if (f.State < FragmentState.Started && target >= FragmentState.Started)
             {
                 f.State = FragmentState.Started;
                 f.Started();
-                f.ChildManagerIfAny?.Dispatch(FragmentState.Started);
             }
             if (f.State < FragmentState.Resumed && target >= FragmentState.Resumed)
             {
                 f.State = FragmentState.Resumed;
                 f.OnResume();
-                f.ChildManagerIfAny?.Dispatch(FragmentState.Resumed);
             }
             if (f.State >= FragmentState.Resumed && target < FragmentState.Resumed)
             {
-                f.ChildManagerIfAny?.Dispatch(FragmentState.Started);
                 f.OnPause();
                 f.State = FragmentState.Started;
             }
             if (f.State >= FragmentState.Started && target < FragmentState.Started)
             {
-                f.ChildManagerIfAny?.Dispatch(FragmentState.ActivityCreated);
                 f.OnStop();
                 f.State = FragmentState.ActivityCreated;
             }
             if (f.State >= FragmentState.ActivityCreated && target < FragmentState.ActivityCreated)
             {
-                f.ChildManagerIfAny?.Dispatch(FragmentState.Created);
-                f.OnDestroyView();
                 if (!f.InLayout)
                 {
                     (f.View?.Parent as ViewGroup)?.RemoveView(f.View);
@@ -179,16 +163,14 @@ namespace Android.Support.V4.App
             }
             if (f.State >= FragmentState.Created && target < FragmentState.Created)
             {
-                f.ChildManagerIfAny?.Dispatch(FragmentState.Initializing);
                 f.OnDestroy();
-                f.OnDetach();
                 f.State = FragmentState.Initializing;
             }
         }
 
         private ViewGroup FindContainer(int id)
         {
-            var container = Parent != null ? Parent.View?.FindViewById(id) : Host.FindViewById(id);
+            var container = Host.FindViewById(id);
             return container as ViewGroup ?? throw new InvalidOperationException("No view found for fragment container id " + id);
         }
 
@@ -213,7 +195,6 @@ namespace Android.Support.V4.App
             {
                 fragment.View.Id = fragment.Id;
             }
-            fragment.OnViewCreated(fragment.View, null);
             manager.MoveTo(fragment, manager.HostState);
             return fragment.View;
         }

@@ -45,15 +45,7 @@ namespace Android.Support.V4.View
             return null;
         }
 
-        public virtual void StartUpdate(ViewGroup container)
-        {
-        }
-
         public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
-        {
-        }
-
-        public virtual void FinishUpdate(ViewGroup container)
         {
         }
 

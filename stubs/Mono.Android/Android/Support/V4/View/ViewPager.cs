@@ -15,6 +15,7 @@ namespace Android.Support.V4.View
         public const int ScrollStateIdle = 0;
         public const int ScrollStateDragging = 1;
         public const int ScrollStateSettling = 2;
+        private const int OffscreenPageLimit = 1;
 
         private readonly Dictionary<int, Java.Lang.Object> items = new Dictionary<int, Java.Lang.Object>();
         private readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
@@ -40,8 +41,6 @@ namespace Android.Support.V4.View
 
         public event EventHandler<PageScrolledEventArgs> PageScrolled;
 
-        public int OffscreenPageLimit { get; set; } = 1;
-
         public PagerAdapter Adapter
         {
             get => adapter;
@@ -50,12 +49,10 @@ namespace Android.Support.V4.View
                 if (adapter != null)
                 {
                     adapter.Changed -= DataSetChanged;
-                    adapter.StartUpdate(this);
                     foreach (var item in items)
                     {
                         adapter.DestroyItem(this, item.Key, item.Value);
                     }
-                    adapter.FinishUpdate(this);
                     items.Clear();
                 }
                 adapter = value;
@@ -86,7 +83,7 @@ namespace Android.Support.V4.View
             Populate();
             if (changed)
             {
-                Selected(item);
+                PageChosen(item);
             }
         }
 
@@ -115,7 +112,7 @@ namespace Android.Support.V4.View
             {
                 current = target;
                 Populate();
-                Selected(target);
+                PageChosen(target);
             }
             ScrollState(ScrollStateIdle);
         }
@@ -141,7 +138,6 @@ namespace Android.Support.V4.View
         private void Populate()
         {
             var count = adapter.Count;
-            adapter.StartUpdate(this);
             foreach (var item in items.Where(i => Math.Abs(i.Key - current) > OffscreenPageLimit || i.Key >= count).ToList())
             {
                 adapter.DestroyItem(this, item.Key, item.Value);
@@ -158,13 +154,11 @@ namespace Android.Support.V4.View
             {
                 adapter.SetPrimaryItem(this, current, primary);
             }
-            adapter.FinishUpdate(this);
             RequestLayout();
         }
 
         private void DataSetChanged()
         {
-            adapter.StartUpdate(this);
             foreach (var item in items.ToList())
             {
                 if (adapter.GetItemPosition(item.Value) == PagerAdapter.PositionNone)
@@ -173,12 +167,11 @@ namespace Android.Support.V4.View
                     items.Remove(item.Key);
                 }
             }
-            adapter.FinishUpdate(this);
             current = Math.Clamp(current, 0, Math.Max(0, adapter.Count - 1));
             Populate();
         }
 
-        private void Selected(int position)
+        private void PageChosen(int position)
         {
             foreach (var listener in listeners.ToArray().Append(legacyListener).Where(l => l != null))
             {

@@ -64,11 +64,6 @@ namespace Android.Support.V4.Widget
             }
         }
 
-        public bool IsDrawerOpen(int gravity)
-        {
-            return open != null && ((int)((FrameLayout.LayoutParams)open.LayoutParameters).Gravity & 7) == (gravity & 7);
-        }
-
         // Whether the child is a drawer that is closed.
         internal bool IsClosedDrawer(Android.Views.View child)
         {

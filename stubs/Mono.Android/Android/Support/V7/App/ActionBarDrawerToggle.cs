@@ -20,22 +20,6 @@ namespace Android.Support.V7.App
             }
         }
 
-        public bool DrawerIndicatorEnabled { get; set; } = true;
-
-        public void SyncState()
-        {
-        }
-
-        public bool OnOptionsItemSelected(IMenuItem item)
-        {
-            if (item != null && item.ItemId == Android.Resource.Id.Home && DrawerIndicatorEnabled)
-            {
-                Toggle();
-                return true;
-            }
-            return false;
-        }
-
         public virtual void OnDrawerOpened(Android.Views.View drawerView)
         {
             open = true;

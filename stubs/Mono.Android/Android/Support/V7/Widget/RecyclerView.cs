@@ -54,11 +54,6 @@ namespace Android.Support.V7.Widget
             Populate();
         }
 
-        public LayoutManager GetLayoutManager()
-        {
-            return layoutManager;
-        }
-
         public void SetLayoutManager(LayoutManager layout)
         {
             layoutManager = layout;
@@ -71,11 +66,6 @@ namespace Android.Support.V7.Widget
         }
 
         public void SetOnScrollListener(OnScrollListener listener)
-        {
-            scrollListener = listener;
-        }
-
-        public void AddOnScrollListener(OnScrollListener listener)
         {
             scrollListener = listener;
         }
@@ -140,7 +130,6 @@ namespace Android.Support.V7.Widget
         {
             var holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(position));
             holder.AdapterPosition = position;
-            holder.ItemViewType = adapter.GetItemViewType(position);
             adapter.OnBindViewHolder(holder, position);
             if (holder.ItemView.Parent is ViewGroup parent)
             {
@@ -240,11 +229,6 @@ namespace Android.Support.V7.Widget
                 }
             }
 
-            public void NotifyItemChanged(int position)
-            {
-                NotifyDataSetChanged();
-            }
-
             public void NotifyItemInserted(int position)
             {
                 NotifyDataSetChanged();
@@ -271,10 +255,6 @@ namespace Android.Support.V7.Widget
             public Android.Views.View ItemView { get; }
 
             public int AdapterPosition { get; internal set; } = NoPosition;
-
-            public int LayoutPosition => AdapterPosition;
-
-            public int ItemViewType { get; internal set; }
         }
 
         public abstract class LayoutManager : Java.Lang.Object
