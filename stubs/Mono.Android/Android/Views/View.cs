@@ -22,7 +22,6 @@ namespace Android.Views
         private IOnLongClickListener longClickListener;
         private IOnTouchListener touchListener;
         private ViewTreeObserver observer;
-        private Dictionary<int, Java.Lang.Object> keyedTags;
         private bool measured;
         private bool layoutRequired;
         private int lastWidthSpec = -1;
@@ -149,8 +148,6 @@ namespace Android.Views
         }
 
         public virtual bool Selected { get; set; }
-
-        public virtual bool Activated { get; set; }
 
         public bool Pressed
         {
@@ -300,16 +297,6 @@ namespace Android.Views
         public void SetY(float y)
         {
             TranslationY = y - Top;
-        }
-
-        public Java.Lang.Object GetTag(int key)
-        {
-            return keyedTags != null && keyedTags.TryGetValue(key, out var tag) ? tag : null;
-        }
-
-        public void SetTag(int key, Java.Lang.Object tag)
-        {
-            (keyedTags ?? (keyedTags = new Dictionary<int, Java.Lang.Object>()))[key] = tag;
         }
 
         public void SetPadding(int left, int top, int right, int bottom)

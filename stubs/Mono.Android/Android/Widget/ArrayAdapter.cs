@@ -31,11 +31,6 @@ namespace Android.Widget
 
         public Filter Filter => new PrefixFilter(this);
 
-        internal object ItemAt(int position)
-        {
-            return shown[position];
-        }
-
         public override Java.Lang.Object GetItem(int position)
         {
             return shown[position] as Java.Lang.Object ?? new Java.Lang.String(shown[position]?.ToString());

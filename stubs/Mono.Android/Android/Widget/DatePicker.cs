@@ -36,14 +36,6 @@ namespace Android.Widget
             listener = onDateChangedListener;
         }
 
-        public void UpdateDate(int year, int month, int dayOfMonth)
-        {
-            Year = year;
-            Month = month;
-            DayOfMonth = dayOfMonth;
-            listener?.OnDateChanged(this, year, month, dayOfMonth);
-        }
-
         public interface IOnDateChangedListener
         {
             void OnDateChanged(DatePicker view, int year, int monthOfYear, int dayOfMonth);

@@ -227,11 +227,6 @@ namespace Android.Widget
             {
                 Rules[(int)verb] = subject;
             }
-
-            public void RemoveRule(LayoutRules verb)
-            {
-                Rules[(int)verb] = 0;
-            }
         }
     }
 }

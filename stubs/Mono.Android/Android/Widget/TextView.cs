@@ -42,7 +42,16 @@ namespace Android.Widget
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
 
-        public event EventHandler<EditorActionEventArgs> EditorAction;
+        // The headless phone's keyboard has no action key, so this never fires.
+        public event EventHandler<EditorActionEventArgs> EditorAction
+        {
+            add
+            {
+            }
+            remove
+            {
+            }
+        }
 
         public string Text
         {
@@ -150,12 +159,6 @@ namespace Android.Widget
 
         public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
         {
-        }
-
-        // The user pressed the keyboard's action key in this view.
-        internal void OnEditorAction(int actionId)
-        {
-            EditorAction?.Invoke(this, new EditorActionEventArgs(false, actionId, null));
         }
 
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
