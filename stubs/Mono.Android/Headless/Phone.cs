@@ -481,11 +481,17 @@ namespace Android.Headless
             }
         }
 
-        // Resolves the intent now (an app's activity, or a web link the phone's browser opens) and starts
-        // the activity on the UI thread once the caller's work is done.
+        // Resolves the intent now (an app's activity, a mail the phone's mail app takes, or a web link the
+        // phone's browser opens) and starts the activity on the UI thread once the caller's work is done.
         internal static void StartActivity(Context from, Intent intent, int requestCode)
         {
             var type = intent.Component ?? Manifest.Handlers(intent.Action, intent.Data?.Scheme, "android.intent.category.DEFAULT").FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t));
+            var mail = intent.Action == Intent.ActionChooser ? intent.Extras?.Get(Intent.ExtraIntent) as Intent : intent;
+            if (type == null && mail?.Action == Intent.ActionSend)
+            {
+                Post(() => notices.Add(Mail(mail)));
+                return;
+            }
             if (type == null)
             {
                 var scheme = intent.Data?.Scheme;
@@ -723,6 +729,16 @@ namespace Android.Headless
         {
             Console.Error.WriteLine("phone: the app crashed: " + e);
             RunOnUiThread(() => notices.Add("crash: " + e.GetType().Name + ": " + e.Message));
+        }
+
+        // What the phone's mail app is given to send.
+        private static string Mail(Intent intent)
+        {
+            var to = intent.Extras?.Get(Intent.ExtraEmail);
+            var attachment = intent.Extras?.Get(Intent.ExtraStream)?.ToString();
+            return "mail: to=" + (to is string[] addresses ? string.Join(",", addresses) : to)
+                + " subject=" + intent.GetStringExtra(Intent.ExtraSubject)
+                + " attachment=" + (attachment != null && attachment.StartsWith("file://") ? attachment.Substring(7) : attachment);
         }
 
         private static string Describe(Intent intent)

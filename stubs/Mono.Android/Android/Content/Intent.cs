@@ -9,6 +9,14 @@ namespace Android.Content
     public class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionSend = "android.intent.action.SEND";
+        public const string ActionChooser = "android.intent.action.CHOOSER";
+        public const string ExtraEmail = "android.intent.extra.EMAIL";
+        public const string ExtraSubject = "android.intent.extra.SUBJECT";
+        public const string ExtraText = "android.intent.extra.TEXT";
+        public const string ExtraStream = "android.intent.extra.STREAM";
+        public const string ExtraIntent = "android.intent.extra.INTENT";
+        public const string ExtraTitle = "android.intent.extra.TITLE";
 
         private Bundle extras;
 
@@ -38,10 +46,23 @@ namespace Android.Content
 
         public Bundle Extras => extras;
 
+        public string Type { get; private set; }
+
         // The app's class this intent names, if any.
         internal Type Component { get; private set; }
 
         internal ActivityFlags Flags { get; private set; }
+
+        public static Intent CreateChooser(Intent target, string title)
+        {
+            return new Intent(ActionChooser).PutValue(ExtraIntent, target).PutExtra(ExtraTitle, title);
+        }
+
+        public Intent SetType(string type)
+        {
+            Type = type;
+            return this;
+        }
 
         public Intent SetAction(string action)
         {
@@ -88,6 +109,8 @@ namespace Android.Content
         public Intent PutExtra(string name, long[] value) => PutValue(name, value);
 
         public Intent PutExtra(string name, string[] value) => PutValue(name, value);
+
+        public Intent PutExtra(string name, IParcelable value) => PutValue(name, value);
 
         public Intent PutExtra(string name, IParcelable[] value) => PutValue(name, value);
 

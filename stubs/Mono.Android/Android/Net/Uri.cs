@@ -1,7 +1,9 @@
 // Stand-in of Android (Mono.Android): android.net.Uri, parsed leniently as Android does.
+using Android.OS;
+
 namespace Android.Net
 {
-    public sealed class Uri : Java.Lang.Object
+    public sealed class Uri : Java.Lang.Object, IParcelable
     {
         private readonly string text;
 
@@ -39,6 +41,11 @@ namespace Android.Net
                 var start = text.IndexOf('#');
                 return start < 0 ? null : text.Substring(start + 1);
             }
+        }
+
+        public static Uri FromFile(Java.IO.File file)
+        {
+            return new Uri("file://" + file.AbsolutePath);
         }
 
         public static Uri Parse(string uriString)

@@ -173,6 +173,21 @@ namespace Android.Runtime
             return HandleOf(Call(jobject, jmethod, new JValue[0]));
         }
 
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
+        {
+            return HandleOf(Call(jobject, jmethod, Copy(jmethod, parms)));
+        }
+
+        public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
+        {
+            return (bool)(Call(jobject, jmethod, Copy(jmethod, parms)) ?? false);
+        }
+
+        public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
+        {
+            return Convert.ToInt64(Call(jobject, jmethod, Copy(jmethod, parms)) ?? 0L);
+        }
+
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod)
         {
             Call(jobject, jmethod, new JValue[0]);
@@ -198,9 +213,34 @@ namespace Android.Runtime
             return HandleOf(Call(jobject, jmethod, new JValue[0]));
         }
 
+        public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
+        {
+            return HandleOf(Call(jobject, jmethod, Copy(jmethod, parms)));
+        }
+
+        public static unsafe bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
+        {
+            return (bool)(Call(jobject, jmethod, Copy(jmethod, parms)) ?? false);
+        }
+
+        public static unsafe long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
+        {
+            return Convert.ToInt64(Call(jobject, jmethod, Copy(jmethod, parms)) ?? 0L);
+        }
+
         public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod)
         {
             Call(IntPtr.Zero, jmethod, new JValue[0]);
+        }
+
+        public static unsafe void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
+        {
+            Call(IntPtr.Zero, jmethod, Copy(jmethod, parms));
+        }
+
+        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
+        {
+            return HandleOf(Call(IntPtr.Zero, jmethod, Copy(jmethod, parms)));
         }
 
         public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod)
@@ -354,6 +394,12 @@ namespace Android.Runtime
             }
         }
 
+        // The handle of a value a Java side hands to managed code (the same handle for the same object).
+        public static IntPtr NewLocalRef(object javaObject)
+        {
+            return HandleOf(javaObject);
+        }
+
         private static IntPtr HandleOf(object value)
         {
             switch (value)
@@ -407,13 +453,30 @@ namespace Android.Runtime
         private static object Call(IntPtr jobject, IntPtr jmethod, JValue[] args)
         {
             var method = Member(jmethod);
-            return ClassFor(jobject, method).Call(Target(jobject), method.Name, method.Signature, Arguments(method.Signature, args));
+            var javaClass = ClassFor(jobject, method);
+            return Adopt(javaClass.Call(Target(jobject), method.Name, method.Signature, Arguments(method.Signature, args)), javaClass);
         }
 
         private static object GetField(IntPtr jobject, IntPtr jfieldID)
         {
             var field = Member(jfieldID);
-            return ClassFor(jobject, field).GetField(Target(jobject), field.Name);
+            var javaClass = ClassFor(jobject, field);
+            return Adopt(javaClass.GetField(Target(jobject), field.Name), javaClass);
+        }
+
+        // A Java-side object first seen as a result belongs to the Java side that returned it, so that
+        // later calls on it go there whatever class their method ids name.
+        private static object Adopt(object result, IJavaClass javaClass)
+        {
+            if (result != null && !(result is IJavaObject) && !(result is string) && !result.GetType().IsValueType && !(result is Array))
+            {
+                var handle = NewHandle(result, true);
+                lock (gate)
+                {
+                    classOf.TryAdd(handle, javaClass);
+                }
+            }
+            return result;
         }
 
         private static void SetFieldValue(IntPtr jobject, IntPtr jfieldID, object value)

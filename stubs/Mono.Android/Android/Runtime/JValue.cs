@@ -30,6 +30,31 @@ namespace Android.Runtime
             i = value;
         }
 
+        public JValue(bool value) : this()
+        {
+            z = value;
+        }
+
+        public JValue(long value) : this()
+        {
+            j = value;
+        }
+
+        public JValue(float value) : this()
+        {
+            f = value;
+        }
+
+        public JValue(double value) : this()
+        {
+            d = value;
+        }
+
+        public JValue(IntPtr value) : this()
+        {
+            l = value;
+        }
+
         public JValue(IJavaObject value) : this()
         {
             l = JNIEnv.ToLocalJniHandle(value);
