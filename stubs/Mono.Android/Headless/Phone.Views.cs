@@ -396,6 +396,22 @@ namespace Android.Headless
             return (Dialog != null ? Dialog.Root : Top?.Window.DecorView) ?? throw new InvalidOperationException("nothing on the screen");
         }
 
+        // A frame, as Android runs one when views asked for layout: lays out the top activity's window and the open
+        // dialog's; true when there was layout to do (the listeners it told may have posted work).
+        internal static bool Frame()
+        {
+            var laidOut = false;
+            foreach (var root in new[] { Top?.Window.DecorView, Dialog?.Root })
+            {
+                if (root != null && root.LayoutRequested)
+                {
+                    LayOut(root);
+                    laidOut = true;
+                }
+            }
+            return laidOut;
+        }
+
         // Measures and lays the window out as the screen (1080×1920) when a view asked for it, tells the global-layout
         // listeners, then draws every visible view into a canvas that keeps their texts.
         internal static void LayOut(View root)
