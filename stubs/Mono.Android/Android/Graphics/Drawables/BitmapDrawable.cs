@@ -15,5 +15,13 @@ namespace Android.Graphics.Drawables
         public override int IntrinsicWidth => Bitmap?.Width ?? -1;
 
         public override int IntrinsicHeight => Bitmap?.Height ?? -1;
+
+        public override void Draw(Canvas canvas)
+        {
+            if (Bitmap != null)
+            {
+                canvas.DrawBitmap(Bitmap, 0, 0, null);
+            }
+        }
     }
 }
