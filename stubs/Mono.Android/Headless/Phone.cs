@@ -7,6 +7,7 @@ using Stopwatch = System.Diagnostics.Stopwatch;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Security.Cryptography;
 using System.Text;
@@ -98,6 +99,11 @@ namespace Android.Headless
             queue = new UiQueue(Crashed);
             background = new BackgroundWork();
             Looper.MainLooper = new Looper(queue);
+            // The libraries' module initializers register their Java sides before the app can call them.
+            foreach (var name in app.GetReferencedAssemblies())
+            {
+                RuntimeHelpers.RunModuleConstructor(Assembly.Load(name).ManifestModule.ModuleHandle);
+            }
             RunOnUi(() =>
             {
                 var type = Manifest.ApplicationType ?? typeof(Application);
@@ -180,7 +186,8 @@ namespace Android.Headless
         }
 
         // Returns when the UI queue is empty and the app's background work has settled for a quiet
-        // moment (longer while a timer the app set may still fire), running due delayed posts meanwhile.
+        // moment (longer while a timer the app set may still fire), laying out windows that asked for it
+        // and running due delayed posts meanwhile.
         public static void WaitIdle()
         {
             if (queue == null || queue.IsUiThread)
@@ -206,6 +213,11 @@ namespace Android.Headless
                     var quiet = Timer.ActiveCount > timers ? TimerQuietMillis : QuietMillis;
                     if (watch.ElapsedMilliseconds - quietSince >= quiet)
                     {
+                        if (RunOnUi(Frame))
+                        {
+                            quietSince = -1;
+                            continue;
+                        }
                         if (!queue.ReleaseDelayed(horizon))
                         {
                             return;
