@@ -13,7 +13,6 @@ using System;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Text.Format;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
