@@ -221,7 +221,8 @@ namespace Android.Headless
             WaitIdle();
         }
 
-        // Touches down on one view's centre, moves in steps (UI work runs between them) and lifts on the other's centre.
+        // Touches down on one view's centre, moves in steps of 16 ms (UI work runs between them) and lifts on the
+        // other's centre, at the pace of a finger (before the app's long-press timers fire).
         public static void Drag(string fromSelector, string toSelector)
         {
             var from = Find(fromSelector);
@@ -230,7 +231,6 @@ namespace Android.Headless
             {
                 throw new InvalidOperationException(fromSelector + " is not on the screen");
             }
-            WaitIdle();
             Steps(i => TouchInput.MoveTowards(to, i));
             RunOnUi(() => TouchInput.Up(to));
             WaitIdle();
@@ -396,6 +396,22 @@ namespace Android.Headless
             return (Dialog != null ? Dialog.Root : Top?.Window.DecorView) ?? throw new InvalidOperationException("nothing on the screen");
         }
 
+        // A frame, as Android runs one when views asked for layout: lays out the top activity's window and the open
+        // dialog's; true when there was layout to do (the listeners it told may have posted work).
+        internal static bool Frame()
+        {
+            var laidOut = false;
+            foreach (var root in new[] { Top?.Window.DecorView, Dialog?.Root })
+            {
+                if (root != null && root.LayoutRequested)
+                {
+                    LayOut(root);
+                    laidOut = true;
+                }
+            }
+            return laidOut;
+        }
+
         // Measures and lays the window out as the screen (1080×1920) when a view asked for it, tells the global-layout
         // listeners, then draws every visible view into a canvas that keeps their texts.
         internal static void LayOut(View root)
@@ -504,10 +520,11 @@ namespace Android.Headless
             return string.IsNullOrEmpty(shown) ? null : shown;
         }
 
+        // The texts a selector can name a view by: what it shows or draws, and a hint.
         private static IEnumerable<string> Texts(View view)
         {
-            var shown = Shown(view);
-            return shown == null ? view.DrawnTexts : view.DrawnTexts.Append(shown);
+            var texts = view.DrawnTexts.Append(Shown(view));
+            return (view is TextView field ? texts.Append(field.Hint) : texts).Where(t => t != null);
         }
 
         private static string IdName(int id)
@@ -559,7 +576,6 @@ namespace Android.Headless
                 RunOnUi(() => step(n));
                 Thread.Sleep(16);
             }
-            WaitIdle();
         }
 
         private static bool ActionModeShown()
@@ -567,20 +583,24 @@ namespace Android.Headless
             return actionMode != null && !actionMode.Finished && actionMode.View.IsShown && actionMode.View.RootView == Screen();
         }
 
-        // The options menu as the activity and its fragments make and prepare it now.
+        // The options menu as the activity and its fragments make and prepare it now (empty when they show none).
         private static MenuBuilder OptionsMenu(Activity activity)
         {
             var menu = new MenuBuilder(activity);
             var fragments = MenuFragments(activity).ToList();
-            activity.OnCreateOptionsMenu(menu);
+            var shown = activity.OnCreateOptionsMenu(menu) || fragments.Count > 0;
             foreach (var fragment in fragments)
             {
                 fragment.OnCreateOptionsMenu(menu, activity.MenuInflater);
             }
-            activity.OnPrepareOptionsMenu(menu);
+            shown = activity.OnPrepareOptionsMenu(menu) && shown;
             foreach (var fragment in fragments)
             {
                 fragment.OnPrepareOptionsMenu(menu);
+            }
+            if (!shown)
+            {
+                menu.Clear();
             }
             return menu;
         }
@@ -609,13 +629,6 @@ namespace Android.Headless
                 if (fragment.HasOptionsMenu)
                 {
                     yield return fragment;
-                }
-                if (fragment.ChildManagerIfAny != null)
-                {
-                    foreach (var child in MenuFragments(fragment.ChildManagerIfAny))
-                    {
-                        yield return child;
-                    }
                 }
             }
         }

@@ -7,6 +7,7 @@ using Stopwatch = System.Diagnostics.Stopwatch;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Security.Cryptography;
 using System.Text;
@@ -98,6 +99,11 @@ namespace Android.Headless
             queue = new UiQueue(Crashed);
             background = new BackgroundWork();
             Looper.MainLooper = new Looper(queue);
+            // The libraries' module initializers register their Java sides before the app can call them.
+            foreach (var name in app.GetReferencedAssemblies())
+            {
+                RuntimeHelpers.RunModuleConstructor(Assembly.Load(name).ManifestModule.ModuleHandle);
+            }
             RunOnUi(() =>
             {
                 var type = Manifest.ApplicationType ?? typeof(Application);
@@ -180,7 +186,8 @@ namespace Android.Headless
         }
 
         // Returns when the UI queue is empty and the app's background work has settled for a quiet
-        // moment (longer while a timer the app set may still fire), running due delayed posts meanwhile.
+        // moment (longer while a timer the app set may still fire), laying out windows that asked for it
+        // and running due delayed posts meanwhile.
         public static void WaitIdle()
         {
             if (queue == null || queue.IsUiThread)
@@ -206,6 +213,11 @@ namespace Android.Headless
                     var quiet = Timer.ActiveCount > timers ? TimerQuietMillis : QuietMillis;
                     if (watch.ElapsedMilliseconds - quietSince >= quiet)
                     {
+                        if (RunOnUi(Frame))
+                        {
+                            quietSince = -1;
+                            continue;
+                        }
                         if (!queue.ReleaseDelayed(horizon))
                         {
                             return;
@@ -216,6 +228,7 @@ namespace Android.Headless
                 Thread.Sleep(5);
             }
             Console.Error.WriteLine("phone: the app is still busy after " + IdleTimeoutMillis / 1000 + " s");
+            background.Settle();
         }
 
         // Starts an activity of the app by class name (Java name, full or short C# name) with string extras.
@@ -480,11 +493,17 @@ namespace Android.Headless
             }
         }
 
-        // Resolves the intent now (an app's activity, or a web link the phone's browser opens) and starts
-        // the activity on the UI thread once the caller's work is done.
+        // Resolves the intent now (an app's activity, a mail the phone's mail app takes, or a web link the
+        // phone's browser opens) and starts the activity on the UI thread once the caller's work is done.
         internal static void StartActivity(Context from, Intent intent, int requestCode)
         {
             var type = intent.Component ?? Manifest.Handlers(intent.Action, intent.Data?.Scheme, "android.intent.category.DEFAULT").FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t));
+            var mail = intent.Action == Intent.ActionChooser ? intent.Extras?.Get(Intent.ExtraIntent) as Intent : intent;
+            if (type == null && mail?.Action == Intent.ActionSend)
+            {
+                Post(() => notices.Add(Mail(mail)));
+                return;
+            }
             if (type == null)
             {
                 var scheme = intent.Data?.Scheme;
@@ -722,6 +741,16 @@ namespace Android.Headless
         {
             Console.Error.WriteLine("phone: the app crashed: " + e);
             RunOnUiThread(() => notices.Add("crash: " + e.GetType().Name + ": " + e.Message));
+        }
+
+        // What the phone's mail app is given to send.
+        private static string Mail(Intent intent)
+        {
+            var to = intent.Extras?.Get(Intent.ExtraEmail);
+            var attachment = intent.Extras?.Get(Intent.ExtraStream)?.ToString();
+            return "mail: to=" + (to is string[] addresses ? string.Join(",", addresses) : to)
+                + " subject=" + intent.GetStringExtra(Intent.ExtraSubject)
+                + " attachment=" + (attachment != null && attachment.StartsWith("file://") ? attachment.Substring(7) : attachment);
         }
 
         private static string Describe(Intent intent)

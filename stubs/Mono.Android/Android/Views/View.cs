@@ -22,8 +22,11 @@ namespace Android.Views
         private IOnLongClickListener longClickListener;
         private IOnTouchListener touchListener;
         private ViewTreeObserver observer;
-        private Dictionary<int, Java.Lang.Object> keyedTags;
         private bool measured;
+        private bool layoutRequired;
+        private int lastWidthSpec = -1;
+        private int lastHeightSpec = -1;
+        private ViewGroup.LayoutParams layoutParameters;
 
         public View(Context context)
         {
@@ -146,8 +149,6 @@ namespace Android.Views
 
         public virtual bool Selected { get; set; }
 
-        public virtual bool Activated { get; set; }
-
         public bool Pressed
         {
             get => pressed;
@@ -165,8 +166,6 @@ namespace Android.Views
         public bool Focusable { get; set; }
 
         public bool FocusableInTouchMode { get; set; }
-
-        public bool IsFocused => focused == this;
 
         public bool DuplicateParentStateEnabled { get; set; }
 
@@ -208,7 +207,15 @@ namespace Android.Views
 
         public int PaddingBottom { get; private set; }
 
-        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public ViewGroup.LayoutParams LayoutParameters
+        {
+            get => layoutParameters;
+            set
+            {
+                layoutParameters = value;
+                RequestLayout();
+            }
+        }
 
         public IViewParent Parent { get; internal set; }
 
@@ -290,16 +297,6 @@ namespace Android.Views
         public void SetY(float y)
         {
             TranslationY = y - Top;
-        }
-
-        public Java.Lang.Object GetTag(int key)
-        {
-            return keyedTags != null && keyedTags.TryGetValue(key, out var tag) ? tag : null;
-        }
-
-        public void SetTag(int key, Java.Lang.Object tag)
-        {
-            (keyedTags ?? (keyedTags = new Dictionary<int, Java.Lang.Object>()))[key] = tag;
         }
 
         public void SetPadding(int left, int top, int right, int bottom)
@@ -404,15 +401,6 @@ namespace Android.Views
             return true;
         }
 
-        public void ClearFocus()
-        {
-            if (focused == this)
-            {
-                focused = null;
-                FocusChanged(false, FocusSearchDirection.Down);
-            }
-        }
-
         internal static View FocusedView => focused;
 
         private void FocusChanged(bool gained, FocusSearchDirection direction)
@@ -484,11 +472,6 @@ namespace Android.Views
             }
         }
 
-        public void ScrollBy(int x, int y)
-        {
-            ScrollTo(ScrollX + x, ScrollY + y);
-        }
-
         protected virtual void OnScrollChanged(int l, int t, int oldl, int oldt)
         {
         }
@@ -517,14 +500,22 @@ namespace Android.Views
 
         // Measure and layout
 
+        // As Android does, a view is measured again only when it asked for layout or its specs changed.
         public void Measure(int widthMeasureSpec, int heightMeasureSpec)
         {
+            if (!LayoutRequested && widthMeasureSpec == lastWidthSpec && heightMeasureSpec == lastHeightSpec)
+            {
+                return;
+            }
+            lastWidthSpec = widthMeasureSpec;
+            lastHeightSpec = heightMeasureSpec;
             measured = false;
             OnMeasure(widthMeasureSpec, heightMeasureSpec);
             if (!measured)
             {
                 throw new InvalidOperationException(GetType().Name + ".OnMeasure did not call SetMeasuredDimension");
             }
+            layoutRequired = true;
         }
 
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
@@ -576,7 +567,11 @@ namespace Android.Views
             {
                 OnSizeChanged(Width, Height, oldWidth, oldHeight);
             }
-            OnLayout(changed, l, t, r, b);
+            if (changed || layoutRequired)
+            {
+                OnLayout(changed, l, t, r, b);
+            }
+            layoutRequired = false;
             LayoutRequested = false;
         }
 
@@ -595,24 +590,6 @@ namespace Android.Views
         internal void FinishInflate()
         {
             OnFinishInflate();
-        }
-
-        protected virtual void OnAttachedToWindow()
-        {
-        }
-
-        protected virtual void OnDetachedFromWindow()
-        {
-        }
-
-        internal void AttachedToWindow()
-        {
-            OnAttachedToWindow();
-        }
-
-        internal void DetachedFromWindow()
-        {
-            OnDetachedFromWindow();
         }
 
         // Drawing: the canvas keeps the texts; the phone's draw pass points it at each view's DrawnTexts.
