@@ -8,8 +8,7 @@ using Android.Widget;
 
 namespace JavaSides
 {
-    // A Java object the app's binding wraps by handle, so it derives from Java.Lang.Object.
-    internal sealed class CalendarDatePickerDialog : Java.Lang.Object, IPhoneDialog
+    internal sealed class CalendarDatePickerDialog : IPhoneDialog
     {
         private const string OnDateSetSignature = "(Ltorrovan/com/calendardatepicker/CalendarDatePickerDialog;III)V";
         private readonly Java.Lang.Object listener;

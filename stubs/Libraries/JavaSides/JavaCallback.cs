@@ -18,8 +18,22 @@ namespace JavaSides
             var handler = handlerType.GetMethod(connector[0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             var callback = (Delegate)handler.Invoke(null, null);
             var values = new List<object> { IntPtr.Zero, JNIEnv.ToLocalJniHandle(target) };
-            values.AddRange(args.Select(arg => arg is IJavaObject javaObject ? JNIEnv.ToLocalJniHandle(javaObject) : arg));
+            values.AddRange(args.Select(Native));
             return callback.DynamicInvoke(values.ToArray());
+        }
+
+        // An argument as Java passes it: objects by handle, values as they are.
+        private static object Native(object arg)
+        {
+            switch (arg)
+            {
+                case IJavaObject javaObject:
+                    return JNIEnv.ToLocalJniHandle(javaObject);
+                case ValueType _:
+                    return arg;
+                default:
+                    return JNIEnv.NewLocalRef(arg);
+            }
         }
 
         // The connector of the [Register] naming the Java method, on the type, its bases or its interfaces.
