@@ -1,0 +1,8 @@
+namespace EvdeRen.Data
+{
+    public enum BudgetType
+    {
+        NotChosen,
+        Personal
+    }
+}

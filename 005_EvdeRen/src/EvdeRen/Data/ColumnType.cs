@@ -1,0 +1,11 @@
+namespace EvdeRen.Data
+{
+    public enum ColumnType
+    {
+        Default,
+        Boolean,
+        Varchar,
+        DateTime,
+        Int
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EvdeRen.Data
+{
+    public interface IGuidFactory
+    {
+        Guid Create();
+    }
+}

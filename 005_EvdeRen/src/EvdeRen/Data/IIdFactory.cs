@@ -1,0 +1,7 @@
+namespace EvdeRen.Data
+{
+    public interface IIdFactory
+    {
+        string Create();
+    }
+}

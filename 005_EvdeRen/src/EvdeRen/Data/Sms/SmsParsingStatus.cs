@@ -1,0 +1,9 @@
+namespace EvdeRen.Data.Sms
+{
+    public enum SmsParsingStatus
+    {
+        Ok,
+        RecognizedNotSentToServer,
+        IgnoredNotSentToServer
+    }
+}

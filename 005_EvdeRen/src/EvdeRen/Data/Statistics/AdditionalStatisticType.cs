@@ -1,0 +1,12 @@
+namespace Data.Statistics
+{
+    public enum AdditionalStatisticType
+    {
+        Summary,
+        Average,
+        Maximum,
+        Minimum,
+        Budget,
+        Total
+    }
+}

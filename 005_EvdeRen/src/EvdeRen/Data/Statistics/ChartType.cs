@@ -1,0 +1,9 @@
+namespace Data.Statistics
+{
+    public enum ChartType
+    {
+        Column,
+        Pie,
+        Linear
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvdeRen.Data
+{
+    public enum TransactionDate
+    {
+        Today,
+        Yesterday,
+        Other
+    }
+}

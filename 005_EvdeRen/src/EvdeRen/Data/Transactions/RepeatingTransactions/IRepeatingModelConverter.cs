@@ -1,0 +1,7 @@
+namespace EvdeRen.Data.Transactions.RepeatingTransactions
+{
+    public interface IRepeatingModelConverter
+    {
+        RepeatingTransactionModel Convert(RepeatingTransaction repeating);
+    }
+}

@@ -1,0 +1,7 @@
+namespace EvdeRen.Data.Transactions.RepeatingTransactions
+{
+    public interface IRepeatingTransactionFactory
+    {
+        RepeatingTransaction CreateFrom(RepeatingTransactionModel model);
+    }
+}
