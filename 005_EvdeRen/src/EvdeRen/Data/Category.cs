@@ -78,6 +78,21 @@ namespace EvdeRen.Data
             get { return (IsExpenseType || IsIncomeType) && !IsParentExists; }
         }
 
+        // A snapshot, so that a screen can tell later what changed in the shared object.
+        public Category Copy()
+        {
+            return (Category)MemberwiseClone();
+        }
+
+        public bool IsEqualsToAnotherCategory(Category other)
+        {
+            return other != null && Uid == other.Uid && Name == other.Name && ParentUid == other.ParentUid && Icon == other.Icon
+                && CurrencyId == other.CurrencyId && BankUid == other.BankUid && CardNumber == other.CardNumber && CategoryType == other.CategoryType
+                && Amount == other.Amount && LimitAmount == other.LimitAmount && PeriodizedLimitAmount == other.PeriodizedLimitAmount
+                && Order == other.Order && Deleted == other.Deleted && IsDefaultAccount == other.IsDefaultAccount
+                && ExceptFromBalance == other.ExceptFromBalance && Free == other.Free && GoalClosed == other.GoalClosed;
+        }
+
         public override string ToString()
         {
             return string.Format("Category Uid={0}, Name={1}, Type={2}, Amount={3}, CurrencyId={4}", Uid, Name, CategoryType, Amount, CurrencyId);

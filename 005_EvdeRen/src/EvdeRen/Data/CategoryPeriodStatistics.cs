@@ -26,5 +26,10 @@ namespace EvdeRen.Data
         public Color Color { get; set; }
 
         public IList<CategoryPeriodStatistics> SubStatistics { get; set; }
+
+        public bool HasSubstatistics
+        {
+            get { return SubStatistics.Count > 0; }
+        }
     }
 }

@@ -27,6 +27,10 @@ namespace EvdeRen.Data
             connection = new SQLiteConnection(new SQLiteConnectionString(path, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create | SQLiteOpenFlags.FullMutex,
                 false, null, null, null, null, DateFormat, true));
 
+            // The app's own SQL writes strings in double quotes, which this SQLite accepts only when told to.
+            int enabled;
+            SQLitePCL.raw.sqlite3_db_config(connection.Handle, SQLitePCL.raw.SQLITE_DBCONFIG_DQS_DML, 1, out enabled);
+
             CreateTable<Category>();
             CreateTable<Transaction>();
             CreateTable<Tag>();

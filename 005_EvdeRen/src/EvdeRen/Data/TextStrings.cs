@@ -364,6 +364,7 @@ namespace EvdeRen.Data
         public string RepeatingHelpBannerTitle { get; } = "Repeating transactions";
         public string RepeatingPastWarning { get; } = "Since {0}, {1} transactions will be created. Create them?";
         public string RestartAppForHalloweenDesign { get; } = "Restart the app to see the new design";
+        public string RestartApplicationToChangeLanguage { get; } = "Restart the app to change the language";
         public string ResyncWarning { get; } = "Sync your data again?";
         public string RetentionNotificationForIncativeMonth { get; } = "You haven't recorded anything for a month";
         public string RetentionNotificationForIncativeWeek { get; } = "You haven't recorded anything for a week";

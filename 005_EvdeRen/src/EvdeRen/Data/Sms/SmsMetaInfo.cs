@@ -17,6 +17,9 @@ namespace EvdeRen.Data.Sms
 
         public string Merchant { get; set; }
 
+        // The text of the SMS.
+        public string Message { get; set; }
+
         public decimal Amount { get; set; }
 
         public DateTime Date { get; set; }

@@ -33,6 +33,7 @@ namespace EvdeRen.Logic.Sms.Factory
                 Amount = amountParser.Parse(message),
                 Currency = currencyParser.Parse(message),
                 Merchant = merchantParser.Parse(message, linking.BankUid),
+                Message = message,
                 Date = dateTimeService.Now
             };
         }

@@ -2,7 +2,7 @@ using System;
 
 namespace EvdeRen.Data.Transactions.RepeatingTransactions
 {
-    public static class RepeatingPeriodExtensions
+    public static class RepeatingPeriodExtension
     {
         public static string ToTitle(this RepeatingPeriod period)
         {

@@ -1,7 +1,8 @@
 using System;
+using EvdeRen.Data.Transactions.RepeatingTransactions;
 using Services.CommonLogic.Common;
 
-namespace EvdeRen.Data.Transactions.RepeatingTransactions
+namespace EvdeRen.Data.Transactions.Factories
 {
     public class RepeatingTransactionFactory : IRepeatingTransactionFactory
     {

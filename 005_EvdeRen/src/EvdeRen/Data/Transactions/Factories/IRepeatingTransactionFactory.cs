@@ -1,4 +1,6 @@
-namespace EvdeRen.Data.Transactions.RepeatingTransactions
+using EvdeRen.Data.Transactions.RepeatingTransactions;
+
+namespace EvdeRen.Data.Transactions.Factories
 {
     public interface IRepeatingTransactionFactory
     {
