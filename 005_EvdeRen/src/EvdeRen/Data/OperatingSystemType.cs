@@ -2,7 +2,6 @@ namespace EvdeRen.Data
 {
     public enum OperatingSystemType
     {
-        iOs,
-        Android
+        iOs
     }
 }

@@ -28,7 +28,7 @@ namespace EvdeRen.Data.Repositories
             dbManager.Insert(item);
         }
 
-        public virtual void Update(T item)
+        public void Update(T item)
         {
             dbManager.Update(item);
         }
@@ -38,7 +38,7 @@ namespace EvdeRen.Data.Repositories
             dbManager.Delete(item);
         }
 
-        public virtual void Clear()
+        public void Clear()
         {
             dbManager.DeleteAll<T>();
         }
