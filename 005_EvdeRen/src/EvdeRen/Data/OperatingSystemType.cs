@@ -1,0 +1,7 @@
+namespace EvdeRen.Data
+{
+    public enum OperatingSystemType
+    {
+        iOs
+    }
+}

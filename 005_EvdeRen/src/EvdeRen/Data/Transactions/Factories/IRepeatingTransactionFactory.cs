@@ -1,0 +1,9 @@
+using EvdeRen.Data.Transactions.RepeatingTransactions;
+
+namespace EvdeRen.Data.Transactions.Factories
+{
+    public interface IRepeatingTransactionFactory
+    {
+        RepeatingTransaction CreateFrom(RepeatingTransactionModel model);
+    }
+}
