@@ -16,7 +16,7 @@ namespace Evderen.Services.CommonLogic.Enums
         INCOME = Income,
         Debt = 7,
         PersonalExpense = 8,
-        OutCome = 9,
+        OutCome = Expense,
         Outcome = OutCome,
         Source = 10,
         Savings = 11,
