@@ -8,7 +8,6 @@ using EvdeRen.Data;
 using EvdeRen.Droid;
 using EvdeRen.Logic;
 using Java.IO;
-using Java.Text;
 using Java.Util;
 using Exception = System.Exception;
 

@@ -10,8 +10,8 @@ namespace EvdeRen.Droid
     using Android.Util;
     using Android.Views;
     using Android.Widget;
-    using EvdeRen.Dto.Common;
     using Data;
+    using Data.Sms;
     using Logic;
     using Logic.Categories;
     using Logic.Sms;

@@ -19,10 +19,11 @@ using EvdeRen.Logic.Tags;
 using Evderen.Logic.Transactions.Interfaces;
 using Evderen.Services.CommonLogic.Enums;
 using Evderen.Services.CommonLogic.Common;
+using Services.CommonLogic.Common;
 using Torrovan.Com.Calendardatepicker;
 using Android.Graphics;
 using Java.Lang;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using EvdeRen.Droid.Classes._Activities.AddTransactionScreen;
 using Toolbar = Android.Support.V7.Widget.Toolbar;
 

@@ -9,7 +9,6 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Util;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Widget;
 using EvdeRen.Data;
 using EvdeRen.Data.Common;

@@ -9,7 +9,6 @@ using Com.Vigo.Vigosdk;
 using Android.Content;
 using Evderen.Services.CommonLogic.Interfaces;
 using Evderen.Logic.Synchronization.Mergers;
-using CoinKeper.Data.Transactions.Factories;
 using EvdeRen.Data.Transactions.Factories;
 using Data.CashFlow;
 using EvdeRen.Droid.Premium;
@@ -56,7 +55,6 @@ using Evderen.Logic.Transactions.Interfaces;
 using EvdeRen.Droid.Referral;
 using EvdeRen.Droid.Widget;
 using Com.Amplitude.Api;
-using Evderen.Services.CommonLogic.Utils;
 
 namespace EvdeRen.Droid
 {

@@ -24,6 +24,7 @@ using EvdeRen.Droid.Premium;
 using EvdeRen.Premium;
 using Android.Support.V4.App;
 using Evderen.Services.CommonLogic.Enums;
+using Activity = Android.App.Activity;
 
 namespace EvdeRen.Droid
 {
@@ -121,8 +122,8 @@ namespace EvdeRen.Droid
 
         public void UpdateText()
         {
-            var amountText = currencyService.AmountDescription(_category);
-            var amountDownText = currencyService.AmountDescription(_category, AmountDescriptionMode.Full);
+            var amountText = currencyService.AmountDescription(_category, AmountDescriptionMode.AmountOnly);
+            var amountDownText = currencyService.AmountDescription(_category, AmountDescriptionMode.LimitAmountOnly);
 
             _textAmount.Text = amountText;
             _textAmountDown.Text = amountDownText;
@@ -469,8 +470,7 @@ namespace EvdeRen.Droid
                 Text.Current.CancelButton,
                 string.Empty,
                 OnDeleteGoalDialogClosed,
-                cancelable: false,
-                useLeftCoins: true);
+                cancelOnTouchOutside: false);
             }
             else
             {
@@ -482,8 +482,7 @@ namespace EvdeRen.Droid
                 Text.Current.DeleteAllTransactions,
                 Text.Current.CancelButton,
                 OnDeleteDialogClosed,
-                cancelable: true,
-                useLeftCoins: true);
+                cancelOnTouchOutside: true);
             }
         }
 
@@ -676,9 +675,9 @@ namespace EvdeRen.Droid
 
             var rateCategory = categoryUiController.Get(_category.Uid);
             
-            _textAmount.Text = currencyService.AmountDescription(rateCategory);
+            _textAmount.Text = currencyService.AmountDescription(rateCategory, AmountDescriptionMode.AmountOnly);
             SetAmountColor();
-            _textAmountDown.Text = currencyService.AmountDescription(rateCategory, AmountDescriptionMode.Full);
+            _textAmountDown.Text = currencyService.AmountDescription(rateCategory, AmountDescriptionMode.LimitAmountOnly);
             _coinView.SetCategory(category, color);
 
             if (category.CategoryType == CategoryType.Debt)

@@ -18,7 +18,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Evderen.Services.CommonLogic.Data;
 using EvdeRen.Data;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Services;

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using EvdeRen.Droid.Utils;
 using Logic;
-using Logic.Animations.Coin;
 using EvdeRen.Data;
 using Evderen.Services.CommonLogic.Enums;
 using EvdeRen.Logic;

@@ -49,7 +49,7 @@ namespace EvdeRen.Droid
             base.OnMeasure(maxWidth, maxWidth);
         }
 
-        public virtual void SetCategory(Category category, ExpenseColor color, bool fromMainScreen = false)
+        public virtual void SetCategory(Category category, ExpenseColor color = ExpenseColor.None, bool fromMainScreen = false)
         {
             Category = category;
             ImageIcon.SetImageResource(Icons.GetIconResourceId(category.Icon));

@@ -18,6 +18,7 @@ using EvdeRen.Data.Common;
 using EvdeRen.Logic;
 using Android.Support.V4.App;
 using Text = EvdeRen.Data.Text;
+using Activity = Android.App.Activity;
 
 namespace EvdeRen.Droid
 {

@@ -9,8 +9,6 @@ using Android.Media;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using EvdeRen.Common.Currency;
-using EvdeRen.Dto.Budgeting;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Services;
 

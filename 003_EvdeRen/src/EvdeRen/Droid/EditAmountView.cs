@@ -153,7 +153,7 @@ namespace EvdeRen.Droid
                 {
                     try
                     {
-                        var sourceText = _sourceEditText.Text.GetDecimalValue() ?? 0.0M;
+                        var sourceText = AmountValidator.GetDecimalValue(_sourceEditText.Text) ?? 0.0M;
 
                         var amount = IoCContainer.Container.Resolve<ICurrencyService>()
                             .ConvertToAnotherCurrency(sourceText, sourceCurrency, destCurrency);
@@ -179,7 +179,7 @@ namespace EvdeRen.Droid
                 {
                     try
                     {
-                        var destText = _destinationEditText.Text.GetDecimalValue() ?? 0.0M;
+                        var destText = AmountValidator.GetDecimalValue(_destinationEditText.Text) ?? 0.0M;
 
                         var amount = IoCContainer.Container.Resolve<ICurrencyService>()
                             .ConvertToAnotherCurrency(destText, destCurrency, sourceCurrency);
@@ -299,7 +299,7 @@ namespace EvdeRen.Droid
 		    var amountTextView = _crosscurrency ? _context.CurrentFocus as EditText : _amountEditText;
 		    var amountText = amountTextView.Text;
 
-		    var currValue = amountText.GetDecimalValue();
+		    var currValue = AmountValidator.GetDecimalValue(amountText);
 		    if (currValue != null)
 		    {
 			    if (_previousValue != null && _resultValue == null)
@@ -321,7 +321,7 @@ namespace EvdeRen.Droid
             var amountTextView = _crosscurrency ? _context.CurrentFocus as EditText : _amountEditText;
             var amountText = amountTextView.Text;
 
-		    var currValue = amountText.GetDecimalValue();
+		    var currValue = AmountValidator.GetDecimalValue(amountText);
 		    if (currValue == null)
 		    {
 			    return;
@@ -390,7 +390,7 @@ namespace EvdeRen.Droid
             var amountTextView = _crosscurrency ? _context.CurrentFocus as EditText : _amountEditText;
             var amountText = amountTextView.Text;
 
-            var currValue = amountText.GetDecimalValue();
+            var currValue = AmountValidator.GetDecimalValue(amountText);
 		    if (_resultValue != null)
 		    {
 			    ApplyLastOperation(_resultValue.Value);

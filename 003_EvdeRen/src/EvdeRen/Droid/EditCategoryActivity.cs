@@ -435,7 +435,7 @@ namespace EvdeRen.Droid
 
         private void OnDoneBtnClick(object sender, EventArgs e)
         {
-            if (ClickHelper.PreventFastDoubleClick(sender, DesiredDelay: 1500))
+            if (ClickHelper.PreventFastDoubleClick(sender, durationBetweenClicks: 1500))
             {
                 return;
             }

@@ -5,7 +5,7 @@ using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using EvdeRen.Data;
 
 namespace EvdeRen.Droid

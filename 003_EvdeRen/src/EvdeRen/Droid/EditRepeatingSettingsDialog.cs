@@ -8,6 +8,7 @@ using Android.Views;
 using Android.Support.V4.App;
 using EvdeRen.Data.Transactions.RepeatingTransactions;
 using EvdeRen.Logic;
+using EvdeRen.Logic.Transactions.Repeating.WeekCalculator;
 
 namespace EvdeRen.Droid
 {

@@ -16,15 +16,13 @@ using EvdeRen.Logic;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.Transactions.Repeating;
 using Torrovan.Com.Calendardatepicker;
-using EvdeRen.Data.Category;
 using Android.Content;
 using Android.Animation;
 using Views = Android.Views;
 using Android.Views;
 using Android.Graphics;
 using EvdeRen.Logic.Tags;
-using EvdeRen.Logic.Settings;
-using Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using Evderen.Services.CommonLogic.Enums;
 using Logic.Extensions;
 
@@ -81,7 +79,7 @@ namespace EvdeRen.Droid
         {
             if (_transaction != null)
             {
-                var result = _transactionAmountValidator.CheckTransaction(_editAmountPanel.SourceAmount, _editAmountPanel.DestinationAmount);
+                var result = _transactionAmountValidator.CheckTransaction(_editAmountPanel.SourceAmount, _editAmountPanel.DestinationAmount, null);
                 if (result.Item1) //if the transaction is validated
                 {
                     _transaction.SourceAmount = result.Item2;

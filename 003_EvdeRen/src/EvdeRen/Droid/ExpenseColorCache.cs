@@ -33,7 +33,7 @@ namespace EvdeRen.Droid
             lock (colors)
             {
                 ExpenseColor color;
-                return colors.TryGetValue(categoryUId, out color) ? color : ExpenseColor.Default;
+                return colors.TryGetValue(categoryUId, out color) ? color : ExpenseColor.None;
             }
         }
 

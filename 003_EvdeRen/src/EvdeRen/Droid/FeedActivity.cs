@@ -263,7 +263,7 @@ namespace EvdeRen.Droid
             recyclerView.SetLayoutManager(layoutManager);
 
             recyclerView.SetAdapter(adapter);
-            recyclerView.SetOnScrollListener(new FeedOnScrollListener(adapter: adapter, manager: layoutManager));
+            recyclerView.SetOnScrollListener(new FeedOnScrollListener(adapter: adapter, layoutManager: layoutManager));
         }
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)

@@ -5,7 +5,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.OS;
 using Android.Views;
-using Android.Support.V4.Content;
 using Android.Support.V7.App;
 using EvdeRen.Droid.Gsm;
 using EvdeRen.Droid.Utils;

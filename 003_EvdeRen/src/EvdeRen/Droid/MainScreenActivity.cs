@@ -15,7 +15,6 @@ using EvdeRen.Droid.Premium;
 using EvdeRen.Droid.Sms;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.Sms;
-using EvdeRen.Logic.PieStat;
 using EvdeRen.Droid.Utils;
 using Logic.Feed.Snippets;
 using Logic.SaleSpace;

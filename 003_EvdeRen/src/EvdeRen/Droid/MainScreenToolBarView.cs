@@ -12,7 +12,6 @@ using Android.Content;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using EvdeRen.Common.Currency;
 using EvdeRen.Data;
 using EvdeRen.Logic.Services;
 using Evderen.Services.CommonLogic.Budgeting;

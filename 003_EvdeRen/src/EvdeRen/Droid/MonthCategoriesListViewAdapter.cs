@@ -30,7 +30,7 @@ namespace EvdeRen.Droid
 
 		public override Java.Lang.Object GetItem(int position)
 		{
-			return _items[position].ToJavaObject();
+			return new global::Utils.JavaObjectWrapper<CategoryPeriodStatistics>(_items[position]);
 		}
 
 		public override long GetItemId(int position)

@@ -6,6 +6,7 @@ using Android.Widget;
 using Android.Support.Design.Widget;
 using EvdeRen.Logic.License;
 using EvdeRen.Logic;
+using EvdeRen.Data;
 using System;
 using Android.Support.V4.App;
 using Fragment = Android.Support.V4.App.Fragment;

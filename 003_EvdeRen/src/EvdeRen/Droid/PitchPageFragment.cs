@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.OS;
 using Android.Support.V4.App;
-using Android.Support.V4.Graphics.Drawable;
 using Android.Views;
 using Android.Widget;
 using EvdeRen.Droid.Premium;

@@ -15,7 +15,6 @@ using Android.Widget;
 using Android.Content.PM;
 using EvdeRen.Common;
 using EvdeRen.Data;
-using Logic.License;
 using Android.Views;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Authorization;
@@ -23,8 +22,6 @@ using EvdeRen.Premium;
 using EvdeRen.Droid.Premium;
 using Android.Text;
 using Logic;
-using Logic.Authentication;
-using Logic.Backup;
 using Android.Content;
 using EvdeRen.Logic.License;
 using Android.Graphics.Drawables;
@@ -194,7 +191,7 @@ namespace EvdeRen.Droid
                 {
                     Finish();
                 }
-                else if (e.Result == Proto.Result.Error_EmailInUse)
+                else if (e.Result == Proto.Result.EmailExists)
                 {
                     RunOnUiThread(() =>
                     {
@@ -322,7 +319,7 @@ namespace EvdeRen.Droid
         /// </summary>
         private void OnSyncCompleted(Proto.SyncCompletedEventArgs syncEventArgs)
         {
-            if (syncEventArgs.Result == Proto.Result.Ok && syncEventArgs.HasResponse)
+            if (syncEventArgs.Result == Proto.Result.OK && syncEventArgs.HasResponse)
             {
                 Logout();
             }

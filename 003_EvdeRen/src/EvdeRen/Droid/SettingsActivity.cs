@@ -270,12 +270,12 @@ namespace EvdeRen.Droid
                 context: this,
                 title: Text.Current.ChooseCurrency,
                 items: new string[_currencies.Count],
-                checkedItem: DialogHelper.GetCheckedIndex(_currencies, currentCurrency),
-                type: DialogTypeEnum.Currency,
-                positiveBtnCaption: string.Empty,
-                negativeBtnCaption: string.Empty,
-                neutralBtnCaption: string.Empty,
-                onDialogClosed: OnCurrencySelected);
+                checkedPosition: DialogHelper.GetCheckedIndex(_currencies, currentCurrency),
+                dialogType: DialogTypeEnum.Currency,
+                positiveBtn: string.Empty,
+                negativeBtn: string.Empty,
+                neutralBtn: string.Empty,
+                callback: OnCurrencySelected);
         }
 
         private void OnLanguageRowClick(object sender, EventArgs e)
@@ -458,7 +458,7 @@ namespace EvdeRen.Droid
                     IoCContainer.Container.Resolve<EvdeRen.Logic.ISynchronizationService>()
                         .Synchronize(args =>
                         {
-                            if (args.Result == Proto.Result.Ok && args.HasResponse)
+                            if (args.Result == Proto.Result.OK && args.HasResponse)
                             {
                                 DialogHelper.DismissProgress(progress);
                                 this.AskRecalculation();

@@ -39,7 +39,7 @@ namespace Feed.Adapter
         bool IsCompleteTransaction(int adapterPosition);
         bool IsRepeatingUnstoppedTransaction(int adapterPosition);
         bool IsRepeatingTransaction(int adapterPosition);
-        List<TransactionRange> UpdateCardsOnDate(DateTime date, int position);
+        List<TransactionRange> UpdateCardsOnDate(DateTime date, int position = 0);
         string GetTransactionUid(int position);
     }
 

@@ -2,7 +2,6 @@
  * Feed card model for the balance card; Order is set after construction, and Date always returns
  * the default DateTime.
  */
-using Data.Entity;
 using System;
 
 namespace Feed.Model

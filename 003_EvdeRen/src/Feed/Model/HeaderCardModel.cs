@@ -2,7 +2,6 @@
  * Feed header card whose date and order are fixed by the constructor and cannot be changed
  * afterwards.
  */
-using Data.Entity;
 using System;
 
 namespace Feed.Model

@@ -24,6 +24,14 @@ namespace Feed.Renderer
         /// </summary>
         T content;
 
+        protected Renderer()
+        {
+        }
+
+        protected Renderer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
         protected abstract View Inflate(LayoutInflater layoutInflater, ViewGroup parent);
 
         protected abstract void HookListeners(View rootView);

@@ -8,6 +8,7 @@ namespace EvdeRen.Droid.Sms
     using Android.Content.PM;
     using Android.Graphics;
     using Android.OS;
+    using Android.Runtime;
     using Android.Support.V4.View;
     using Android.Support.V7.Widget;
     using Android.Views;
@@ -17,10 +18,6 @@ namespace EvdeRen.Droid.Sms
     using Logic;
     using Logic.Categories;
     using Logic.Sms;
-    using Logic.SponsorPay;
-    using Logic.StampOfApproval;
-    using Logic.Talon;
-    using Logic.WalkingTutorial;
 
     [Activity(Name = "com.torrovan.evderen.material.SmsSettingsActivity", Theme = "@style/ThemeLight", LaunchMode = LaunchMode.SingleTop, ParentActivity = typeof(SettingsActivity), ScreenOrientation = ScreenOrientation.Portrait)]
     [MetaData("android.support.PARENT_ACTIVITY", Value = "com.torrovan.evderen.material.SettingsActivity")]

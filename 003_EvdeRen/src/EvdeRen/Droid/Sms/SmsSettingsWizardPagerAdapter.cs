@@ -28,7 +28,7 @@ namespace EvdeRen.Droid.Sms
                     fragment = SmsSettingsWizardBankFragment.NewInstance();
                     break;
                 case 2:
-                    fragment = SmsSettingsWizardNumberFragment.NewInstance();
+                    fragment = SmsSettingsWizardNumberFragment.NewInstance(string.Empty);
                     break;
             }
 

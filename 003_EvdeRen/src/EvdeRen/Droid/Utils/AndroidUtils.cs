@@ -11,7 +11,6 @@ using Android.Content;
 using Android.Content.PM;
 using EvdeRen.Droid.Widget;
 using Java.Lang;
-using Logic.Permissions;
 using System;
 using System.Linq;
 

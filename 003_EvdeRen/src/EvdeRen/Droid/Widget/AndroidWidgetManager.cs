@@ -60,7 +60,7 @@ namespace EvdeRen.Droid.Widget
         private void AddTransaction(Context context)
         {
             var categoryService = IoCContainer.Container.Resolve<ICategoryService>();
-            var allCategories = categoryService.GetAll(false, instantiateTranslation: true);
+            var allCategories = categoryService.GetAll(false);
 
             var accounts = allCategories.Where((cat) => cat.IsAccountType).ToList();
             var expenses = allCategories.Where((cat) => cat.IsExpenseType).ToList();

@@ -72,7 +72,7 @@ namespace Feed.Ui.Renderers
 
         protected override View Inflate(LayoutInflater layoutInflater, ViewGroup parent)
         {
-            var root = layoutInflater.Inflate(Resource.Layout.periodcategorycard, parent, attachToParent: false);
+            var root = layoutInflater.Inflate(Resource.Layout.periodcategorycard, parent, attachToRoot: false);
             Cheeseknife.Inject(this, root);
             return root;
         }

@@ -115,7 +115,7 @@ namespace Feed.Ui.Renderers
         {
             // With attachToParent false, the inflated card is returned rather than the parent, and
             // it is not added to the parent here.
-            var root = layoutInflater.Inflate(Resource.Layout.periodfeedcard, parent, attachToParent: false);
+            var root = layoutInflater.Inflate(Resource.Layout.periodfeedcard, parent, attachToRoot: false);
             // Injection must come before the FindViewById calls below, because they search inside
             // the injected row views.
             Cheeseknife.Inject(this, root);

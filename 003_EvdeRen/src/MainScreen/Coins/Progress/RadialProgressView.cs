@@ -67,7 +67,7 @@ namespace MainScreen.Coins.Progress
 
         public RelativeLayout.LayoutParams GetLayoutParams()
         {
-            return new RelativeLayout.LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+            return new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
         }
 
         private void ResolveDependencies()

@@ -15,7 +15,6 @@ using Java.Net;
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using Xamarin.InAppBilling.Utilities;
 
 namespace EvdeRen.Droid.Social.Facebook
 {
@@ -178,7 +177,7 @@ namespace EvdeRen.Droid.Social.Facebook
 				{
 					// expires_in is parsed as a long, so a non-numeric value throws here instead
 					// of returning false.
-					socialAccountsStorage.Save(SocialServiceType.Fb, tokenExtra, long.Parse(expiresInValue));
+					socialAccountsStorage.Save(SocialServiceType.Facebook, tokenExtra, long.Parse(expiresInValue));
 					return true;
 				}
 

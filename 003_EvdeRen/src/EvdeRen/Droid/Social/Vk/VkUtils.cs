@@ -14,7 +14,6 @@ using Android.Views;
 using Android.Webkit;
 using EvdeRen.Droid.Utils;
 using EvdeRen.Logic;
-using EvdeRen.Logic.Wallet;
 using Logic.Socials;
 using System.Collections.Generic;
 

@@ -13,7 +13,6 @@ using Android.Views;
 using Android.Webkit;
 using EvdeRen.Logic;
 using System.Collections.Generic;
-using IDialogListener = EvdeRen.Logic.Wallet.IDialogListener;
 
 namespace EvdeRen.Droid.Social.Vk
 {
