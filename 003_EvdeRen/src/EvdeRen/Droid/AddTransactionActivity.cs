@@ -23,7 +23,6 @@ using Services.CommonLogic.Common;
 using Torrovan.Com.Calendardatepicker;
 using Android.Graphics;
 using Java.Lang;
-using Com.Lilarcor.Cheeseknife;
 using EvdeRen.Droid.Classes._Activities.AddTransactionScreen;
 using Toolbar = Android.Support.V7.Widget.Toolbar;
 

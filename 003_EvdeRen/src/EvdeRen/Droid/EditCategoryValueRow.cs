@@ -5,7 +5,6 @@ using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Com.Lilarcor.Cheeseknife;
 using EvdeRen.Data;
 
 namespace EvdeRen.Droid

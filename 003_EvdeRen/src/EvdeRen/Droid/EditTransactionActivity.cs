@@ -22,7 +22,6 @@ using Views = Android.Views;
 using Android.Views;
 using Android.Graphics;
 using EvdeRen.Logic.Tags;
-using Com.Lilarcor.Cheeseknife;
 using Evderen.Services.CommonLogic.Enums;
 using Logic.Extensions;
 
