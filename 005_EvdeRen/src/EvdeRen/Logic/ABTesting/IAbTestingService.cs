@@ -1,0 +1,9 @@
+namespace EvdeRen.Logic.ABTesting
+{
+    public interface IAbTestingService
+    {
+        bool ShowNewPremiumScreen();
+        bool ShowNewPrices();
+        bool IsPurchasesRenewable();
+    }
+}

@@ -1,0 +1,6 @@
+namespace EvdeRen.Logic.Authorization
+{
+    using Proto;
+
+    public delegate void ChangeAccountInfoCompletedEventHandler(ChangeAccountInfoCompletedEventArgs e);
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EvdeRen.Logic
+{
+    public interface IAmountValidator
+    {
+        Tuple<decimal?, string> Validate(string strAmount, bool allowNegative = true);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EvdeRen.Logic
+{
+    public interface IMigrationService
+    {
+        void Migrate(Action migrationCompleted);
+    }
+}

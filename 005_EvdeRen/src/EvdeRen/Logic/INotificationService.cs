@@ -1,0 +1,10 @@
+using EvdeRen.Data.Notifications;
+
+namespace EvdeRen.Logic
+{
+    public interface INotificationService
+    {
+        void UpdateNotifications();
+        void LogNotificationAnalyticEvents(NotificationTypesEnum notificationType);
+    }
+}

@@ -1,0 +1,9 @@
+using Proto;
+
+namespace EvdeRen.Logic
+{
+    public interface IResponseValidator
+    {
+        bool Validate(CallCompletedEventArgs args);
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace EvdeRen.Logic
+{
+    public interface ITimePeriodFilter
+    {
+        bool IsCustomPeriodEnabled { get; }
+        DateTime CustomPeriodStartDateInclusive { get; }
+        DateTime CustomPeriodEndDateInclusive { get; }
+        void ResetTimePeriodFilter();
+    }
+}

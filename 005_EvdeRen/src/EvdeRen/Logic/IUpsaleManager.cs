@@ -1,0 +1,11 @@
+using System;
+using EvdeRen.Premium;
+
+namespace EvdeRen.Logic
+{
+    public interface IUpsaleManager
+    {
+        bool IsPromoBtnNeedToBeShown { get; }
+        Tuple<PremiumFromScreenEnum, string> GetPromoBtnInfo();
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvdeRen.Logic
+{
+    public interface IPieStatisticScreenController
+    {
+        bool IsFilterApplied { get; }
+        bool IsTimePeriodFilterApplied { get; }
+        void ResetAllFilters();
+    }
+}

@@ -1,0 +1,6 @@
+namespace Logic.Socials
+{
+    public interface IVkAuthenticator : ISocialAuthenticator
+    {
+    }
+}
