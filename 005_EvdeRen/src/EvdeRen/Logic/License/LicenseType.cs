@@ -5,6 +5,9 @@ namespace EvdeRen.Logic.License
         Trial = 0,
         Limited,
         Unlimited,
-        SixMonthly
+        SixMonthly,
+        Subscription,
+        SyncSubscription,
+        Life
     }
 }

@@ -1,0 +1,9 @@
+using System;
+
+namespace Logic.Feed.Cards
+{
+    public class RepeatingHelpCard : ICard
+    {
+        public DateTime Date { get; set; }
+    }
+}
