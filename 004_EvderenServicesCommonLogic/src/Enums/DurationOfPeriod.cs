@@ -11,6 +11,15 @@ namespace Evderen.Services.CommonLogic.Enums
         Month,
         Quarter,
         Year,
-        Day
+        Day,
+        FirstAndFifteenth,
+
+        // The same lengths under the names the statistics use; their alignment comes from the period start.
+        Monthly = Month,
+        Annual = Year,
+        ExactWeek = Week,
+        ExactMonth = Month,
+        ExactQuater = Quarter,
+        ExactYear = Year
     }
 }

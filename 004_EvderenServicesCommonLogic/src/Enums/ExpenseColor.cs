@@ -10,6 +10,12 @@ namespace Evderen.Services.CommonLogic.Enums
         Orange,
         GreenFull,
         RedFull,
-        Yellow
+        Yellow,
+        None,
+        Blackout,
+        RedBlackout,
+        Blue,
+        PurpleBlue,
+        Brown
 	}
 }

@@ -21,6 +21,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Text = EvdeRen.Data.Text;
+using C = Evderen.Services.CommonLogic.Currencies.CurrencyCodes;
 
 namespace EvdeRen.Logic
 {

@@ -886,5 +886,353 @@ namespace EvdeRen.Logic
 
         [AnalyticEventDescription("Premium screen manual sale")]
         PremiumScreenManualSale = 306,
+
+        [AnalyticEventDescription("Buy On Month Button Press")]
+        BuyOnMonthButtonPress = 307,
+
+        [AnalyticEventDescription("Buy One Month Premium Subscription")]
+        BuyOneMonthPremiumSubscription = 308,
+
+        [AnalyticEventDescription("Buy One Year Button Press")]
+        BuyOneYearButtonPress = 309,
+
+        [AnalyticEventDescription("Buy One Year Premium Subscription")]
+        BuyOneYearPremiumSubscription = 310,
+
+        [AnalyticEventDescription("Buy Unlimited Premium Subscription")]
+        BuyUnlimitedPremiumSubscription = 311,
+
+        [AnalyticEventDescription("Click Get One Month")]
+        ClickGetOneMonth = 312,
+
+        [AnalyticEventDescription("Click Get One Month Wallet Event")]
+        ClickGetOneMonthWalletEvent = 313,
+
+        [AnalyticEventDescription("Click Get One Year")]
+        ClickGetOneYear = 314,
+
+        [AnalyticEventDescription("Click Get One Year Wallet Event")]
+        ClickGetOneYearWalletEvent = 315,
+
+        [AnalyticEventDescription("Click Get Unlimited")]
+        ClickGetUnlimited = 316,
+
+        [AnalyticEventDescription("Click Get Unlimited Wallet Event")]
+        ClickGetUnlimitedWalletEvent = 317,
+
+        [AnalyticEventDescription("Click Info Button")]
+        ClickInfoButton = 318,
+
+        [AnalyticEventDescription("Click Sync From Main Screen")]
+        ClickSyncFromMainScreen = 319,
+
+        [AnalyticEventDescription("Close Button Tap")]
+        CloseButtonTap = 320,
+
+        [AnalyticEventDescription("Close Goal Alert Show")]
+        CloseGoalAlertShow = 321,
+
+        [AnalyticEventDescription("Delete Category Cancelled")]
+        Delete_Category_Cancelled = 322,
+
+        [AnalyticEventDescription("Edit Category Limit Reached")]
+        EditCategory_LimitReached = 323,
+
+        [AnalyticEventDescription("Edit Category Start")]
+        Edit_Category_Start = 324,
+
+        [AnalyticEventDescription("FILTER HISTORY PURCHASE SCREEN VIEW")]
+        FILTER_HISTORY_PURCHASE_SCREEN_VIEW = 325,
+
+        [AnalyticEventDescription("FREE CLICK UPSELL BUTTON")]
+        FREE_CLICK_UPSELL_BUTTON = 326,
+
+        [AnalyticEventDescription("Fab Settings New Sms")]
+        FabSettingsNewSms = 327,
+
+        [AnalyticEventDescription("Feed Card News Click")]
+        FeedCardNewsClick = 328,
+
+        [AnalyticEventDescription("First Starting Time")]
+        FirstStartingTime = 329,
+
+        [AnalyticEventDescription("Flow Exit Premium")]
+        FlowExitPremium = 330,
+
+        [AnalyticEventDescription("From Welcome Screen Login")]
+        FromWelcomeScreenLogin = 331,
+
+        [AnalyticEventDescription("Go Pro Event Wallet Click")]
+        GoProEventWalletClick = 332,
+
+        [AnalyticEventDescription("Go Pro Purchased One Month Wallet Event Firebase")]
+        GoProPurchasedOneMonthWalletEventFirebase = 333,
+
+        [AnalyticEventDescription("Go Pro Purchased One Year Wallet Event Firebase")]
+        GoProPurchasedOneYearWalletEventFirebase = 334,
+
+        [AnalyticEventDescription("Go Pro Purchased Unlimited Wallet Event Firebase")]
+        GoProPurchasedUnlimitedWalletEventFirebase = 335,
+
+        [AnalyticEventDescription("Go Pro Wallet Click")]
+        GoProWalletClick = 336,
+
+        [AnalyticEventDescription("Goal Impulse View Clicked")]
+        GoalImpulseViewClicked = 337,
+
+        [AnalyticEventDescription("HOLDER Main Screen Activity Loading")]
+        HOLDER_MainScreenActivity_Loading = 338,
+
+        [AnalyticEventDescription("Incoming Click")]
+        IncomingClick = 339,
+
+        [AnalyticEventDescription("LICENSE WAS PURCHASED")]
+        LICENSE_WAS_PURCHASED = 340,
+
+        [AnalyticEventDescription("Login Next")]
+        LoginNext = 341,
+
+        [AnalyticEventDescription("Login Successful")]
+        LoginSuccessful = 342,
+
+        [AnalyticEventDescription("MINIMIZE")]
+        MINIMIZE = 343,
+
+        [AnalyticEventDescription("Menu Export Tap")]
+        Menu_Export_Tap = 344,
+
+        [AnalyticEventDescription("Money Set Period Providers")]
+        Money_Set_Period_Providers = 345,
+
+        [AnalyticEventDescription("NEWS CLICKED")]
+        NEWS_CLICKED = 346,
+
+        [AnalyticEventDescription("ONBOARD SHOWED REGISTER SCREEN")]
+        ONBOARD_SHOWED_REGISTER_SCREEN = 347,
+
+        [AnalyticEventDescription("On Add Financial Goal")]
+        OnAddFinancialGoal = 348,
+
+        [AnalyticEventDescription("On Except From Balance Toggle Turned Off")]
+        OnExceptFromBalanceToggleTurnedOff = 349,
+
+        [AnalyticEventDescription("On Except From Balance Toggle Turned On")]
+        OnExceptFromBalanceToggleTurnedOn = 350,
+
+        [AnalyticEventDescription("On Finance Goal Added")]
+        OnFinanceGoalAdded = 351,
+
+        [AnalyticEventDescription("On Sms Settings Page Called")]
+        OnSmsSettingsPageCalled = 352,
+
+        [AnalyticEventDescription("Onboarding Amount Balance Changed")]
+        OnboardingAmountBalanceChanged = 353,
+
+        [AnalyticEventDescription("Onboarding Amount Continue Clicked")]
+        OnboardingAmountContinueClicked = 354,
+
+        [AnalyticEventDescription("Onboarding Currency Clicked")]
+        OnboardingCurrencyClicked = 355,
+
+        [AnalyticEventDescription("Onboarding Pitch Skip Tap")]
+        OnboardingPitchSkipTap = 356,
+
+        [AnalyticEventDescription("Onboarding Subscription Continue Btn Click")]
+        OnboardingSubscriptionContinueBtnClick = 357,
+
+        [AnalyticEventDescription("Onboarding Subscription Flow Completed")]
+        OnboardingSubscriptionFlowCompleted = 358,
+
+        [AnalyticEventDescription("Onboarding Subscription Screen Offered")]
+        OnboardingSubscriptionScreenOffered = 359,
+
+        [AnalyticEventDescription("PAYMENT DENOMINATION")]
+        PAYMENT_DENOMINATION = 360,
+
+        [AnalyticEventDescription("PAYMENT DOUBLE VALUE PACK")]
+        PAYMENT_DOUBLE_VALUE_PACK = 361,
+
+        [AnalyticEventDescription("PAYMENT REGULAR ADS PACK")]
+        PAYMENT_REGULAR_ADS_PACK = 362,
+
+        [AnalyticEventDescription("PURCHASE TIMING")]
+        PURCHASE_TIMING = 363,
+
+        [AnalyticEventDescription("Percent Used")]
+        PercentUsed = 364,
+
+        [AnalyticEventDescription("Premium 75 Off Email Purchase")]
+        Premium75OffEmailPurchase = 365,
+
+        [AnalyticEventDescription("Premium Free Trial Popup")]
+        PremiumFreeTrialPopup = 366,
+
+        [AnalyticEventDescription("Premium Screen Shown From Evde Ren Login")]
+        Premium_ScreenShown_From_EvdeRenLogin = 367,
+
+        [AnalyticEventDescription("Premium Screen Shown From Evde Ren Login First Month Bought")]
+        Premium_ScreenShown_From_EvdeRenLogin_FirstMonthBought = 368,
+
+        [AnalyticEventDescription("Premium Screen Closed")]
+        Premium_Screen_Closed = 369,
+
+        [AnalyticEventDescription("Purchase Screen Open")]
+        PurchaseScreenOpen = 370,
+
+        [AnalyticEventDescription("Purchase Screen Renew Open")]
+        PurchaseScreenRenewOpen = 371,
+
+        [AnalyticEventDescription("Purchase Select One Month")]
+        PurchaseSelectOneMonth = 372,
+
+        [AnalyticEventDescription("Purchase Select One Year")]
+        PurchaseSelectOneYear = 373,
+
+        [AnalyticEventDescription("Purchase Select Renew One Month")]
+        PurchaseSelectRenewOneMonth = 374,
+
+        [AnalyticEventDescription("Purchase Select Renew One Year")]
+        PurchaseSelectRenewOneYear = 375,
+
+        [AnalyticEventDescription("Purchase Select Unlimited Month")]
+        PurchaseSelectUnlimitedMonth = 376,
+
+        [AnalyticEventDescription("Rate Us Dialog Rate No")]
+        RateUsDialogRateNo = 377,
+
+        [AnalyticEventDescription("Rate Us Dialog Rate Yes")]
+        RateUsDialogRateYes = 378,
+
+        [AnalyticEventDescription("Registration")]
+        Registration = 379,
+
+        [AnalyticEventDescription("Return Accumulation Alert Show")]
+        ReturnAccumulationAlertShow = 380,
+
+        [AnalyticEventDescription("SETTINGS CLICK ABOUT PREMIUM VERSION")]
+        SETTINGS_CLICK_ABOUT_PREMIUM_VERSION = 381,
+
+        [AnalyticEventDescription("SIDE CLICK SETTINGS")]
+        SIDE_CLICK_SETTINGS = 382,
+
+        [AnalyticEventDescription("SIDE CLICK SETTINGS HELP")]
+        SIDE_CLICK_SETTINGS_HELP = 383,
+
+        [AnalyticEventDescription("SIDE CLICK SETTINGS HISTORY")]
+        SIDE_CLICK_SETTINGS_HISTORY = 384,
+
+        [AnalyticEventDescription("SIDE CLICK SETTINGS PROFILE")]
+        SIDE_CLICK_SETTINGS_PROFILE = 385,
+
+        [AnalyticEventDescription("SIDE CLICK SETTINGS STAT")]
+        SIDE_CLICK_SETTINGS_STAT = 386,
+
+        [AnalyticEventDescription("SIDE CLICK SMS DISTRIBUTION")]
+        SIDE_CLICK_SMS_DISTRIBUTION = 387,
+
+        [AnalyticEventDescription("SIDE DAY BILL")]
+        SIDE_DAY_BILL = 388,
+
+        [AnalyticEventDescription("SMS OPENED")]
+        SMS_OPENED = 389,
+
+        [AnalyticEventDescription("Select Account Click")]
+        SelectAccountClick = 390,
+
+        [AnalyticEventDescription("Select Goal Type Click")]
+        SelectGoalTypeClick = 391,
+
+        [AnalyticEventDescription("Select Incoming Click")]
+        SelectIncomingClick = 392,
+
+        [AnalyticEventDescription("Select Spending Click")]
+        SelectSpendingClick = 393,
+
+        [AnalyticEventDescription("Session Start")]
+        SessionStart = 394,
+
+        [AnalyticEventDescription("Sign Up Data Synced")]
+        SignUpDataSynced = 395,
+
+        [AnalyticEventDescription("Sign Up Next")]
+        SignUpNext = 396,
+
+        [AnalyticEventDescription("Sign Up Registered")]
+        SignUpRegistered = 397,
+
+        [AnalyticEventDescription("Sms Setup Wizard Change Bank Address")]
+        SmsSetupWizard_ChangeBankAddress = 398,
+
+        [AnalyticEventDescription("Sms Setup Wizard Change Card Number")]
+        SmsSetupWizard_ChangeCardNumber = 399,
+
+        [AnalyticEventDescription("Sms Setup Wizard Change Category Uid")]
+        SmsSetupWizard_ChangeCategoryUid = 400,
+
+        [AnalyticEventDescription("Snippet 6 I Already KI Button Click")]
+        Snippet_6_IAlreadyKIButtonClick = 401,
+
+        [AnalyticEventDescription("Snippet 6 Sing Up Button Click")]
+        Snippet_6_SingUpButtonClick = 402,
+
+        [AnalyticEventDescription("TO Main Screen Activity")]
+        TO_MainScreenActivity = 403,
+
+        [AnalyticEventDescription("TUTORIAL LOG EXPENSE OK CLICK")]
+        TUTORIAL_LOG_EXPENSE_OK_CLICK = 404,
+
+        [AnalyticEventDescription("Transaction Added From Sms")]
+        TransactionAddedFromSms = 405,
+
+        [AnalyticEventDescription("Transaction Create Click Done")]
+        TransactionCreateClickDone = 406,
+
+        [AnalyticEventDescription("Transaction Create Click Note")]
+        TransactionCreateClickNote = 407,
+
+        [AnalyticEventDescription("Transaction Create Click Other Date")]
+        TransactionCreateClickOtherDate = 408,
+
+        [AnalyticEventDescription("Transaction Create Click Recurring")]
+        TransactionCreateClickRecurring = 409,
+
+        [AnalyticEventDescription("Transaction Create Click Today")]
+        TransactionCreateClickToday = 410,
+
+        [AnalyticEventDescription("Transaction Create Click Yesterday")]
+        TransactionCreateClickYesterday = 411,
+
+        [AnalyticEventDescription("Transaction Create Close")]
+        TransactionCreateClose = 412,
+
+        [AnalyticEventDescription("Transaction Create First Expense Category")]
+        TransactionCreateFirstExpenseCategory = 413,
+
+        [AnalyticEventDescription("Transaction Edit Back Button")]
+        TransactionEdit_BackButton = 414,
+
+        [AnalyticEventDescription("Transaction Edit Save")]
+        TransactionEdit_Save = 415,
+
+        [AnalyticEventDescription("Transaction Premium Tag Tap")]
+        TransactionPremiumTagTap = 416,
+
+        [AnalyticEventDescription("Upgrade Premium Button Press")]
+        UpgradePremiumButtonPress = 417,
+
+        [AnalyticEventDescription("Upgrade Screen")]
+        UpgradeScreen = 418,
+
+        [AnalyticEventDescription("User First Launch")]
+        UserFirstLaunch = 419,
+
+        [AnalyticEventDescription("User Start")]
+        UserStart = 420,
+
+        [AnalyticEventDescription("User Upgrade To Pro Start")]
+        UserUpgradeToProStart = 421,
+
+        [AnalyticEventDescription("View Premium From Add Category Click")]
+        ViewPremiumFromAddCategoryClick = 422,
     }
 }

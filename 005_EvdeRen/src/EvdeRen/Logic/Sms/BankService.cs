@@ -8,6 +8,7 @@ using EvdeRen.Logic.Sms.Protocol;
 using Evderen.Services.CommonLogic.Currencies;
 using Proto;
 using Bank = EvdeRen.Data.Sms.Bank;
+using Currencies = Evderen.Services.CommonLogic.Currencies.CurrencyCodes;
 
 namespace EvdeRen.Logic.Sms
 {
