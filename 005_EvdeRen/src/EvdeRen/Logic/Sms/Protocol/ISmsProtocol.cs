@@ -13,6 +13,6 @@ namespace EvdeRen.Logic.Sms.Protocol
 
         void GetBank(string phoneNumber, GetBankCompletedDelegate onGetBank);
 
-        void SendSmsMetaInfo(IEnumerable<SmsMetaInfo> smsMetaInfo, SendSmsMetaInfoDelegate onSendSmsMetaInfo);
+        void SendSmsMetaInfo(IEnumerable<SmsMetaInfo> smsMetaInfo, SendSmsMetaInfoDelegate onSendSmsMetaInfo = null);
     }
 }

@@ -1,0 +1,8 @@
+namespace EvdeRen.Logic
+{
+    using Proto;
+
+    public class InvitesService : InvitesServiceClient, IInvitesService
+    {
+    }
+}
