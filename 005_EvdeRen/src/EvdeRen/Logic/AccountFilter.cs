@@ -5,7 +5,6 @@ namespace EvdeRen.Logic
     using System.Linq;
 
     using EvdeRen.Data;
-    using EvdeRen.Logic.Statistics;
 
     using Evderen.Services.CommonLogic.Enums;
 

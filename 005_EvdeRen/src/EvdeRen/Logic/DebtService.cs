@@ -7,7 +7,6 @@ using EvdeRen.Data.DataAccess;
 using EvdeRen.Data.Repositories;
 using EvdeRen.Data.Tags;
 using EvdeRen.Data.Transactions.Factories;
-using LorsaTec.Data.Transactions.Factories;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.Transactions;
 using Evderen.Services.CommonLogic;

@@ -18,7 +18,6 @@ using EvdeRen.Logic.Services;
 using EvdeRen.Logic.Sms;
 using EvdeRen.Logic.Tags;
 using EvdeRen.Logic.Transactions.Repeating;
-using CoinKeper.Data.Transactions.Factories;
 using EvdeRen.Logic.SearchEngine;
 using Evderen.Logic.Transactions.Interfaces;
 using Evderen.Services.CommonLogic.Categories;

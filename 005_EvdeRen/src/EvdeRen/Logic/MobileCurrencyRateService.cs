@@ -11,10 +11,6 @@
 using Evderen.Services.CommonLogic.Currencies;
 using EvdeRen.Data;
 using EvdeRen.Data.Common;
-using EvdeRen.Logic.Currencies;
-using EvdeRen.Logic.Settings;
-using EvdeRen.Misc;
-using EvdeRen.ProductNetServiceClient;
 using Google.ProtocolBuffers;
 using Services.CommonLogic.Common;
 using System;

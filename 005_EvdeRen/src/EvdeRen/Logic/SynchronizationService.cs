@@ -4,7 +4,6 @@ using Logic.Feed.Snippets;
 using Logic.Denomination;
 using Logic.EventBus;
 using EvdeRen.Logic.SearchEngine;
-using Evderen.Shared.ServicesAPI.ClientInterfaces;
 using EvdeRen.Logic.Synchronization;
 using EvdeRen.Logic.License;
 

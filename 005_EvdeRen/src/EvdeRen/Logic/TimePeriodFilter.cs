@@ -2,7 +2,6 @@ namespace EvdeRen.Logic
 {
     using System;
 
-    using EvdeRen.Logic.Statistics;
 
     public class TimePeriodFilter : ITimePeriodFilter
     {

@@ -5,9 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Android.Services;
 using EvdeRen.Logic.Serialization;
-using Android.Config;
 using EvdeRen.Data.Common;
 using EvdeRen.Logic;
 using Newtonsoft.Json;

@@ -5,8 +5,6 @@
  * an access token over HTTP, saves the token and its lifetime, and reports the outcome to the
  * stored callback. Account reads back whatever the storage holds for Facebook.
  */
-using Android.Config;
-using Android.Services;
 using EvdeRen.Data.Common;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Serialization;

@@ -6,7 +6,6 @@ using Evderen.Logic.Transactions.Interfaces;
 using EvdeRen.Data;
 using Evderen.Services.CommonLogic.Budgeting;
 using Evderen.Services.CommonLogic.Common;
-using Data.CommonData.Statistics;
 using Data.Statistics;
 
 namespace Logic.Statistics

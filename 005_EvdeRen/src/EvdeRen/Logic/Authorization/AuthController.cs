@@ -4,7 +4,6 @@ using EvdeRen.Data.Config;
 using EvdeRen.Data.Settings.Entities;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.License;
-using EvdeRen.Logic.Report;
 using Evderen.Services.CommonLogic.Currencies;
 using Google.ProtocolBuffers;
 using Proto;

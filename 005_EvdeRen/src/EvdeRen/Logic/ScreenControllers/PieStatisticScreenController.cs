@@ -3,7 +3,6 @@ namespace EvdeRen.Logic.ScreenControllers
     using System.Collections.Generic;
     using System.Linq;
 
-    using EvdeRen.Logic.Statistics;
 
     public class PieStatisticScreenController : IPieStatisticScreenController
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Evderen.Data.NamingConvention;
 using EvdeRen.Logic;
 using EvdeRen.Data;
 using Evderen.Services.CommonLogic.Enums;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Evderen.Data.NamingConvention;
 using Evderen.Logic.Synchronization.Mergers;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Services;
@@ -13,7 +12,6 @@ using EvdeRen.Data.Transactions.RepeatingTransactions;
 using Data.CashFlow;
 using Proto;
 using Logic.Categories;
-using Logic.Common;
 using Logic.EventBus;
 using ILogger = EvdeRen.Data.Common.ILogger;
 
