@@ -437,6 +437,24 @@ namespace EvdeRen.Logic
             return columnStats;
         }
 
+        private ExpensesStatistics GetNetIncomeStatistics(ForecastLength forecastBasis, ForecastLength forecastLength)
+        {
+            var columnStats = LoadStatistics(
+                di => new OneValueStatistics
+                {
+                    Value = Math.Abs(_statisticsManager.GetAllIncomesStatistics(di, AccountsToFilter).Value)
+                        - Math.Abs(_statisticsManager.GetAllExpensesStatistics(di, AccountsToFilter).Value)
+                },
+                useMonthPeriod: true,
+                loadEmptyValues: true);
+            var past = columnStats.GetAll().OrderBy(s => s.PeriodStartDate).ToList();
+
+            return new ExpensesStatistics
+            {
+                Values = past.Concat(GetNetIncomeForecast(past, forecastBasis, forecastLength)).ToList()
+            };
+        }
+
         private delegate decimal GetValueDelegate<in TStatistics>(TStatistics statItem);
         
         private IList<OneValueStatistics> GetNetIncomeForecast(IList<OneValueStatistics> stats, ForecastLength forecastBasis, ForecastLength forecastLength)
