@@ -113,9 +113,9 @@ namespace EvdeRen.Logic
         {
             return DateInterval.Create(
                         IoCContainer.Container.Resolve<ITimePeriodFilter>().CustomPeriodStartDateInclusive,
-                        isStartDateIncluded: true,
+                        isStartDateInclude: true,
                         endDate: IoCContainer.Container.Resolve<ITimePeriodFilter>().CustomPeriodEndDateInclusive,
-                        isEndDateIncluded: true);
+                        isEndDateInclude: true);
         }
 
         public Task<IList<CategoryPeriodStatistics>> GetPieStatisticAsync(DateInterval? dateInterval, StatisticType type)
