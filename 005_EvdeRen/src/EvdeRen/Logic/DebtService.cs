@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using EvdeRen.Data;
-using EvdeRen.Data.DataAccess;
 using EvdeRen.Data.Repositories;
 using EvdeRen.Data.Tags;
 using EvdeRen.Data.Transactions.Factories;

@@ -191,7 +191,7 @@ namespace EvdeRen.Logic
 
             IList<Category> categories = forCategories;
             if (forCategories == null)
-                categories = _categoryService.GetAll(includeHidden: false, excludeDefaults: true);
+                categories = _categoryService.GetAll(false);
 
             var categoryIds = categories.Select(c => c.Uid);
 

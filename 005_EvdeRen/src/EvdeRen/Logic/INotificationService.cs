@@ -1,4 +1,4 @@
-using EvdeRen.Data.Notifications;
+using EvdeRen.Data;
 
 namespace EvdeRen.Logic
 {

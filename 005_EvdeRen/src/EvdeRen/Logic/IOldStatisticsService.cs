@@ -15,9 +15,11 @@ namespace EvdeRen.Logic
         IList<CategoryPeriodStatistics> GetPieStatistic(DateInterval? dateInterval, StatisticType type);
         ExpensesStatistics GetCategoryStatistics(string categoryUid, StatisticType type);
         ExpensesStatistics GetAllExpensesStatistics();
+        ExpensesStatistics GetAllIncomesStatistics();
         decimal GetSpendingsAmount(DateInterval interval, StatisticType type);
         List<ForecastLength> GetAvailableForecastLengths();
         List<ForecastLength> GetAvailableForecastBasis();
+        ExpensesStatistics GetNetIncomeStatistics(ForecastLength forecastBasis, ForecastLength forecastLength);
         ExpensesStatistics GetNetWorthStatistics(ForecastLength forecastBasis, ForecastLength forecastLength);
         IList<HistoryStatisticItem> CategoriesToDisplayInHistoryStatistic(StatisticType type);
         string GetPeriodNameForPieStatistics(DateInterval interval);

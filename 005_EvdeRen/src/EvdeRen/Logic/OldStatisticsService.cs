@@ -6,7 +6,6 @@ namespace EvdeRen.Logic
     using Evderen.Services.CommonLogic.Enums;
     using EvdeRen.Data;
     using EvdeRen.Data.Common;
-    using EvdeRen.Data.DbHelper;
     using EvdeRen.Logic.ColumnStats;
     using EvdeRen.Logic.Services;
     using EvdeRen.Logic.Tags;
@@ -198,6 +197,16 @@ namespace EvdeRen.Logic
         public ExpensesStatistics GetAllExpensesStatistics()
         {
             var data = LoadStatistics(di => _statisticsManager.GetAllExpensesStatistics(di, null), useMonthPeriod: true, loadEmptyValues: true);
+
+            return new ExpensesStatistics
+            {
+                Values = data.GetAll().ToList()
+            };
+        }
+
+        public ExpensesStatistics GetAllIncomesStatistics()
+        {
+            var data = LoadStatistics(di => _statisticsManager.GetAllIncomesStatistics(di, null), useMonthPeriod: true, loadEmptyValues: true);
 
             return new ExpensesStatistics
             {
@@ -437,7 +446,7 @@ namespace EvdeRen.Logic
             return columnStats;
         }
 
-        private ExpensesStatistics GetNetIncomeStatistics(ForecastLength forecastBasis, ForecastLength forecastLength)
+        public ExpensesStatistics GetNetIncomeStatistics(ForecastLength forecastBasis, ForecastLength forecastLength)
         {
             var columnStats = LoadStatistics(
                 di => new OneValueStatistics

@@ -213,8 +213,7 @@ namespace EvdeRen.Logic
                 Description = card.Description,
                 ActionTitle = card.ActionTitle,
                 ActionLink = card.ActionLink,
-                Icon = card.Icon.ToByteArray(),
-                BodyPicture = card.BodyPicture.ToByteArray(),
+                // Icon and BodyPicture stay empty: the protocol runtime has no public way yet to read a ByteString's bytes.
                 Priority = card.Priority,
                 IsDeleted = card.IsDeleted,
                 Platform = (CardPlatform)card.CardPlatform

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Net;
 using Android.Telephony;
 using EvdeRen.Data;
-using EvdeRen.Logic.Interface;
 using Evderen.Services.CommonLogic.Enums;
 
 namespace EvdeRen.Logic

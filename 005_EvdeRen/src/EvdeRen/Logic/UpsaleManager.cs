@@ -12,7 +12,8 @@ namespace EvdeRen.Logic
     public enum AmountDescriptionMode
     {
         AmountOnly,
-        LimitAmountOnly
+        LimitAmountOnly,
+        Full = LimitAmountOnly
     }
 
     public class UpsaleManager : IUpsaleManager

@@ -36,6 +36,29 @@ namespace Logic.Extensions
         }
 
         /// <summary>
+        /// The extra series a statistic offers, its default first (the one
+        /// StatisticOptionsManager picks for it); Summary, which every chart kind leads to, last.
+        /// </summary>
+        public static IEnumerable<Data.Statistics.AdditionalStatisticType> AvailableAdditionalStatistic(this Data.Statistics.StatisticType type)
+        {
+            switch (type)
+            {
+                case Data.Statistics.StatisticType.IncomesAndExpenses:
+                case Data.Statistics.StatisticType.Expenses:
+                case Data.Statistics.StatisticType.Incomes:
+                    return new[] {Data.Statistics.AdditionalStatisticType.Budget, Data.Statistics.AdditionalStatisticType.Average,
+                        Data.Statistics.AdditionalStatisticType.Summary};
+                case Data.Statistics.StatisticType.Account:
+                case Data.Statistics.StatisticType.NetWorth:
+                case Data.Statistics.StatisticType.ExpensesTags:
+                case Data.Statistics.StatisticType.IncomesTags:
+                    return new[] {Data.Statistics.AdditionalStatisticType.Average, Data.Statistics.AdditionalStatisticType.Summary};
+                default:
+                    throw new Exception("Wrong type");
+            }
+        }
+
+        /// <summary>
         /// Summary is titled with the Percents text rather than a text named after it.
         /// </summary>
         public static string ToTitle(this Data.Statistics.AdditionalStatisticType type)

@@ -10,6 +10,7 @@ namespace Logic.Socials
         Vk
         , Facebook
         , Twitter
+        , Fb = Facebook
     }
 
     public interface ISocialService

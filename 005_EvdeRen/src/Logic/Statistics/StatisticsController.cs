@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvdeRen.Data;
-using EvdeRen.Data.Statistics;
-using EvdeRen.Data.Statistics.DataContracts;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.License;

@@ -1,7 +1,5 @@
 using System;
 using EvdeRen.Data;
-using EvdeRen.Data.Config;
-using EvdeRen.Data.Settings.Entities;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.License;
 using Evderen.Services.CommonLogic.Currencies;

@@ -4,7 +4,6 @@ using System.Linq;
 using Evderen.Services.CommonLogic.Categories;
 using Evderen.Services.CommonLogic.Enums;
 using EvdeRen.Data;
-using EvdeRen.Data.EvderenModels;
 using EvdeRen.Logic.Categories.Factories;
 using EvdeRen.Logic.Sms;
 using EvdeRen.Logic.Tags;

@@ -36,7 +36,7 @@ namespace Evderen.Logic.Partners
 
         public void GetGetPartnersAvailabilityCompleted(object sender, GetPartnersAvailabilityCompletedEventArgs e)
         {
-            if (!e.HasResponse || StatusResponseProto.COMPLETE != e.Result) return;
+            if (!e.HasResponse || Result.OK != e.Result) return;
 
             foreach (PartnersAvailabilityProto partnersAvailabilityProto in e.Response.PartnersAvailabilityList)
             {

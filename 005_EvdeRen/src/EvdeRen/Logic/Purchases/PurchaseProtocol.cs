@@ -77,7 +77,7 @@ namespace EvdeRen.Logic.Purchases
             { 
                 //No exceptions on passing the request to the server.
                 unconfirmedPurchases.Remove(state.Purchase);
-                if (e.Response.IsConfirmed && e.Result == StatusCode.DONE)
+                if (e.Response.IsConfirmed && e.Result == Result.OK)
                 {
                     //Purchase is confirmed on the server, syncing the local license.
                     _licenseManager.VerifyAsync(obj =>

@@ -6,7 +6,7 @@ namespace EvdeRen.Logic.Services
     {
         string DefaultCurrencyCode { get; set; }
 
-        string AmountDescription(Category category, AmountDescriptionMode displayMode);
+        string AmountDescription(Category category, AmountDescriptionMode displayMode = AmountDescriptionMode.AmountOnly);
 
         string GetSymbol(string currencyCode);
 

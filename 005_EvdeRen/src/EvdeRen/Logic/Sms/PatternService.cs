@@ -79,7 +79,7 @@ namespace EvdeRen.Logic.Sms
 
         private void OnGetUpdates(GetUpdatesCompletedEventArgs eventArgs)
         {
-            if (!eventArgs.HasResponse || eventArgs.Response.Result != ServerStatus.OK)
+            if (!eventArgs.HasResponse || eventArgs.Response.Result != Result.OK)
             {
                 return;
             }

@@ -52,11 +52,10 @@ namespace EvdeRen.Logic.Sms
 
         public AmountCurrency SplitAmountAndCurrency(string amountWithCurrency)
         {
-            Match match = ParseWithPattern(amountWithCurrency, GetAmountCurrencyPattern(), true);
             return new AmountCurrency
             {
-                Amount = match.Groups[AmountGroup].Value.Trim(),
-                Currency = match.Groups[CurrencyGroup].Value.Trim()
+                Amount = new AmountParser(this).Parse(amountWithCurrency),
+                Currency = new CurrencyParser(this).Parse(amountWithCurrency)
             };
         }
 

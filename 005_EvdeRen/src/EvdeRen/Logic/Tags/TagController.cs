@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EvdeRen.Data;
-using EvdeRen.Data.Subcategories;
 using EvdeRen.Data.Tags;
 using Services.CommonLogic.Common;
 

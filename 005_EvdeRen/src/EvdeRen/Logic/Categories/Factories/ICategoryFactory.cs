@@ -7,7 +7,7 @@ namespace EvdeRen.Logic.Categories.Factories
 
     public interface ICategoryFactory
     {
-        Category Create(string name, CategoryType type, string iconName, string currencyId, decimal amount, string parentId, int order, bool exceptFromBalance, bool defaultAccount);
+        Category Create(string name, CategoryType type, string iconName, string currencyId, decimal amount, string parentId, int order = 0, bool exceptFromBalance = false, bool defaultAccount = false);
         Category Create(CategoryModel model);
     }
 }

@@ -7,6 +7,6 @@ namespace Evderen.Logic.Transactions.Interfaces
     /// </summary>
     public interface ITransactionAmountValidator
     {
-        Tuple<bool, decimal, decimal> CheckTransaction(string sourceAmount, string destinationAmount, Action<string> errorCallback);
+        Tuple<bool, decimal, decimal> CheckTransaction(string sourceAmount, string destinationAmount, Action<string> errorCallback = null);
     }
 }
