@@ -116,7 +116,7 @@ namespace EvdeRen.Logic.License
         public void VerifyAsync(Action<VerifyCompletedEventArgs> onCompleted)
         {
             VerifyRequest.Builder request = VerifyRequest.CreateBuilder();
-            request.SetDeviceUId(settingsService.DeviceUid);
+            request.SetDeviceUId(settingsService.DeviceUid ?? string.Empty);
             request.SetSessionKey(settingsService.SessionKeyForSync ?? string.Empty);
             licenseClient.VerifyAsync(request.BuildPartial(), onCompleted);
         }
