@@ -6,7 +6,6 @@ namespace EvdeRen.Logic
     using Evderen.Services.CommonLogic.Enums;
     using EvdeRen.Data;
     using EvdeRen.Data.Common;
-    using EvdeRen.Data.DbHelper;
     using EvdeRen.Logic.ColumnStats;
     using EvdeRen.Logic.Services;
     using EvdeRen.Logic.Tags;
@@ -113,9 +112,9 @@ namespace EvdeRen.Logic
         {
             return DateInterval.Create(
                         IoCContainer.Container.Resolve<ITimePeriodFilter>().CustomPeriodStartDateInclusive,
-                        isStartDateIncluded: true,
+                        isStartDateInclude: true,
                         endDate: IoCContainer.Container.Resolve<ITimePeriodFilter>().CustomPeriodEndDateInclusive,
-                        isEndDateIncluded: true);
+                        isEndDateInclude: true);
         }
 
         public Task<IList<CategoryPeriodStatistics>> GetPieStatisticAsync(DateInterval? dateInterval, StatisticType type)
@@ -198,6 +197,16 @@ namespace EvdeRen.Logic
         public ExpensesStatistics GetAllExpensesStatistics()
         {
             var data = LoadStatistics(di => _statisticsManager.GetAllExpensesStatistics(di, null), useMonthPeriod: true, loadEmptyValues: true);
+
+            return new ExpensesStatistics
+            {
+                Values = data.GetAll().ToList()
+            };
+        }
+
+        public ExpensesStatistics GetAllIncomesStatistics()
+        {
+            var data = LoadStatistics(di => _statisticsManager.GetAllIncomesStatistics(di, null), useMonthPeriod: true, loadEmptyValues: true);
 
             return new ExpensesStatistics
             {
@@ -435,6 +444,24 @@ namespace EvdeRen.Logic
                 }
             }
             return columnStats;
+        }
+
+        public ExpensesStatistics GetNetIncomeStatistics(ForecastLength forecastBasis, ForecastLength forecastLength)
+        {
+            var columnStats = LoadStatistics(
+                di => new OneValueStatistics
+                {
+                    Value = Math.Abs(_statisticsManager.GetAllIncomesStatistics(di, AccountsToFilter).Value)
+                        - Math.Abs(_statisticsManager.GetAllExpensesStatistics(di, AccountsToFilter).Value)
+                },
+                useMonthPeriod: true,
+                loadEmptyValues: true);
+            var past = columnStats.GetAll().OrderBy(s => s.PeriodStartDate).ToList();
+
+            return new ExpensesStatistics
+            {
+                Values = past.Concat(GetNetIncomeForecast(past, forecastBasis, forecastLength)).ToList()
+            };
         }
 
         private delegate decimal GetValueDelegate<in TStatistics>(TStatistics statItem);
