@@ -11,16 +11,13 @@
 using Evderen.Services.CommonLogic.Currencies;
 using EvdeRen.Data;
 using EvdeRen.Data.Common;
-using EvdeRen.Logic.Currencies;
-using EvdeRen.Logic.Settings;
-using EvdeRen.Misc;
-using EvdeRen.ProductNetServiceClient;
 using Google.ProtocolBuffers;
 using Services.CommonLogic.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Text = EvdeRen.Data.Text;
+using C = Evderen.Services.CommonLogic.Currencies.CurrencyCodes;
 
 namespace EvdeRen.Logic
 {
