@@ -8,5 +8,6 @@ namespace EvdeRen.Logic
         bool IsAccountFilterApplied { get; }
         IEnumerable<Category> SelectedAccounts { get; }
         void ResetAccountFilter();
+        void AddAccountRangeToFilter(IEnumerable<Category> accounts);
     }
 }

@@ -24,5 +24,6 @@ namespace EvdeRen.Logic
         IList<HistoryStatisticItem> CategoriesToDisplayInHistoryStatistic(StatisticType type);
         string GetPeriodNameForPieStatistics(DateInterval interval);
         DayStatistics GetDayStatistics(DateTime date);
+        IList<DateTime> GetAvailableDatesForDailyBills();
     }
 }

@@ -78,5 +78,6 @@ namespace EvdeRen.Logic
         long ServerSyncTimestamp { get; set; }
         int TransactionOperationsCount { get; set; }
         bool LogExpenseTutorialShown { get; set; }
+        string PendingNotificationsRequestCodes { get; set; }
     }
 }

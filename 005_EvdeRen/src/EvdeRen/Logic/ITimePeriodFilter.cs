@@ -8,5 +8,6 @@ namespace EvdeRen.Logic
         DateTime CustomPeriodStartDateInclusive { get; }
         DateTime CustomPeriodEndDateInclusive { get; }
         void ResetTimePeriodFilter();
+        void SetTimePeriodFilter(DateTime startDateInclusive, DateTime endDateInclusive);
     }
 }
