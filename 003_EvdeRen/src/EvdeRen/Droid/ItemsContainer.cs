@@ -263,7 +263,7 @@ namespace EvdeRen.Droid
                         foreach (var category in diffCategories)
                         {
                             CategoryItemView view = _categoryItemViews.GetAt(category.Uid);
-                            view.SetCategory(category, Color.Default);
+                            view.SetCategory(category, Color.None);
                             view.UpdateLockIconVisibility();
                         }
                     }
