@@ -15,5 +15,13 @@ namespace EvdeRen.Logic.Transactions.Repeating.WeekCalculator
             int firstDay = (int)Text.CurrentCultureInfo.DateTimeFormat.FirstDayOfWeek;
             return Enumerable.Range(0, 7).Select(i => (DayOfWeek)((firstDay + i) % 7)).ToArray();
         }
+
+        /// <summary>
+        /// The day's short name in the app's language.
+        /// </summary>
+        public static string ToShortString(DayOfWeek day)
+        {
+            return Text.CurrentCultureInfo.DateTimeFormat.GetAbbreviatedDayName(day);
+        }
     }
 }
