@@ -140,7 +140,7 @@ namespace EvdeRen.Backend
         }
 
         /// <summary>
-        /// HTTP/1.1 on one connection, request after request: answers 100 Continue when asked, then 200 with the reply.
+        /// HTTP/1.1, one request a connection: answers 100 Continue when asked, then 200 with the reply.
         /// </summary>
         private void Serve(TcpClient connection)
         {
@@ -169,13 +169,11 @@ namespace EvdeRen.Backend
                         var body = new byte[headers.TryGetValue("Content-Length", out value) ? int.Parse(value) : 0];
                         stream.ReadExactly(body);
                         byte[] reply = Answer(requestLine.Split(' ')[1], body);
-                        Write(stream, Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/x-protobuf\r\nContent-Length: "
+                        // One request a connection: a kept-alive connection would hold a pool thread while it waits.
+                        Write(stream, Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/x-protobuf\r\nConnection: close\r\nContent-Length: "
                             + reply.Length + "\r\n\r\n"));
                         Write(stream, reply);
-                        if (headers.TryGetValue("Connection", out value) && value.Equals("close", StringComparison.OrdinalIgnoreCase))
-                        {
-                            break;
-                        }
+                        break;
                     }
                 }
             }
