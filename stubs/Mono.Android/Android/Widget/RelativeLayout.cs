@@ -143,7 +143,13 @@ namespace Android.Widget
             }
             for (var i = 0; i < ChildCount; i++)
             {
-                if (GetChildAt(i).Id == id && boxes.TryGetValue(GetChildAt(i), out var box))
+                var sibling = GetChildAt(i);
+                if (sibling.Id == id && sibling.Visibility == ViewStates.Gone)
+                {
+                    // As Android does, a rule naming a Gone sibling follows that sibling's own rule.
+                    return sibling.LayoutParameters is LayoutParams q && q != p ? Anchor(q, rule) : null;
+                }
+                if (sibling.Id == id && boxes.TryGetValue(sibling, out var box))
                 {
                     return box;
                 }
