@@ -231,7 +231,8 @@ namespace Android.Headless
             {
                 throw new InvalidOperationException(fromSelector + " is not on the screen");
             }
-            Steps(i => TouchInput.MoveTowards(to, i));
+            var count = RunOnUi(() => TouchInput.MovesTo(to));
+            Steps(count, i => TouchInput.MoveTowards(to, i, count));
             RunOnUi(() => TouchInput.Up(to));
             WaitIdle();
         }
@@ -268,7 +269,7 @@ namespace Android.Headless
                 {
                     throw new InvalidOperationException(selector + " is not on the screen");
                 }
-                Steps(i => TouchInput.Stroke(toLeft, i));
+                Steps(TouchInput.StepCount, i => TouchInput.Stroke(toLeft, i));
                 RunOnUi(() => TouchInput.Up(null));
             }
             WaitIdle();
@@ -568,9 +569,9 @@ namespace Android.Headless
         }
 
         // Runs the steps of a stroke on the UI thread one by one, letting the app's UI work run between them.
-        private static void Steps(Action<int> step)
+        private static void Steps(int count, Action<int> step)
         {
-            for (var i = 1; i <= TouchInput.StepCount; i++)
+            for (var i = 1; i <= count; i++)
             {
                 var n = i;
                 RunOnUi(() => step(n));

@@ -7,6 +7,7 @@ namespace Android.Headless
     internal static class TouchInput
     {
         public const int StepCount = 10;
+        private const int MoveStep = 20;
         private static View root;
         private static float startX;
         private static float startY;
@@ -59,12 +60,20 @@ namespace Android.Headless
             }
         }
 
-        // Step i of StepCount of a move from the touch-down point to the view's centre.
-        public static void MoveTowards(View target, int i)
+        // How many moves take the finger from the touch-down point to the view's centre, at most MoveStep px apart.
+        public static int MovesTo(View target)
         {
             var end = Centre(target);
-            x = startX + (end[0] - startX) * i / StepCount;
-            y = startY + (end[1] - startY) * i / StepCount;
+            var distance = System.Math.Sqrt((end[0] - startX) * (end[0] - startX) + (end[1] - startY) * (end[1] - startY));
+            return System.Math.Max(StepCount, (int)System.Math.Ceiling(distance / MoveStep));
+        }
+
+        // Move i of count from the touch-down point to the view's centre.
+        public static void MoveTowards(View target, int i, int count)
+        {
+            var end = Centre(target);
+            x = startX + (end[0] - startX) * i / count;
+            y = startY + (end[1] - startY) * i / count;
             Send(MotionEventActions.Move);
         }
 
