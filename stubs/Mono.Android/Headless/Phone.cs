@@ -29,7 +29,7 @@ namespace Android.Headless
     public static partial class Phone
     {
         private const int QuietMillis = 30;
-        private const int TimerQuietMillis = 600;
+        private const int TimerQuietMillis = 1100;
         private const int IdleTimeoutMillis = 30000;
         private const long DelayHorizonMillis = 10000;
         private const string SmsReceived = "android.provider.Telephony.SMS_RECEIVED";
@@ -186,7 +186,7 @@ namespace Android.Headless
         }
 
         // Returns when the UI queue is empty and the app's background work has settled for a quiet
-        // moment (longer while a timer the app set may still fire), laying out windows that asked for it
+        // moment (while a timer the app has just set may still fire, over a second), laying out windows that asked for it
         // and running due delayed posts meanwhile.
         public static void WaitIdle()
         {
