@@ -44,7 +44,7 @@ namespace Data.CashFlow
 
         public void DeleteTicksRange(DateTime fromDate, DateTime toDate)
         {
-            dbManager.ExecuteNonQuery("DELETE FROM [CashFlowData] WHERE [Date] >= ? AND [Date] <= ?", fromDate.Ticks, toDate.Ticks);
+            dbManager.ExecuteNonQuery("DELETE FROM [CashFlowData] WHERE [Date] >= ? AND [Date] <= ?", fromDate.Date.Ticks, toDate.Ticks);
         }
     }
 }
