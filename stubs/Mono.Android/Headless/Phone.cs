@@ -36,7 +36,7 @@ namespace Android.Headless
         private const string PushReceive = "com.google.android.c2dm.intent.RECEIVE";
 
         private static readonly List<Record> stack = new List<Record>();
-        private static readonly List<IPhoneDialog> dialogs = new List<IPhoneDialog>();
+        private static readonly List<(IPhoneDialog Dialog, Activity Owner)> dialogs = new List<(IPhoneDialog, Activity)>();
         private static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> receivers = new List<(BroadcastReceiver, IntentFilter)>();
         private static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
         private static readonly List<(long At, PendingIntent Operation)> alarms = new List<(long, PendingIntent)>();
@@ -60,8 +60,8 @@ namespace Android.Headless
 
         public static Activity Top => stack.LastOrDefault()?.Activity;
 
-        // The open dialog, if any.
-        public static IPhoneDialog Dialog => dialogs.LastOrDefault();
+        // The open dialog of the top activity, if any: a dialog shows in its own activity's window.
+        public static IPhoneDialog Dialog => dialogs.LastOrDefault(d => d.Owner == Top).Dialog;
 
         internal static Resources Resources { get; private set; }
 
@@ -431,13 +431,13 @@ namespace Android.Headless
 
         public static void ShowDialog(IPhoneDialog dialog)
         {
-            dialogs.Remove(dialog);
-            dialogs.Add(dialog);
+            DismissDialog(dialog);
+            dialogs.Add((dialog, (dialog as Dialog)?.Context as Activity ?? Top));
         }
 
         public static void DismissDialog(IPhoneDialog dialog)
         {
-            dialogs.Remove(dialog);
+            dialogs.RemoveAll(d => d.Dialog == dialog);
         }
 
         internal static string DataPath(string folder)
