@@ -266,6 +266,20 @@ namespace Android.Headless
             WaitIdle();
         }
 
+        // The user goes to the home screen: the app's top activity pauses and stops.
+        public static void Home()
+        {
+            RunOnUi(() => Stop(stack.Last()));
+            WaitIdle();
+        }
+
+        // The user comes back to the app (its icon or the recent apps): its top activity starts and resumes.
+        public static void Return()
+        {
+            RunOnUi(() => Resume(stack.Last()));
+            WaitIdle();
+        }
+
         // An SMS arrives: it goes into the inbox and out as the SMS_RECEIVED broadcast.
         public static void Sms(string from, string text)
         {
@@ -350,6 +364,12 @@ namespace Android.Headless
                         break;
                     case "back":
                         Back();
+                        break;
+                    case "home":
+                        Home();
+                        break;
+                    case "return":
+                        Return();
                         break;
                     case "alarms":
                         output = Alarms.Count == 0 ? "alarms: none" : string.Join("\n", Alarms);
