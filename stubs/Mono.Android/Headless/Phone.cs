@@ -3,6 +3,7 @@
 // toasts and the widget, and answers only when the app's background work has settled.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Stopwatch = System.Diagnostics.Stopwatch;
 using System.IO;
 using System.Linq;
@@ -34,6 +35,7 @@ namespace Android.Headless
         private const long DelayHorizonMillis = 10000;
         private const string SmsReceived = "android.provider.Telephony.SMS_RECEIVED";
         private const string PushReceive = "com.google.android.c2dm.intent.RECEIVE";
+        private const string LocaleChanged = "android.intent.action.LOCALE_CHANGED";
 
         private static readonly List<Record> stack = new List<Record>();
         private static readonly List<IPhoneDialog> dialogs = new List<IPhoneDialog>();
@@ -311,6 +313,18 @@ namespace Android.Headless
             WaitIdle();
         }
 
+        // The user picks the phone's language in its settings (a culture name, e.g. ru-RU): the UI thread's
+        // culture changes until the phone stops, and the app hears LOCALE_CHANGED.
+        public static void SetLocale(string name)
+        {
+            RunOnUi(() =>
+            {
+                CultureInfo.CurrentCulture = CultureInfo.CreateSpecificCulture(name);
+                SendBroadcast(new Intent(LocaleChanged));
+            });
+            WaitIdle();
+        }
+
         // Delivers pending alarm n (from 1) now.
         public static void Fire(int n)
         {
@@ -320,6 +334,13 @@ namespace Android.Headless
                 alarms.RemoveAt(n - 1);
                 alarm.Operation.Send();
             });
+            WaitIdle();
+        }
+
+        // Taps posted notification n (from 1, as Notifications lists them): its intent is sent.
+        public static void OpenNotification(int n)
+        {
+            RunOnUi(() => notifications.Values.ElementAt(n - 1).ContentIntent.Send());
             WaitIdle();
         }
 
@@ -377,11 +398,17 @@ namespace Android.Headless
                     case "fire":
                         Fire(int.Parse(args[0]));
                         break;
+                    case "notification":
+                        OpenNotification(int.Parse(args[0]));
+                        break;
                     case "sms":
                         Sms(Unquote(args[0]), Unquote(commandLine.Trim().Substring(3).TrimStart().Substring(args[0].Length).Trim()));
                         break;
                     case "push":
                         Push(Pairs(args));
+                        break;
+                    case "locale":
+                        SetLocale(args[0]);
                         break;
                     case "widget":
                         output = Widget();
@@ -604,6 +631,12 @@ namespace Android.Headless
                 notifications[id] = notification;
                 notices.Add("notification: " + notification.Title + ": " + notification.Text);
             });
+        }
+
+        // Something the user hears or sees outside the app's windows, for the next dump.
+        internal static void Notice(string text)
+        {
+            RunOnUiThread(() => notices.Add(text));
         }
 
         internal static void CancelNotifications()
