@@ -60,7 +60,7 @@ namespace Android.Headless
                     Item(args[0], int.Parse(args[1]));
                     return string.Empty;
                 case "drag":
-                    Drag(args[0], args[1]);
+                    Drag(args[0], args[1], args.Length > 2 && args[2] == "hold");
                     return string.Empty;
                 case "swipe":
                     Swipe(args[0], args[1]);
@@ -222,14 +222,21 @@ namespace Android.Headless
         }
 
         // Touches down on one view's centre, moves in steps of 16 ms (UI work runs between them) and lifts on the
-        // other's centre, at the pace of a finger (before the app's long-press timers fire).
-        public static void Drag(string fromSelector, string toSelector)
+        // other's centre, at the pace of a finger (before the app's long-press timers fire); with hold, the finger
+        // first rests as for a long press (the app's timers run meanwhile), then moves.
+        public static void Drag(string fromSelector, string toSelector, bool hold = false)
         {
             var from = Find(fromSelector);
             var to = Find(toSelector);
             if (!RunOnUi(() => TouchInput.Down(Screen(), from)))
             {
                 throw new InvalidOperationException(fromSelector + " is not on the screen");
+            }
+            if (hold)
+            {
+                Thread.Sleep(LongPressMillis);
+                WaitIdle();
+                RunOnUi(TouchInput.LongPress);
             }
             var count = RunOnUi(() => TouchInput.MovesTo(to));
             Steps(count, i => TouchInput.MoveTowards(to, i, count));
