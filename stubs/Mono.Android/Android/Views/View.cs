@@ -267,12 +267,23 @@ namespace Android.Views
             }
         }
 
-        public ViewTreeObserver ViewTreeObserver => observer ?? (observer = new ViewTreeObserver());
+        // The views of one tree share their root's observer, as those of a window share the window's.
+        public ViewTreeObserver ViewTreeObserver => RootView.observer ?? (RootView.observer = new ViewTreeObserver());
 
         // The texts the view drew in the phone's last draw pass.
         internal List<string> DrawnTexts { get; } = new List<string>();
 
         internal bool LayoutRequested { get; private set; } = true;
+
+        // A view added to a tree brings the listeners it was given while it stood alone into the tree's observer.
+        internal void JoinTree()
+        {
+            if (observer != null)
+            {
+                RootView.ViewTreeObserver.Merge(observer);
+                observer = null;
+            }
+        }
 
         internal void DispatchGlobalLayout()
         {

@@ -77,6 +77,7 @@ namespace Android.Views
             }
             child.LayoutParameters = CheckLayoutParams(layoutParams) ? layoutParams : GenerateLayoutParams(layoutParams);
             child.Parent = this;
+            child.JoinTree();
             children.Insert(index < 0 || index > children.Count ? children.Count : index, child);
             RequestLayout();
         }
