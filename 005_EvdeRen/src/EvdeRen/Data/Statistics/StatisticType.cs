@@ -24,6 +24,11 @@ namespace Data.Statistics
         Incoming = PieCategoryIncome,
         PieTagExpenses,
         PieTagIncome,
+        // The monthly statistics screen names the category pies monthly and their tag pies "bar".
+        MonthlyExpenses = PieCategoryExpenses,
+        MonthlyExpensesBar = PieTagExpenses,
+        MonthlyIncome = PieCategoryIncome,
+        MonthlyIncomeBar = PieTagIncome,
         AccumulationExpense,
         AccumulationIncome,
         AccumulationTagExpense,
@@ -32,10 +37,6 @@ namespace Data.Statistics
         HistoryAverageDay,
         HistoryAverageMonth,
         HistoryTotalYear,
-        MonthlyExpenses,
-        MonthlyExpensesBar,
-        MonthlyIncome,
-        MonthlyIncomeBar,
         PerDay,
         Periodic
     }
