@@ -48,6 +48,10 @@ namespace Android.Headless
         private static UiQueue queue;
         private static BackgroundWork background;
 
+        // The timers running when the phone last settled: more now means the app has just set one (maybe in
+        // the command that is being waited for).
+        private static long settledTimers;
+
         // The app's assembly, given to Start.
         public static Assembly App { get; private set; }
 
@@ -196,7 +200,6 @@ namespace Android.Headless
             {
                 return;
             }
-            var timers = Timer.ActiveCount;
             var horizon = queue.Clock + DelayHorizonMillis;
             var watch = Stopwatch.StartNew();
             var quietSince = -1L;
@@ -212,7 +215,7 @@ namespace Android.Headless
                     {
                         quietSince = watch.ElapsedMilliseconds;
                     }
-                    var quiet = Timer.ActiveCount > timers ? TimerQuietMillis : QuietMillis;
+                    var quiet = Timer.ActiveCount > settledTimers ? TimerQuietMillis : QuietMillis;
                     if (watch.ElapsedMilliseconds - quietSince >= quiet)
                     {
                         if (RunOnUi(Frame))
@@ -222,6 +225,7 @@ namespace Android.Headless
                         }
                         if (!queue.ReleaseDelayed(horizon))
                         {
+                            settledTimers = Timer.ActiveCount;
                             return;
                         }
                         quietSince = -1;
