@@ -14,7 +14,8 @@ namespace EvdeRen.Data.Feed
         Fake9 = 9,
         Fake10 = 10,
         AddNews = 11,
-        NewsArticle = 12,
-        YouTube = 13
+        // The feed's mapper keeps news under these names; the card factory makes news cards of News and AddNews.
+        NewsArticle = News,
+        YouTube = AddNews
     }
 }
