@@ -432,7 +432,7 @@ namespace EvdeRen.Data
         public string SnippetTitle6 { get; } = "Ready?";
         public string SocialNetworks { get; } = "Social networks";
         public string Sounds { get; } = "Sounds";
-        public string SpendingsForDay { get; } = "Spent today";
+        public string SpendingsForDay { get; } = "Spendings for day";
         public string SpendingsHistory { get; } = "History";
         public string Spent { get; } = "Spent";
         public string Start { get; } = "Start";
