@@ -1,0 +1,204 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Android.Headless;
+using EvdeRen.Backend;
+using EvdeRen.Logic;
+using EvdeRen.Logic.Authorization;
+using EvdeRen.Logic.Categories;
+using EvdeRen.Logic.License;
+using EvdeRen.Logic.Purchases;
+using EvdeRen.Premium;
+using Evderen.Services.CommonLogic.Enums;
+using Evderen.Services.CommonLogic.RemoteConfig;
+using Logic.RemoteConfig.Settings;
+using Newtonsoft.Json.Linq;
+using Proto;
+using Xunit;
+
+namespace EvdeRen.Tests.Jobs
+{
+    // The cloud account, sync, premium and sale jobs (J34–J39, J46–J48) of a user the licence server
+    // refuses, and the rules under them: each premium path goes as far as its check and stops there.
+    public class AccountTests
+    {
+        private const string Email = "ann@example.com";
+        private const string Password = "secret1";
+
+        [Fact]
+        public void LogInWithoutLicenceOpensThePitchAndCancellingItLogsOut()
+        {
+            using (var app = AppHarness.Start(serverData: ServerWithUser()))
+            {
+                LogIn(Email, Password);
+
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
+                Assert.Equal((int)PremiumFromScreenEnum.LogIn, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+                Phone.Tap("@closeButton");
+
+                Assert.Contains("\"Your subscription has ended; sync is off\"", Phone.Dump());
+                Assert.Equal(string.Empty, AppHarness.Resolve<ISettingsService>().EmailForSync);
+                Assert.False(AppHarness.Resolve<ILicenseManager>().HasLicense);
+            }
+        }
+
+        [Fact]
+        public void LogInRefusesAnEmptyFieldAndShowsTheServersErrorForAWrongPasswordOrUnknownEmail()
+        {
+            using (var app = AppHarness.Start(serverData: ServerWithUser()))
+            {
+                LogIn(Email, string.Empty);
+                Assert.Contains("\"Fill in all fields\"", Phone.Dump());
+                Phone.Tap("@btnPositiveAction");
+
+                Thread.Sleep(600); // the login button ignores a second tap within half a second
+                LogIn(Email, "wrong");
+                Assert.Contains("\"Wrong e-mail or password\"", Phone.Dump());
+                Phone.Tap("@btnPositiveAction");
+
+                Thread.Sleep(600);
+                LogIn("bob@example.com", Password);
+                Assert.Contains("\"There is no account with this e-mail\"", Phone.Dump());
+                Assert.Equal(string.Empty, AppHarness.Resolve<ISettingsService>().EmailForSync);
+            }
+        }
+
+        [Fact]
+        public void ForgottenPasswordMailsAKnownUserAndShowsTheServersErrorForAnUnknownOne()
+        {
+            var serverData = ServerWithUser();
+            using (var app = AppHarness.Start(serverData: serverData))
+            {
+                Phone.StartActivity("LoginActivity", new Dictionary<string, string>());
+                Phone.Type("@emailField", "Ann@example.com");
+                Phone.Tap("@forgot_password");
+                Assert.Contains("\"Check your e-mail\"", Phone.Dump());
+                Phone.Tap("@btnPositiveAction");
+
+                Phone.Type("@emailField", "bob@example.com");
+                Phone.Tap("@forgot_password");
+                Assert.Contains("\"There is no account with this e-mail\"", Phone.Dump());
+            }
+            Assert.Equal(new[] { Email }, State.Load(Path.Combine(serverData, "state.json")).Outbox.Select(m => m.To));
+        }
+
+        [Fact]
+        public void SignUpWithoutLicenceOpensThePitchAndRegistersNobody()
+        {
+            var serverData = AppHarness.NewFolder("server");
+            using (var app = AppHarness.Start(serverData: serverData))
+            {
+                Phone.StartActivity("SignupActivity", new Dictionary<string, string>());
+                Phone.Type("@email", Email);
+                Phone.Type("@pass", Password);
+                Phone.Type("@r_pass", Password);
+                Phone.Tap("@btn_register");
+
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
+                Assert.Equal((int)PremiumFromScreenEnum.MainActionBar, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+                Phone.Tap("@closeButton");
+                Assert.StartsWith("activity: SignupActivity", Phone.Dump());
+            }
+            Assert.Empty(State.Load(Path.Combine(serverData, "state.json")).Users);
+        }
+
+        [Fact]
+        public void ProfileIsNotOfferedAfterALoginTheLicenceRefused()
+        {
+            using (var app = AppHarness.Start(serverData: ServerWithUser()))
+            {
+                MainScreen();
+                LogIn(Email, Password);
+                Phone.Tap("@closeButton");
+                Phone.Tap("@btnPositiveAction");
+                Phone.Back();
+
+                Phone.Tap("@MenuButton");
+                var screen = Phone.Dump();
+                Assert.Contains("@loginButton \"Log in\"", screen);
+                Assert.DoesNotContain("\"Profile\"", screen);
+            }
+        }
+
+        [Fact]
+        public void SyncButtonOpensThePitch()
+        {
+            using (var app = AppHarness.Start())
+            {
+                MainScreen();
+                Phone.Tap("@MenuButton");
+                Assert.Contains("@text_sync \"Inactive\"", Phone.Dump());
+                Phone.Tap("@syncBtnView");
+
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
+                Assert.Equal((int)PremiumFromScreenEnum.SyncButton, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+            }
+        }
+
+        [Fact]
+        public void RecalculateOpensThePitch()
+        {
+            using (var app = AppHarness.Start())
+            {
+                MainScreen();
+                Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
+                Phone.Tap("@SettingsRowResynchronization");
+
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
+                Assert.Equal((int)PremiumFromScreenEnum.Settings, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+            }
+        }
+
+        [Fact]
+        public void ChoosingWhichIncomeStaysFreeMarksTheOthersNotFree()
+        {
+            using (var app = AppHarness.Start())
+            {
+                // A second income, kept from a time with a licence: more than the free quota of one.
+                MainScreen(controller => controller.Create(CategoryType.Income, "Salary", "income", "USD", "0"));
+                Phone.Drag("@coinView:1", "@coinView:2");
+
+                Assert.StartsWith("activity: BlockCategoryActivity", Phone.Dump());
+                Phone.Item("@listViewBudget", 1);
+                Assert.Contains("\"Chosen1/1\"", Phone.Dump());
+                Phone.Tap("@backgroundSettingsDone");
+
+                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
+                var incomes = AppHarness.Resolve<ICategoryService>().Get(CategoryType.Income, false);
+                Assert.Equal(new[] { "Income:False", "Salary:True" }, incomes.Select(c => c.Name + ":" + c.Free).OrderBy(n => n));
+            }
+        }
+
+        // A server with one user, stored as the server stores users.
+        private static string ServerWithUser()
+        {
+            var folder = AppHarness.NewFolder("server");
+            new Accounts(State.Load(Path.Combine(folder, "state.json")))
+                .Register(RegisterRequest.CreateBuilder().SetEmail(Email).SetPassword(Password).BuildPartial());
+            return folder;
+        }
+
+        // The main screen of a user past the first start: the categories are made as the first-start screens
+        // make them, without their log-expense tutorial, which animates without end and holds the phone's idle
+        // wait (being mended apart).
+        private static void MainScreen(System.Action<ICategoryUiController> more = null)
+        {
+            var controller = AppHarness.Resolve<ICategoryUiController>();
+            Phone.RunOnUi(() =>
+            {
+                controller.CreateBaseCategories();
+                more?.Invoke(controller);
+            });
+            Phone.StartActivity("MainScreenActivity", new Dictionary<string, string>());
+        }
+
+        private static void LogIn(string email, string password)
+        {
+            Phone.StartActivity("LoginActivity", new Dictionary<string, string>());
+            Phone.Type("@emailField", email);
+            Phone.Type("@passField", password);
+            Phone.Tap("@btn_login");
+        }
+    }
+}
