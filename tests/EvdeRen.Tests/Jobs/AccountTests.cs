@@ -137,6 +137,55 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
+        public void PitchTurnsThroughItsPagesAndClosingLeavesTheLicenceRefused()
+        {
+            using (var app = AppHarness.Start())
+            {
+                MainScreen();
+                Phone.Tap("@MenuButton");
+                Phone.Tap("@syncBtnView");
+
+                var pages = new List<string>();
+                for (int i = 0; i < 6; i++)
+                {
+                    var page = (Android.Widget.TextView)Phone.Find("@txt_pitch_text");
+                    pages.Add(Phone.RunOnUi(() => page.Text));
+                    Phone.Swipe("@viewPager", "left");
+                }
+                Assert.Equal(new[] { "Unlimited categories", "Choose your budget period", "Statistics", "Use on any device", "Tags", "Debts" }, pages);
+                Phone.Tap("@closeButton");
+
+                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
+                Assert.False(AppHarness.Resolve<ILicenseManager>().HasLicense);
+            }
+        }
+
+        [Fact]
+        public void RemoteConfigSetsTheAbPercentageAndTheUpsellButtonOpensThePitch()
+        {
+            var serverData = AppHarness.NewFolder("server");
+            var catalogue = JObject.Parse(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "catalogue.json")));
+            catalogue["RemoteSettings"]["AutoRenewableABTestPercent"]["Percent"] = 100;
+            File.WriteAllText(Path.Combine(serverData, "catalogue.json"), catalogue.ToString());
+            using (var app = AppHarness.Start(serverData: serverData))
+            {
+                // Seven categories, and the log-expense tutorial seen: the upsell button's rule.
+                MainScreen(controller =>
+                {
+                    controller.Delete(controller.GetAll(false).First(c => c.Name == "Service"), false);
+                    AppHarness.Resolve<ISettingsService>().LogExpenseTutorialShown = true;
+                });
+
+                Assert.Equal(100, AppHarness.Resolve<IRemoteSetting<AutoRenewableABTestPercent>>().GetValue().Percent);
+                Assert.True(AppHarness.Resolve<EvdeRen.Logic.ABTesting.IAbTestingService>().IsPurchasesRenewable());
+                var upsell = (Android.Widget.Button)Phone.Find("@saleBtn");
+                Assert.Contains(Phone.RunOnUi(() => upsell.Text), new[] { "Categories", "Tags", "Sync", "Family", "Statistics", "Offers" });
+                Phone.Tap("@saleBtn");
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
+            }
+        }
+
+        [Fact]
         public void RecalculateOpensThePitch()
         {
             using (var app = AppHarness.Start())
@@ -167,6 +216,43 @@ namespace EvdeRen.Tests.Jobs
                 Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
                 var incomes = AppHarness.Resolve<ICategoryService>().Get(CategoryType.Income, false);
                 Assert.Equal(new[] { "Income:False", "Salary:True" }, incomes.Select(c => c.Name + ":" + c.Free).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void ALoggedInUserTheLicenceRefusesSendsNoSync()
+        {
+            var serverData = ServerWithUser();
+            using (var app = AppHarness.Start(serverData: serverData))
+            {
+                var auth = AppHarness.Resolve<IAuthController>();
+                LoginAndroidCompletedEventArgs login = null;
+                Phone.RunOnUi(() => auth.LoginAndroid(Email, Password, e => login = e));
+                Phone.WaitIdle();
+
+                Assert.Equal(Result.OK, login.Result);
+                Assert.NotEmpty(AppHarness.Resolve<ISettingsService>().SessionKeyForSync);
+                Assert.False(AppHarness.Resolve<ILicenseManager>().HasLicense);
+                var sync = AppHarness.Resolve<ISynchronizationService>();
+                Phone.RunOnUi(() => sync.Synchronize());
+                Phone.WaitIdle();
+            }
+            Assert.Equal(0, State.Load(Path.Combine(serverData, "state.json")).LastStamp);
+        }
+
+        [Fact]
+        public void APurchaseTheServerDoesNotConfirmEndsUnpaidAndUnlicensed()
+        {
+            using (var app = AppHarness.Start())
+            {
+                var purchases = AppHarness.Resolve<IPurchaseProtocol>();
+                bool? confirmed = null;
+                Phone.RunOnUi(() => purchases.ConfirmPurchase("GOOGLE", "17", "2026-01-01", "t1", "{}", false, ok => confirmed = ok));
+                Phone.WaitIdle();
+
+                Assert.False(confirmed);
+                Assert.False(AppHarness.Resolve<IUnconfirmedPurchasesStorage>().HaveUnconfirmedPurchases);
+                Assert.False(AppHarness.Resolve<ILicenseManager>().HasLicense);
             }
         }
 
