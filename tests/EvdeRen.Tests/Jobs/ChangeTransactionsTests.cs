@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Android.Headless;
 using EvdeRen.Data;
 using EvdeRen.Data.Transactions.RepeatingTransactions;
+using EvdeRen.Droid;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.Transactions.Repeating;
@@ -213,8 +215,8 @@ namespace EvdeRen.Tests.Jobs
             return Transactions(expense).Where(t => t.RepeatingParentId == repeatingId).Select(t => t.Date.Date).OrderBy(d => d);
         }
 
-        // The first start's onboarding puts 1000 in the wallet. The app starts again at once, before the
-        // tutorial overlay shows: the phone's idle wait does not yet end while it animates.
+        // Onboarding puts 1000 in the wallet. The app then starts again before its tutorial overlay shows: the
+        // phone's idle wait may miss the timer that brings the overlay up a second later.
         private static AppHarness StartOnMainScreen(string phoneData = null)
         {
             phoneData = phoneData ?? AppHarness.NewFolder("phone");
@@ -230,13 +232,12 @@ namespace EvdeRen.Tests.Jobs
             return app;
         }
 
+        // Drags one coin of the main screen onto another.
         private static void OpenAddScreen(string from, string to)
         {
-            Phone.StartActivity("AddTransactionActivity", new Dictionary<string, string>
-            {
-                ["AddTransactionExtra_SourceCategoryUid"] = Category(from).Uid,
-                ["AddTransactionExtra_DestinationCategoryUid"] = Category(to).Uid
-            });
+            var names = Regex.Matches(Phone.Dump(), "@nameTextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList();
+            Phone.Drag("@coinView:" + names.IndexOf(from), "@coinView:" + names.IndexOf(to));
+            Assert.StartsWith("activity: AddTransactionActivity", Phone.Dump());
         }
 
         // Records an expense from the wallet today and returns its uid.
@@ -245,6 +246,12 @@ namespace EvdeRen.Tests.Jobs
             OpenAddScreen("Wallet", expense);
             Phone.Type("@editText_amount", amount);
             Phone.Tap("@todayBtn");
+            // The first transaction brings the e-mail offer, then the premium pitch: the user declines both.
+            if (Phone.Top is OnboardingSubscriptionActivity)
+            {
+                Phone.Back();
+                Phone.Back();
+            }
             return Transactions(expense).Single().Uid;
         }
 
