@@ -642,7 +642,8 @@ namespace Android.Views
                     Pressed = false;
                     if (wasPressed && !TouchInput.LongPressed)
                     {
-                        PerformClick();
+                        // As Android does, the click runs after the touch's dispatch has ended.
+                        Post(() => PerformClick());
                     }
                     break;
                 case MotionEventActions.Cancel:
