@@ -22,7 +22,7 @@ namespace Evderen.Services.CommonLogic.Enums
         Savings = 11,
         IncomingSms = 12,
         FinanceGoal = 13,
-        Standard = 14,
+        Standard = Account,
         Everyday = 15,
         OutstandingPayment = 16,
         AccruedIncome = 17,
