@@ -22,6 +22,8 @@ namespace EvdeRen.Data.Sms
 
         public decimal Amount { get; set; }
 
+        public SmsType Type { get; set; }
+
         public DateTime Date { get; set; }
 
         public SmsParsingStatus Status { get; set; }

@@ -19,16 +19,18 @@ namespace EvdeRen.Logic.Sms.Factory
         private readonly IAmountParser amountParser;
         private readonly ICurrencyParser currencyParser;
         private readonly IMerchantParser merchantParser;
+        private readonly ITypeParser typeParser;
         private readonly IIdFactory idFactory;
 
         public SmsMetaInfoFactory(IPatternService patternService, IRegexParser regexParser, IAmountParser amountParser,
-            ICurrencyParser currencyParser, IMerchantParser merchantParser, IIdFactory idFactory)
+            ICurrencyParser currencyParser, IMerchantParser merchantParser, ITypeParser typeParser, IIdFactory idFactory)
         {
             this.patternService = patternService;
             this.regexParser = regexParser;
             this.amountParser = amountParser;
             this.currencyParser = currencyParser;
             this.merchantParser = merchantParser;
+            this.typeParser = typeParser;
             this.idFactory = idFactory;
         }
 
@@ -46,7 +48,8 @@ namespace EvdeRen.Logic.Sms.Factory
                 CardNumber = linking.Number,
                 Amount = amount == null ? amountParser.Parse(message) : amountParser.ParseAmountString(amount),
                 Currency = currencyParser.Parse(currency ?? message),
-                Merchant = merchantParser.Parse(message, linking.BankUid)
+                Merchant = merchantParser.Parse(message, linking.BankUid),
+                Type = typeParser.Parse(message, linking.BankUid)
             };
         }
 

@@ -36,6 +36,7 @@ namespace Calvalin.EvdeRen.Logic.Sms.Protocol
                 .SetStatus((int)smsMetaInfo.Status)
                 .SetAmount((double)smsMetaInfo.Amount)
                 .SetCurrency(smsMetaInfo.Currency ?? string.Empty)
+                .SetType((int)smsMetaInfo.Type)
                 .SetMerchant(smsMetaInfo.Merchant ?? string.Empty)
                 .BuildPartial();
         }
