@@ -79,8 +79,8 @@ namespace Android.Headless
 
         internal static RemoteViews WidgetViews { get; set; }
 
-        // Starts the app: its [Application] class, then its launcher activity; smsFile holds the inbox,
-        // one message a line as FROM<TAB>TEXT, oldest first.
+        // Starts the app: its [Application] class, then its launcher activity; smsFile, when given, becomes the
+        // inbox, one message a line as FROM<TAB>TEXT, oldest first (else the inbox kept in the data folder stays).
         public static void Start(Assembly app, string dataDir, string smsFile = null)
         {
             App = app;
@@ -92,10 +92,13 @@ namespace Android.Headless
             {
                 var lines = File.ReadAllLines(smsFile).Where(l => l.Contains('\t')).ToList();
                 var now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-                for (var n = 0; n < lines.Count; n++)
+                File.WriteAllLines(InboxFile, lines.Select((line, n) => (now - (lines.Count - n) * 60000L) + "\t" + line));
+            }
+            if (File.Exists(InboxFile))
+            {
+                foreach (var parts in File.ReadAllLines(InboxFile).Select(line => line.Split('\t', 3)))
                 {
-                    var parts = lines[n].Split('\t', 2);
-                    inbox.Add(new InboxMessage(inbox.Count + 1, parts[0], parts[1], now - (lines.Count - n) * 60000L));
+                    inbox.Add(new InboxMessage(inbox.Count + 1, parts[1], parts[2], long.Parse(parts[0])));
                 }
             }
             queue = new UiQueue(Crashed);
@@ -291,6 +294,7 @@ namespace Android.Headless
                 lock (inbox)
                 {
                     inbox.Add(message);
+                    File.AppendAllLines(InboxFile, new[] { message.Date + "\t" + from + "\t" + text });
                 }
                 var extras = new Bundle();
                 extras.Put("messages", new[] { new SmsMessage(message.From, message.Text, message.Date) });
@@ -493,6 +497,9 @@ namespace Android.Headless
             Directory.CreateDirectory(path);
             return path;
         }
+
+        // The inbox as the phone keeps it in its data folder, one message a line as DATE<TAB>FROM<TAB>TEXT.
+        private static string InboxFile => Path.Combine(Application.DataFolder, "sms-inbox");
 
         internal static IEnumerable<InboxMessage> Inbox()
         {
