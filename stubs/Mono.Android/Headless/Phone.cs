@@ -48,6 +48,10 @@ namespace Android.Headless
         private static UiQueue queue;
         private static BackgroundWork background;
 
+        // The timers running when the phone last settled: more now means the app has just set one (maybe in
+        // the command that is being waited for).
+        private static long settledTimers;
+
         // The app's assembly, given to Start.
         public static Assembly App { get; private set; }
 
@@ -199,7 +203,6 @@ namespace Android.Headless
             {
                 return;
             }
-            var timers = Timer.ActiveCount;
             var horizon = queue.Clock + DelayHorizonMillis;
             var watch = Stopwatch.StartNew();
             var quietSince = -1L;
@@ -215,7 +218,7 @@ namespace Android.Headless
                     {
                         quietSince = watch.ElapsedMilliseconds;
                     }
-                    var quiet = Timer.ActiveCount > timers ? TimerQuietMillis : QuietMillis;
+                    var quiet = Timer.ActiveCount > settledTimers ? TimerQuietMillis : QuietMillis;
                     if (watch.ElapsedMilliseconds - quietSince >= quiet)
                     {
                         if (RunOnUi(Frame))
@@ -225,6 +228,7 @@ namespace Android.Headless
                         }
                         if (!queue.ReleaseDelayed(horizon))
                         {
+                            settledTimers = Timer.ActiveCount;
                             return;
                         }
                         quietSince = -1;
