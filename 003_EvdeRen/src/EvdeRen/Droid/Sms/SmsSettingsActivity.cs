@@ -173,6 +173,7 @@ namespace EvdeRen.Droid.Sms
 
             if (smsCardHolder != null)
             {
+                _items[position] = _linkingService.Find(_items[position].Uid);
                 smsCardHolder.CategoryNameValue.Text = _categoryController.Get(_items[position].CategoryUid).Name;
                 smsCardHolder.BankNameValue.Text = _bankService.FindByUid(_items[position].BankUid).Name;
                 smsCardHolder.CardNumberValue.Text = _items[position].Number;
@@ -249,6 +250,7 @@ namespace EvdeRen.Droid.Sms
             if (index == -1)
                 return;
 
+            _items[index] = _linkingService.Find(_items[index].Uid);
             var intent = new Intent(_context, typeof (SmsSettingsEditActivity));
             intent.PutExtra(S.SmsSettingsWizardScreen, (int) screen);
             intent.PutExtra(S.SmsSettingsLinkingId, _items[index].Uid);
