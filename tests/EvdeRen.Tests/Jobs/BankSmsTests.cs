@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -23,12 +24,12 @@ namespace EvdeRen.Tests.Jobs
         {
             using (AppHarness.Start())
             {
-                Phone.StartActivity("SettingsActivity", new System.Collections.Generic.Dictionary<string, string>());
+                Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
                 Assert.DoesNotContain("@SettingsRowSms", Phone.Dump());
                 Phone.Back();
                 StartOnMainScreen();
                 Phone.Sms("900", Purchase);
-                Phone.StartActivity("SettingsActivity", new System.Collections.Generic.Dictionary<string, string>());
+                Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
                 Phone.Tap("@SettingsRowSms");
 
                 LinkCardFromSms("Bank account");
