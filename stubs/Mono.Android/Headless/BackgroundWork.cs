@@ -1,12 +1,17 @@
 // Stand-in of Android: tells whether the app still works in the background: thread-pool work beyond what
 // the host process keeps running (a test runner blocks some pool threads for good), HTTP requests in
-// flight, or threads the app started (on Linux, threads of /proc/self/task that were not there when the
-// phone started, its UI thread included, and are not the runtime's own ".NET …" threads).
+// flight, threads the app started (on Linux, threads of /proc/self/task that were not there when the
+// phone started, its UI thread included, and are not the runtime's own ".NET …" threads), or a timer
+// (System.Threading's or System.Timers', not the runtime's own such as Task.Delay's) set to fire once
+// within ShortTimerMillis that has not fired yet, read from the runtime's timer queues; a timer repeating
+// that often is endless work, as a looping animation, and does not count.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.Metrics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 
 namespace Android.Headless
@@ -14,6 +19,9 @@ namespace Android.Headless
     internal sealed class BackgroundWork : IDisposable
     {
         private const string Tasks = "/proc/self/task";
+        private const uint ShortTimerMillis = 1500;
+        private static readonly Type TimerQueue = typeof(Timer).Assembly.GetType("System.Threading.TimerQueue");
+        private static readonly Type QueuedTimer = typeof(Timer).Assembly.GetType("System.Threading.TimerQueueTimer");
         private readonly MeterListener listener = new MeterListener();
         private readonly HashSet<string> knownThreads = new HashSet<string>();
         private long activeRequests;
@@ -47,7 +55,8 @@ namespace Android.Headless
                 return ThreadPool.PendingWorkItemCount > 0
                     || workers > hostWorkers
                     || Interlocked.Read(ref activeRequests) > 0
-                    || AppThreadRunning();
+                    || AppThreadRunning()
+                    || ShortTimerPending();
             }
         }
 
@@ -87,6 +96,27 @@ namespace Android.Headless
                 catch (IOException)
                 {
                     // The thread ended meanwhile.
+                }
+            }
+            return false;
+        }
+
+        private static bool ShortTimerPending()
+        {
+            var queues = (Array)TimerQueue.GetProperty("Instances", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+            var timers = TimerQueue.GetMethod("GetTimersForDebugger", BindingFlags.Instance | BindingFlags.NonPublic);
+            var dueTime = QueuedTimer.GetField("_dueTime", BindingFlags.Instance | BindingFlags.NonPublic);
+            var period = QueuedTimer.GetField("_period", BindingFlags.Instance | BindingFlags.NonPublic);
+            var callback = QueuedTimer.GetField("_timerCallback", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var queue in queues)
+            {
+                foreach (var timer in (IEnumerable)timers.Invoke(queue, null))
+                {
+                    if ((uint)dueTime.GetValue(timer) <= ShortTimerMillis && (uint)period.GetValue(timer) > ShortTimerMillis
+                        && ((Delegate)callback.GetValue(timer)).Method.DeclaringType.Assembly != typeof(object).Assembly)
+                    {
+                        return true;
+                    }
                 }
             }
             return false;

@@ -30,7 +30,6 @@ namespace Android.Headless
     public static partial class Phone
     {
         private const int QuietMillis = 30;
-        private const int TimerQuietMillis = 1100;
         private const int IdleTimeoutMillis = 30000;
         private const long DelayHorizonMillis = 10000;
         private const string SmsReceived = "android.provider.Telephony.SMS_RECEIVED";
@@ -187,16 +186,15 @@ namespace Android.Headless
             return result;
         }
 
-        // Returns when the UI queue is empty and the app's background work has settled for a quiet
-        // moment (while a timer the app has just set may still fire, over a second), laying out windows that asked for it
-        // and running due delayed posts meanwhile.
+        // Returns when the UI queue is empty and the app's background work (a timer it has just set to fire within
+        // a second or so included) has settled for a quiet moment, laying out windows that asked for it and running
+        // due delayed posts meanwhile.
         public static void WaitIdle()
         {
             if (queue == null || queue.IsUiThread)
             {
                 return;
             }
-            var timers = Timer.ActiveCount;
             var horizon = queue.Clock + DelayHorizonMillis;
             var watch = Stopwatch.StartNew();
             var quietSince = -1L;
@@ -212,8 +210,7 @@ namespace Android.Headless
                     {
                         quietSince = watch.ElapsedMilliseconds;
                     }
-                    var quiet = Timer.ActiveCount > timers ? TimerQuietMillis : QuietMillis;
-                    if (watch.ElapsedMilliseconds - quietSince >= quiet)
+                    if (watch.ElapsedMilliseconds - quietSince >= QuietMillis)
                     {
                         if (RunOnUi(Frame))
                         {
