@@ -22,6 +22,7 @@ namespace Android.Views
         private IOnLongClickListener longClickListener;
         private IOnTouchListener touchListener;
         private ViewTreeObserver observer;
+        private IViewParent parent;
         private bool measured;
         private bool layoutRequired;
         private int lastWidthSpec = -1;
@@ -217,7 +218,19 @@ namespace Android.Views
             }
         }
 
-        public IViewParent Parent { get; internal set; }
+        public IViewParent Parent
+        {
+            get => parent;
+            internal set
+            {
+                parent = value;
+                if (observer != null && value is View)
+                {
+                    RootView.ViewTreeObserver.Merge(observer);
+                    observer = null;
+                }
+            }
+        }
 
         public View RootView
         {
@@ -267,7 +280,9 @@ namespace Android.Views
             }
         }
 
-        public ViewTreeObserver ViewTreeObserver => observer ?? (observer = new ViewTreeObserver());
+        // As on Android, the views of one tree share one observer (its root's); a tree added to another brings its
+        // listeners along.
+        public ViewTreeObserver ViewTreeObserver => RootView != this ? RootView.ViewTreeObserver : observer ?? (observer = new ViewTreeObserver());
 
         // The texts the view drew in the phone's last draw pass.
         internal List<string> DrawnTexts { get; } = new List<string>();

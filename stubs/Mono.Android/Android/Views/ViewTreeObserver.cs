@@ -29,6 +29,12 @@ namespace Android.Views
             listeners.Remove(listener);
         }
 
+        internal void Merge(ViewTreeObserver other)
+        {
+            listeners.AddRange(other.listeners);
+            GlobalLayout += other.GlobalLayout;
+        }
+
         internal void DispatchOnGlobalLayout()
         {
             foreach (var listener in listeners.ToArray())
