@@ -66,10 +66,11 @@ namespace Android.Content.Res
             return (int)Math.Round(GetDimension(id));
         }
 
-        // There is no art on the headless phone: every drawable is blank.
+        // There is no art on the headless phone: every drawable is a blank image, stretchable for the backgrounds
+        // ("bg_…", nine-patches) and a bitmap for the rest.
         public Drawable GetDrawable(int id)
         {
-            return new ColorDrawable(Color.Transparent);
+            return ResourceMap.Name(id)?.StartsWith("bg_") == true ? new NinePatchDrawable() : new BitmapDrawable(this, BitmapFactory.DecodeResource(this, id));
         }
 
         // The headless phone's platform has no resources of its own (no status bar, for one).
