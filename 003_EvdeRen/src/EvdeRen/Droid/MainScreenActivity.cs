@@ -61,6 +61,8 @@ namespace EvdeRen.Droid
         private Button loginBtn;
         private NavigationDrawerListAdapter drawerAdapter;
         private SyncBtnView syncBtn;
+        // Kept while they wait: on .NET a timer nothing references is collected before it fires.
+        private readonly List<Timer> uiTimers = new List<Timer>();
         private FrameLayout drawerHeaderBlankView;
         private Button saleBtn;
         private Tuple<PremiumFromScreenEnum, string> saleBtnInfo;
@@ -631,10 +633,10 @@ namespace EvdeRen.Droid
         {
             drawerLayout.CloseDrawers();
 
-	        new Timer(state => RunOnUiThread(() =>
+	        uiTimers.Add(new Timer(state => RunOnUiThread(() =>
 	        {
 				StartActivity(new Intent(this, typeof(LoginActivity)));
-	        }), null, 230, int.MaxValue);
+	        }), null, 230, int.MaxValue));
         }
 
         private void OnBuyBtnClick(object sender, EventArgs e)
@@ -643,10 +645,10 @@ namespace EvdeRen.Droid
             drawerLayout.CloseDrawers();
             var pitchIntent = premiumActivityIntentFactory.Create(this, PremiumFromScreenEnum.Settings);
 
-			new Timer(state => RunOnUiThread(() =>
+			uiTimers.Add(new Timer(state => RunOnUiThread(() =>
 			{
 				StartActivity(pitchIntent);
-			}), null, 230, int.MaxValue);
+			}), null, 230, int.MaxValue));
         }
 
         private void OnDrawerItemClick(object sender, AdapterView.ItemClickEventArgs e)
@@ -688,10 +690,10 @@ namespace EvdeRen.Droid
                         Text.Current.RateUsPopupTitle, Text.Current.Close, Text.Current.Send);
                     rateUsDialog.Callback += option => Console.WriteLine("  RATE US Dialog Callback");
 
-					new Timer(state => RunOnUiThread(() =>
+					uiTimers.Add(new Timer(state => RunOnUiThread(() =>
 					{
 						rateUsDialog.Show(SupportFragmentManager.BeginTransaction(), string.Empty);
-					}), null, 230, int.MaxValue);
+					}), null, 230, int.MaxValue));
                     break;
 
                 case 5:
@@ -705,17 +707,17 @@ namespace EvdeRen.Droid
                         if (!SmsModeIsOn &&
                             IoCContainer.Container.Resolve<ISmsService>().GetRecognizedSms().Count > 0)
                         {
-	                        new Timer(state => RunOnUiThread(() =>
+	                        uiTimers.Add(new Timer(state => RunOnUiThread(() =>
 	                        {
 				                ShowSmsDistributionPanel();
-	                        }), null, 230, int.MaxValue);
+	                        }), null, 230, int.MaxValue));
 						}
                         else
                         {
-							new Timer(state => RunOnUiThread(() =>
+							uiTimers.Add(new Timer(state => RunOnUiThread(() =>
 							{
 								DialogHelper.ShowOkAlert(this, Text.Current.SmsDistributionError, string.Empty);
-							}), null, 230, int.MaxValue);	                        
+							}), null, 230, int.MaxValue));	                        
                         }
                     }
                     else
@@ -746,10 +748,10 @@ namespace EvdeRen.Droid
 
             if (activityToStart != null)
             {
-	            new Timer(state => RunOnUiThread(() =>
+	            uiTimers.Add(new Timer(state => RunOnUiThread(() =>
 	            {
 		            StartActivity(activityToStart);
-	            }), null, 230, int.MaxValue);
+	            }), null, 230, int.MaxValue));
             }
         }
 
