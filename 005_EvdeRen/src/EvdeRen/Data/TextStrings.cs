@@ -14,7 +14,7 @@ namespace EvdeRen.Data
         public string About { get; } = "About";
         public string AboutCkContent { get; } = "A simple way to keep track of your money: incomes, accounts and expenses in one place.";
         public string AccountAmount { get; } = "Account balance";
-        public string AccountCategories { get; } = "Accounts";
+        public string AccountCategories { get; } = "Wallet=Cash\nCash=Cash\nBank account=Bank\nCard=Card\nCredit card=Credit\nE-money=Emoney\nSavings=Savings";
         public string AccountType { get; } = "Account type";
         public string Accounts { get; } = "Accounts";
         public string Accumulated { get; } = "Accumulated";
@@ -22,7 +22,7 @@ namespace EvdeRen.Data
         public string AddNewExpense { get; } = "New expense";
         public string AddNewFinanceGoal { get; } = "New goal";
         public string AddNewIncome { get; } = "New income";
-        public string AdditionalCategories { get; } = "Other";
+        public string AdditionalCategories { get; } = "Other=Miscellaneous";
         public string AdvantageOfPremiumV2 { get; } = "Get more with Premium";
         public string AlertCancel { get; } = "Cancel";
         public string AlertOK { get; } = "OK";
@@ -138,7 +138,7 @@ namespace EvdeRen.Data
         public string Expense2 { get; } = "Expense";
         public string ExpenseAmount { get; } = "Expense amount";
         public string ExpenseBudgetHelp { get; } = "How much you plan to spend in a period";
-        public string ExpenseCategories { get; } = "Expenses";
+        public string ExpenseCategories { get; } = "Groceries=Groceries\nEating out=Eating\nTransport=Transport\nShopping=ShoppingBag\nHouse=House\nEntertainment=Entertainment\nService=Medical\nHealth=Medical\nCar=Car\nFuel=Fuel\nBars=Bars\nCoffee=Coffee\nBeauty=Beauty\nClothes=Wardrobe\nHousehold=Household\nInternet=Internet\nPhone=Phone\nInsurance=Insurance\nKids=Kids\nPets=Pets\nSport=Sport\nTravel=Travelling\nGifts=Gifts\nHobbies=Hobbies\nBooks=Books";
         public string ExpenseLbl { get; } = "Expenses";
         public string Expenses { get; } = "Expenses";
         public string ExpensesBudget { get; } = "Expenses budget";
@@ -203,7 +203,7 @@ namespace EvdeRen.Data
         public string Income3 { get; } = "Income";
         public string IncomeAmount { get; } = "Income amount";
         public string IncomeBudget { get; } = "Income plan";
-        public string IncomeCategories { get; } = "Incomes";
+        public string IncomeCategories { get; } = "Income=Salary\nSalary=Salary\nBonus=Bonus\nBusiness=Business\nInvestments=Investments\nGifts=Gifts";
         public string Incomes { get; } = "Incomes";
         public string IncomesAndExpenses { get; } = "Incomes and expenses";
         public string IncomesChoosenLbl { get; } = "Chosen";
