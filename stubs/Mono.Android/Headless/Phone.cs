@@ -47,6 +47,10 @@ namespace Android.Headless
         private static UiQueue queue;
         private static BackgroundWork background;
 
+        // The timers running when the phone last settled: more now means the app has just set one (maybe in
+        // the command that is being waited for).
+        private static long settledTimers;
+
         // The app's assembly, given to Start.
         public static Assembly App { get; private set; }
 
@@ -219,6 +223,7 @@ namespace Android.Headless
                         }
                         if (!queue.ReleaseDelayed(horizon))
                         {
+                            settledTimers = Timer.ActiveCount;
                             return;
                         }
                         quietSince = -1;

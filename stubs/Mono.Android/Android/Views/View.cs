@@ -289,6 +289,16 @@ namespace Android.Views
 
         internal bool LayoutRequested { get; private set; } = true;
 
+        // A view added to a tree brings the listeners it was given while it stood alone into the tree's observer.
+        internal void JoinTree()
+        {
+            if (observer != null)
+            {
+                RootView.ViewTreeObserver.Merge(observer);
+                observer = null;
+            }
+        }
+
         internal void DispatchGlobalLayout()
         {
             observer?.DispatchOnGlobalLayout();
