@@ -24,6 +24,8 @@ namespace Android.Headless
     public static partial class Phone
     {
         private const int LongPressMillis = 800;
+        private const int RetapMillis = 600;
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<View, System.Diagnostics.Stopwatch> lastTaps = new System.Runtime.CompilerServices.ConditionalWeakTable<View, System.Diagnostics.Stopwatch>();
         private static TextActionMode actionMode;
 
         static partial void GetViewService(string name, Context context, ref Java.Lang.Object service)
@@ -100,9 +102,16 @@ namespace Android.Headless
             });
         }
 
+        // A view tapped again is tapped at a person's pace, RetapMillis after its last tap at the soonest.
         public static void Tap(string selector)
         {
             var view = Find(selector);
+            var lastTap = lastTaps.GetOrCreateValue(view);
+            if (lastTap.IsRunning && lastTap.ElapsedMilliseconds < RetapMillis)
+            {
+                Thread.Sleep(RetapMillis - (int)lastTap.ElapsedMilliseconds);
+            }
+            lastTap.Restart();
             RunOnUi(() =>
             {
                 if (!TouchInput.Gesture(Screen(), view, view))
