@@ -26,6 +26,22 @@ namespace Android.Widget
 
         internal override bool ScrollsHorizontally => true;
 
+        // As on Android, the scroll stays within the child's width (and height).
+        public override void ScrollTo(int x, int y)
+        {
+            if (ChildCount > 0)
+            {
+                x = Clamp(x, Width - PaddingLeft - PaddingRight, GetChildAt(0).Width);
+                y = Clamp(y, Height - PaddingTop - PaddingBottom, GetChildAt(0).Height);
+            }
+            base.ScrollTo(x, y);
+        }
+
+        private static int Clamp(int n, int own, int child)
+        {
+            return own >= child || n < 0 ? 0 : own + n > child ? child - own : n;
+        }
+
         public void SmoothScrollTo(int x, int y)
         {
             ScrollTo(x, y);
