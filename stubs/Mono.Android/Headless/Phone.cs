@@ -47,10 +47,6 @@ namespace Android.Headless
         private static UiQueue queue;
         private static BackgroundWork background;
 
-        // The timers running when the phone last settled: more now means the app has just set one (maybe in
-        // the command that is being waited for).
-        private static long settledTimers;
-
         // The app's assembly, given to Start.
         public static Assembly App { get; private set; }
 
@@ -223,7 +219,6 @@ namespace Android.Headless
                         }
                         if (!queue.ReleaseDelayed(horizon))
                         {
-                            settledTimers = Timer.ActiveCount;
                             return;
                         }
                         quietSince = -1;

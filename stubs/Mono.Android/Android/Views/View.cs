@@ -22,7 +22,6 @@ namespace Android.Views
         private IOnLongClickListener longClickListener;
         private IOnTouchListener touchListener;
         private ViewTreeObserver observer;
-        private IViewParent parent;
         private bool measured;
         private bool layoutRequired;
         private int lastWidthSpec = -1;
@@ -218,19 +217,7 @@ namespace Android.Views
             }
         }
 
-        public IViewParent Parent
-        {
-            get => parent;
-            internal set
-            {
-                parent = value;
-                if (observer != null && value is View)
-                {
-                    RootView.ViewTreeObserver.Merge(observer);
-                    observer = null;
-                }
-            }
-        }
+        public IViewParent Parent { get; internal set; }
 
         public View RootView
         {
