@@ -800,7 +800,8 @@ namespace Android.Headless
             var attachment = intent.Extras?.Get(Intent.ExtraStream)?.ToString();
             return "mail: to=" + (to is string[] addresses ? string.Join(",", addresses) : to)
                 + " subject=" + intent.GetStringExtra(Intent.ExtraSubject)
-                + " attachment=" + (attachment != null && attachment.StartsWith("file://") ? attachment.Substring(7) : attachment);
+                + " attachment=" + (attachment != null && attachment.StartsWith("file://") ? attachment.Substring(7) : attachment)
+                + " text=" + intent.GetStringExtra(Intent.ExtraText);
         }
 
         private static string Describe(Intent intent)
