@@ -22,6 +22,8 @@ namespace EvdeRen.Droid
         private string _sendBtnText;
 
         public event Action<ActionButtonEnum> Callback = (b) => { };
+        // Kept while it waits: on .NET a timer nothing references is collected before it fires.
+        private System.Threading.Timer rateTimer;
 
         public RateUsDialog()
         {
@@ -101,7 +103,7 @@ namespace EvdeRen.Droid
                     }
                     else
                     {
-                        var timer = new System.Threading.Timer((state) =>
+                        rateTimer = new System.Threading.Timer((state) =>
                             {
                                 Activity.RunOnUiThread(() =>
                                     {
