@@ -30,7 +30,6 @@ namespace Android.Headless
     public static partial class Phone
     {
         private const int QuietMillis = 30;
-        private const int TimerQuietMillis = 1100;
         private const int IdleTimeoutMillis = 30000;
         private const long DelayHorizonMillis = 10000;
         private const string SmsReceived = "android.provider.Telephony.SMS_RECEIVED";
@@ -47,10 +46,6 @@ namespace Android.Headless
         private static readonly List<string> notices = new List<string>();
         private static UiQueue queue;
         private static BackgroundWork background;
-
-        // The timers running when the phone last settled: more now means the app has just set one (maybe in
-        // the command that is being waited for).
-        private static long settledTimers;
 
         // The app's assembly, given to Start.
         public static Assembly App { get; private set; }
@@ -194,9 +189,9 @@ namespace Android.Headless
             return result;
         }
 
-        // Returns when the UI queue is empty and the app's background work has settled for a quiet
-        // moment (while a timer the app has just set may still fire, over a second), laying out windows that asked for it
-        // and running due delayed posts meanwhile.
+        // Returns when the UI queue is empty and the app's background work (a timer it has just set to fire within
+        // a second or so included) has settled for a quiet moment, laying out windows that asked for it and running
+        // due delayed posts meanwhile.
         public static void WaitIdle()
         {
             if (queue == null || queue.IsUiThread)
@@ -218,8 +213,7 @@ namespace Android.Headless
                     {
                         quietSince = watch.ElapsedMilliseconds;
                     }
-                    var quiet = Timer.ActiveCount > settledTimers ? TimerQuietMillis : QuietMillis;
-                    if (watch.ElapsedMilliseconds - quietSince >= quiet)
+                    if (watch.ElapsedMilliseconds - quietSince >= QuietMillis)
                     {
                         if (RunOnUi(Frame))
                         {
@@ -228,7 +222,6 @@ namespace Android.Headless
                         }
                         if (!queue.ReleaseDelayed(horizon))
                         {
-                            settledTimers = Timer.ActiveCount;
                             return;
                         }
                         quietSince = -1;
@@ -814,7 +807,8 @@ namespace Android.Headless
             var attachment = intent.Extras?.Get(Intent.ExtraStream)?.ToString();
             return "mail: to=" + (to is string[] addresses ? string.Join(",", addresses) : to)
                 + " subject=" + intent.GetStringExtra(Intent.ExtraSubject)
-                + " attachment=" + (attachment != null && attachment.StartsWith("file://") ? attachment.Substring(7) : attachment);
+                + " attachment=" + (attachment != null && attachment.StartsWith("file://") ? attachment.Substring(7) : attachment)
+                + " text=" + intent.GetStringExtra(Intent.ExtraText);
         }
 
         private static string Describe(Intent intent)
