@@ -6,7 +6,7 @@
 // Commands: dump, back, home, return, start ACTIVITY [key=value ...], sms FROM TEXT, push KEY=VALUE ...,
 // locale CULTURE, alarms, fire N, notification N, widget, dialog positive|negative|neutral, dialog item N,
 // date Y M D, and the view commands tap V, longtap V, type V TEXT, item V N, drag V W [hold], swipe V left|right,
-// menu ID, up (V is @id, @id:N or "text").
+// menu ID, up, link V URL (V is @id, @id:N or "text").
 using System;
 using System.IO;
 using Android.Headless;

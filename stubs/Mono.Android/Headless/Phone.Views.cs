@@ -73,6 +73,9 @@ namespace Android.Headless
                 case "up":
                     Up();
                     return string.Empty;
+                case "link":
+                    Link(args[0], args[1]);
+                    return string.Empty;
                 default:
                     return null;
             }
@@ -288,6 +291,14 @@ namespace Android.Headless
                 Steps(TouchInput.StepCount, i => TouchInput.Stroke(toLeft, i));
                 RunOnUi(() => TouchInput.Up(null));
             }
+            WaitIdle();
+        }
+
+        // Follows a link of the page a web view shows (the page itself is not fetched).
+        public static void Link(string selector, string url)
+        {
+            var web = Find(selector) as WebView ?? throw new InvalidOperationException(selector + " is no web view");
+            RunOnUi(() => web.FollowLink(url));
             WaitIdle();
         }
 

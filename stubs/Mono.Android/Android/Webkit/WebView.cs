@@ -40,6 +40,14 @@ namespace Android.Webkit
             });
         }
 
+        // The user taps a link to the url: the client may take it, else the view loads it.
+        internal void FollowLink(string url)
+        {
+            if (!client.ShouldOverrideUrlLoading(this, url))
+            {
+                LoadUrl(url);
+            }
+        }
 
         public bool CanGoBack()
         {
