@@ -69,7 +69,7 @@ namespace EvdeRen.Droid
                             Finish();
                         }
 
-                        break;
+                        return true;
                 }
             }
             return base.OnKeyDown(keyCode, e);
