@@ -12,10 +12,20 @@ namespace EvdeRen.Tests.Jobs
             using (var app = AppHarness.Start(phoneData))
             {
                 Assert.StartsWith("activity: SnippetActivity", Phone.Dump());
+                Phone.Tap("@skipBtn");
+                Phone.Tap("\"Continue for free\"");
+                Assert.StartsWith("activity: OnboardingAmountActivity", Phone.Dump());
+                Phone.Type("@pocket_edit_amount", "100");
+                Phone.Tap("@doneBtn");
             }
             using (var app = AppHarness.Start(phoneData))
             {
-                Assert.StartsWith("activity: SnippetActivity", Phone.Dump());
+                var screen = Phone.Dump();
+                Assert.StartsWith("activity: MainScreenActivity", screen);
+                Assert.Contains("@BalanceValue \"$\u200e 100\"", screen);
+                Assert.Contains("@nameTextView \"Income\"", screen);
+                Assert.Contains("@nameTextView \"Wallet\"", screen);
+                Assert.Contains("@nameTextView \"Groceries\"", screen);
             }
         }
     }
