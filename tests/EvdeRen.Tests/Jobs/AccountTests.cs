@@ -98,7 +98,9 @@ namespace EvdeRen.Tests.Jobs
                 Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
                 Assert.Equal((int)PremiumFromScreenEnum.MainActionBar, Phone.Top.Intent.GetIntExtra("from_screen", -1));
                 Phone.Tap("@closeButton");
-                Assert.StartsWith("activity: SignupActivity", Phone.Dump());
+                var screen = Phone.Dump();
+                Assert.StartsWith("activity: SignupActivity", screen);
+                Assert.Contains("\"An account comes with a subscription\"", screen);
             }
             Assert.Empty(State.Load(Path.Combine(serverData, "state.json")).Users);
         }

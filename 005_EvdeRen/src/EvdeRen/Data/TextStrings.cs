@@ -321,7 +321,7 @@ namespace EvdeRen.Data
         public string PremiumBtnTagsTitle { get; } = "Tags";
         public string PremiumBudgetPeriod { get; } = "Any budget period";
         public string PremiumBudgetPeriod2 { get; } = "Choose your budget period";
-        public string PremiumCreateProfileWithoutSubscription { get; } = "Create an account without a subscription";
+        public string PremiumCreateProfileWithoutSubscription { get; } = "An account comes with a subscription";
         public string PremiumDebts2 { get; } = "Debts";
         public string PremiumExtendedStatistic { get; } = "Extended statistics";
         public string PremiumHalloweenSaleText { get; } = "Halloween sale";
