@@ -111,7 +111,13 @@ namespace EvdeRen.Tests.Jobs
             using (var app = AppHarness.Start(serverData: ServerWithUser()))
             {
                 MainScreen();
-                LogIn(Email, Password);
+                Phone.Tap("@MenuButton");
+                Phone.Tap("@loginButton");
+                Thread.Sleep(400); // the drawer opens the screen after a 230 ms timer the phone does not wait for
+                Phone.WaitIdle();
+                Phone.Type("@emailField", Email);
+                Phone.Type("@passField", Password);
+                Phone.Tap("@btn_login");
                 Phone.Tap("@closeButton");
                 Phone.Tap("@btnPositiveAction");
                 Phone.Back();
@@ -135,6 +141,20 @@ namespace EvdeRen.Tests.Jobs
 
                 Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
                 Assert.Equal((int)PremiumFromScreenEnum.SyncButton, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+            }
+        }
+
+        [Fact]
+        public void RecalculateOpensThePitch()
+        {
+            using (var app = AppHarness.Start())
+            {
+                MainScreen();
+                Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
+                Phone.Tap("@SettingsRowResynchronization");
+
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
+                Assert.Equal((int)PremiumFromScreenEnum.Settings, Phone.Top.Intent.GetIntExtra("from_screen", -1));
             }
         }
 
@@ -163,6 +183,26 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
+        public void ChoosingWhichIncomeStaysFreeMarksTheOthersNotFree()
+        {
+            using (var app = AppHarness.Start())
+            {
+                // A second income, kept from a time with a licence: more than the free quota of one.
+                MainScreen(controller => controller.Create(CategoryType.Income, "Salary", "income", "USD", "0"));
+                Phone.Drag("@coinView:1", "@coinView:2");
+
+                Assert.StartsWith("activity: BlockCategoryActivity", Phone.Dump());
+                Phone.Item("@listViewBudget", 1);
+                Assert.Contains("\"Chosen1/1\"", Phone.Dump());
+                Phone.Tap("@backgroundSettingsDone");
+
+                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
+                var incomes = AppHarness.Resolve<ICategoryService>().Get(CategoryType.Income, false);
+                Assert.Equal(new[] { "Income:False", "Salary:True" }, incomes.Select(c => c.Name + ":" + c.Free).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void RemoteConfigSetsTheAbPercentageAndTheUpsellButtonOpensThePitch()
         {
             var serverData = AppHarness.NewFolder("server");
@@ -184,40 +224,6 @@ namespace EvdeRen.Tests.Jobs
                 Assert.Contains(Phone.RunOnUi(() => upsell.Text), new[] { "Categories", "Tags", "Sync", "Family", "Statistics", "Offers" });
                 Phone.Tap("@saleBtn");
                 Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
-            }
-        }
-
-        [Fact]
-        public void RecalculateOpensThePitch()
-        {
-            using (var app = AppHarness.Start())
-            {
-                MainScreen();
-                Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
-                Phone.Tap("@SettingsRowResynchronization");
-
-                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
-                Assert.Equal((int)PremiumFromScreenEnum.Settings, Phone.Top.Intent.GetIntExtra("from_screen", -1));
-            }
-        }
-
-        [Fact]
-        public void ChoosingWhichIncomeStaysFreeMarksTheOthersNotFree()
-        {
-            using (var app = AppHarness.Start())
-            {
-                // A second income, kept from a time with a licence: more than the free quota of one.
-                MainScreen(controller => controller.Create(CategoryType.Income, "Salary", "income", "USD", "0"));
-                Phone.Drag("@coinView:1", "@coinView:2");
-
-                Assert.StartsWith("activity: BlockCategoryActivity", Phone.Dump());
-                Phone.Item("@listViewBudget", 1);
-                Assert.Contains("\"Chosen1/1\"", Phone.Dump());
-                Phone.Tap("@backgroundSettingsDone");
-
-                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
-                var incomes = AppHarness.Resolve<ICategoryService>().Get(CategoryType.Income, false);
-                Assert.Equal(new[] { "Income:False", "Salary:True" }, incomes.Select(c => c.Name + ":" + c.Free).OrderBy(n => n));
             }
         }
 
