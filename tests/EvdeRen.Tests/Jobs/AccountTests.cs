@@ -273,9 +273,9 @@ namespace EvdeRen.Tests.Jobs
             return folder;
         }
 
-        // The main screen of a user past the first start: the categories are made as the first-start screens
-        // make them, without their log-expense tutorial, which animates without end and holds the phone's idle
-        // wait (being mended apart).
+        // The main screen of a user past the first start. The categories are made as the first-start screens
+        // make them; those screens' own path (balances, log-expense tutorial, e-mail offer, pitch) is left out:
+        // its tutorial appears on a timer the phone does not always wait for.
         private static void MainScreen(System.Action<ICategoryUiController> more = null)
         {
             var controller = AppHarness.Resolve<ICategoryUiController>();
