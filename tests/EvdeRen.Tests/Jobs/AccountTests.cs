@@ -113,7 +113,7 @@ namespace EvdeRen.Tests.Jobs
                 MainScreen();
                 Phone.Tap("@MenuButton");
                 Phone.Tap("@loginButton");
-                Thread.Sleep(400); // the drawer opens the screen after a 230 ms timer the phone does not wait for
+                Thread.Sleep(1000); // the drawer opens the screen on a 230 ms timer the phone does not wait for
                 Phone.WaitIdle();
                 Phone.Type("@emailField", Email);
                 Phone.Type("@passField", Password);
@@ -166,6 +166,11 @@ namespace EvdeRen.Tests.Jobs
                 MainScreen();
                 Phone.Tap("@MenuButton");
                 Phone.Tap("@syncBtnView");
+                Phone.Tap("@pitch_layout"); // a touch stops the pages turning by themselves
+                for (int i = 0; i < 5; i++)
+                {
+                    Phone.Swipe("@viewPager", "right");
+                }
 
                 var pages = new List<string>();
                 for (int i = 0; i < 6; i++)
