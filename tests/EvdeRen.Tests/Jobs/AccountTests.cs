@@ -113,8 +113,6 @@ namespace EvdeRen.Tests.Jobs
                 MainScreen();
                 Phone.Tap("@MenuButton");
                 Phone.Tap("@loginButton");
-                Thread.Sleep(1000); // the drawer opens the screen on a 230 ms timer the phone does not wait for
-                Phone.WaitIdle();
                 Phone.Type("@emailField", Email);
                 Phone.Type("@passField", Password);
                 Phone.Tap("@btn_login");
