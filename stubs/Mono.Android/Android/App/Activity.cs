@@ -10,6 +10,7 @@ namespace Android.App
 {
     public class Activity : ContextWrapper
     {
+        private readonly Looper looper = Looper.MainLooper;
         private Window window;
         private bool backTracking;
 
@@ -61,9 +62,13 @@ namespace Android.App
             return Window.FindViewById<T>(id);
         }
 
+        // Work posted by an activity of a phone that has ended (its process is gone) never runs.
         public void RunOnUiThread(Action action)
         {
-            Phone.RunOnUiThread(action);
+            if (looper == Looper.MainLooper)
+            {
+                Phone.RunOnUiThread(action);
+            }
         }
 
         public void StartActivityForResult(Intent intent, int requestCode)
