@@ -14,8 +14,8 @@ namespace Evderen.Services.CommonLogic.Enums
         Goal,
         // Values are stored and synced: new ones get the next number.
         INCOME = Income,
-        Debt = 7,
-        PersonalExpense = 8,
+        Debt = DebtAccount,
+        PersonalExpense = DebtAccount,
         OutCome = Expense,
         Outcome = OutCome,
         Source = 10,
