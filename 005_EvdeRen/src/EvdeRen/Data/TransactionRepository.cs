@@ -119,9 +119,10 @@ namespace EvdeRen.Data
             return date == DateTime.MinValue ? dateTimeService.Now.Date : date;
         }
 
+        // The day of the earliest one: the feed's and statistics' periods start at a day's beginning.
         public DateTime GetEarliestTransactionDate(IEnumerable<string> categoryUids, IEnumerable<string> tagNames, DateInterval interval)
         {
-            return GetDate("MIN", categoryUids, tagNames, interval.StartDateInclude, interval.EndDateExclude);
+            return GetDate("MIN", categoryUids, tagNames, interval.StartDateInclude, interval.EndDateExclude).Date;
         }
 
         public DateTime GetLatestTransactionDate()
