@@ -125,12 +125,12 @@ namespace EvdeRen.Droid
         public void SetupForSms()
         {
             // SMS handling lists all four kinds of category, while debt pay-off lists only
-            // expenses and goals.
+            // accounts.
             _container.ItemsType = new [] { CategoryType.Income, CategoryType.Expense, CategoryType.Goal, CategoryType.Debt };
         }
         public void SetupForDebtPayOff()
         {
-            _container.ItemsType = new[] { CategoryType.Expense, CategoryType.Goal };
+            _container.ItemsType = new[] { CategoryType.Account };
         }
 
 		public void ShowTitle()
