@@ -98,7 +98,9 @@ namespace EvdeRen.Tests.Jobs
                 Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
                 Assert.Equal((int)PremiumFromScreenEnum.MainActionBar, Phone.Top.Intent.GetIntExtra("from_screen", -1));
                 Phone.Tap("@closeButton");
-                Assert.StartsWith("activity: SignupActivity", Phone.Dump());
+                var screen = Phone.Dump();
+                Assert.StartsWith("activity: SignupActivity", screen);
+                Assert.Contains("\"An account comes with a subscription\"", screen);
             }
             Assert.Empty(State.Load(Path.Combine(serverData, "state.json")).Users);
         }
@@ -109,7 +111,11 @@ namespace EvdeRen.Tests.Jobs
             using (var app = AppHarness.Start(serverData: ServerWithUser()))
             {
                 MainScreen();
-                LogIn(Email, Password);
+                Phone.Tap("@MenuButton");
+                Phone.Tap("@loginButton");
+                Phone.Type("@emailField", Email);
+                Phone.Type("@passField", Password);
+                Phone.Tap("@btn_login");
                 Phone.Tap("@closeButton");
                 Phone.Tap("@btnPositiveAction");
                 Phone.Back();
@@ -137,6 +143,20 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
+        public void RecalculateOpensThePitch()
+        {
+            using (var app = AppHarness.Start())
+            {
+                MainScreen();
+                Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
+                Phone.Tap("@SettingsRowResynchronization");
+
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
+                Assert.Equal((int)PremiumFromScreenEnum.Settings, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+            }
+        }
+
+        [Fact]
         public void PitchTurnsThroughItsPagesAndClosingLeavesTheLicenceRefused()
         {
             using (var app = AppHarness.Start())
@@ -144,6 +164,11 @@ namespace EvdeRen.Tests.Jobs
                 MainScreen();
                 Phone.Tap("@MenuButton");
                 Phone.Tap("@syncBtnView");
+                Phone.Tap("@pitch_layout"); // a touch stops the pages turning by themselves
+                for (int i = 0; i < 5; i++)
+                {
+                    Phone.Swipe("@viewPager", "right");
+                }
 
                 var pages = new List<string>();
                 for (int i = 0; i < 6; i++)
@@ -157,6 +182,26 @@ namespace EvdeRen.Tests.Jobs
 
                 Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
                 Assert.False(AppHarness.Resolve<ILicenseManager>().HasLicense);
+            }
+        }
+
+        [Fact]
+        public void ChoosingWhichIncomeStaysFreeMarksTheOthersNotFree()
+        {
+            using (var app = AppHarness.Start())
+            {
+                // A second income, kept from a time with a licence: more than the free quota of one.
+                MainScreen(controller => controller.Create(CategoryType.Income, "Salary", "income", "USD", "0"));
+                Phone.Drag("@coinView:1", "@coinView:2");
+
+                Assert.StartsWith("activity: BlockCategoryActivity", Phone.Dump());
+                Phone.Item("@listViewBudget", 1);
+                Assert.Contains("\"Chosen1/1\"", Phone.Dump());
+                Phone.Tap("@backgroundSettingsDone");
+
+                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
+                var incomes = AppHarness.Resolve<ICategoryService>().Get(CategoryType.Income, false);
+                Assert.Equal(new[] { "Income:False", "Salary:True" }, incomes.Select(c => c.Name + ":" + c.Free).OrderBy(n => n));
             }
         }
 
@@ -182,40 +227,6 @@ namespace EvdeRen.Tests.Jobs
                 Assert.Contains(Phone.RunOnUi(() => upsell.Text), new[] { "Categories", "Tags", "Sync", "Family", "Statistics", "Offers" });
                 Phone.Tap("@saleBtn");
                 Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
-            }
-        }
-
-        [Fact]
-        public void RecalculateOpensThePitch()
-        {
-            using (var app = AppHarness.Start())
-            {
-                MainScreen();
-                Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
-                Phone.Tap("@SettingsRowResynchronization");
-
-                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
-                Assert.Equal((int)PremiumFromScreenEnum.Settings, Phone.Top.Intent.GetIntExtra("from_screen", -1));
-            }
-        }
-
-        [Fact]
-        public void ChoosingWhichIncomeStaysFreeMarksTheOthersNotFree()
-        {
-            using (var app = AppHarness.Start())
-            {
-                // A second income, kept from a time with a licence: more than the free quota of one.
-                MainScreen(controller => controller.Create(CategoryType.Income, "Salary", "income", "USD", "0"));
-                Phone.Drag("@coinView:1", "@coinView:2");
-
-                Assert.StartsWith("activity: BlockCategoryActivity", Phone.Dump());
-                Phone.Item("@listViewBudget", 1);
-                Assert.Contains("\"Chosen1/1\"", Phone.Dump());
-                Phone.Tap("@backgroundSettingsDone");
-
-                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
-                var incomes = AppHarness.Resolve<ICategoryService>().Get(CategoryType.Income, false);
-                Assert.Equal(new[] { "Income:False", "Salary:True" }, incomes.Select(c => c.Name + ":" + c.Free).OrderBy(n => n));
             }
         }
 
@@ -265,9 +276,9 @@ namespace EvdeRen.Tests.Jobs
             return folder;
         }
 
-        // The main screen of a user past the first start: the categories are made as the first-start screens
-        // make them, without their log-expense tutorial, which animates without end and holds the phone's idle
-        // wait (being mended apart).
+        // The main screen of a user past the first start. The categories are made as the first-start screens
+        // make them; those screens' own path (balances, log-expense tutorial, e-mail offer, pitch) is left out:
+        // its tutorial appears on a timer the phone does not always wait for.
         private static void MainScreen(System.Action<ICategoryUiController> more = null)
         {
             var controller = AppHarness.Resolve<ICategoryUiController>();

@@ -267,8 +267,9 @@ namespace Android.Views
             }
         }
 
-        // The views of one tree share their root's observer, as those of a window share the window's.
-        public ViewTreeObserver ViewTreeObserver => RootView.observer ?? (RootView.observer = new ViewTreeObserver());
+        // As on Android, the views of one tree share one observer (its root's); a tree added to another brings its
+        // listeners along.
+        public ViewTreeObserver ViewTreeObserver => RootView != this ? RootView.ViewTreeObserver : observer ?? (observer = new ViewTreeObserver());
 
         // The texts the view drew in the phone's last draw pass.
         internal List<string> DrawnTexts { get; } = new List<string>();
@@ -471,7 +472,7 @@ namespace Android.Views
         {
         }
 
-        public void ScrollTo(int x, int y)
+        public virtual void ScrollTo(int x, int y)
         {
             var oldX = ScrollX;
             var oldY = ScrollY;
@@ -653,7 +654,8 @@ namespace Android.Views
                     Pressed = false;
                     if (wasPressed && !TouchInput.LongPressed)
                     {
-                        PerformClick();
+                        // As Android does, the click runs after the touch's dispatch has ended.
+                        Post(() => PerformClick());
                     }
                     break;
                 case MotionEventActions.Cancel:
