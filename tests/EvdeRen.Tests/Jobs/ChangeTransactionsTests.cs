@@ -8,6 +8,7 @@ using EvdeRen.Data.Transactions.RepeatingTransactions;
 using EvdeRen.Droid;
 using EvdeRen.Logic;
 using EvdeRen.Logic.Categories;
+using EvdeRen.Logic.Tags;
 using EvdeRen.Logic.Transactions.Repeating;
 using EvdeRen.Logic.Transactions.Repeating.WeekCalculator;
 using EvdeRen.Premium;
@@ -154,15 +155,111 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void TheTagsEditButtonShowsAnUnlicensedUserThePremiumPitch()
+        public void EditingARepeatsOccurrenceChangesThatOneOnlyOrItAndTheFutureOnesUnderANewRepeat()
         {
             using (var app = StartOnMainScreen())
             {
-                OpenAddScreen("Wallet", "Groceries");
-                Phone.Tap("@addEditBtn");
+                var first = RepeatWeekly(app, "Transport", "20", 2);
+                Phone.Tap("@BalanceValue");
+                Phone.Tap("@destination_textview:2");
+                Phone.Type("@editText_amount", "30");
+                Phone.Tap("@add_transaction_toolbar_DoneBtn");
+                Phone.Tap("\"THIS TRANSACTION\"");
+                Assert.Equal(new[] { 20m, 30m, 20m, 20m }, Amounts("Transport"));
 
+                Phone.Tap("@destination_textview:1");
+                Phone.Type("@editText_amount", "25");
+                Phone.Tap("@add_transaction_toolbar_DoneBtn");
+                Phone.Tap("\"FUTURE TRANSACTIONS\"");
+
+                Assert.Equal(new[] { 20m, 30m, 25m, 25m }, Amounts("Transport"));
+                var repeating = AppHarness.Resolve<IRepeatingTransactionService>();
+                Assert.True(repeating.Get(first).Deleted);
+                var second = repeating.GetAll().Single();
+                Assert.Equal(25m, second.Prototype.SourceAmount);
+                Assert.Equal(second.Id, Transactions("Transport").OrderBy(t => t.Date).Last().RepeatingParentId);
+                Assert.Equal(925m, Category("Wallet").Amount);
+                Assert.Contains("925\"", Phone.Dump());
+            }
+        }
+
+        // Swiping away an occurrence of a running repeat asks whether to stop the repeat too.
+        [Fact]
+        public void SwipingARepeatsOccurrenceAwayStopsTheRepeatOnlyWhenTheUserSaysSo()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                var id = RepeatWeekly(app, "Transport", "20", 1);
+                var repeating = AppHarness.Resolve<IRepeatingTransactionService>();
+                Phone.Tap("@BalanceValue");
+                Phone.Swipe("@destination_textview:0", "left");
+                Assert.Contains("\"Stop repeating this transaction?\"", Phone.Dump());
+                Phone.Tap("\"NO\"");
+                Assert.False(repeating.Get(id).Deleted);
+                Assert.Equal(2, Transactions("Transport").Count);
+
+                Phone.Tap("\"Cancel\"");
+                Assert.Equal(3, Transactions("Transport").Count);
+                Phone.Swipe("@destination_textview:0", "left");
+                Phone.Tap("\"OK\"");
+
+                Assert.True(repeating.Get(id).Deleted);
+                Assert.All(Transactions("Transport"), t => Assert.True(t.Date.Date <= DateTime.Today));
+                Assert.Equal(2, Regex.Matches(Phone.Dump(), "\"Transport\"").Count);
+            }
+        }
+
+        [Fact]
+        public void TheRepeatScreensStopButtonEndsTheRepeatOfTheEditedOccurrence()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                var id = RepeatWeekly(app, "Transport", "20", 1);
+                Phone.Tap("@BalanceValue");
+                Phone.Tap("@destination_textview:1");
+                Phone.Tap("@recurringBtn");
+                Phone.Tap("\"Stop repeating\"");
+                Phone.Tap("@add_transaction_toolbar_DoneBtn");
+
+                Assert.StartsWith("activity: FeedActivity", Phone.Dump());
+                Assert.True(AppHarness.Resolve<IRepeatingTransactionService>().Get(id).Deleted);
+                Assert.Empty(AppHarness.Resolve<IRepeatingTransactionService>().GetAll());
+            }
+        }
+
+        // Tags reach the phone by sync; for an unlicensed user the tag strip and its add/edit button lead to the pitch.
+        [Fact]
+        public void ATransactionsTagsShowCheckedInItsEditorAndStayWhileTheTagButtonsBringAnUnlicensedUserThePitch()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                var uid = Spend("Groceries", "50");
+                var groceries = Category("Groceries").Uid;
+                var categories = AppHarness.Resolve<ICategoryService>().GetAll();
+                var tags = AppHarness.Resolve<ITagController>();
+                Phone.RunOnUi(() => tags.Create(categories, "milk", groceries, true));
+                var bread = Phone.RunOnUi(() => tags.Create(categories, "bread", groceries));
+                var transaction = Transaction(uid);
+                transaction.TagLine = bread.UId;
+                Phone.RunOnUi(() => AppHarness.Resolve<ITransactionRepository>().Update(transaction));
+
+                Phone.Tap("@BalanceValue");
+                Phone.Tap("\"#bread \"");
+                Assert.Contains("CheckBox \"bread\" [x]", Phone.Dump());
+                Phone.Tap("\"milk\"");
                 Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
                 Assert.Equal((int)PremiumFromScreenEnum.EditTags, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+                Phone.Back();
+                Phone.Tap("@addEditBtn");
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
+                Phone.Back();
+                Assert.Contains("CheckBox \"milk\" [ ]", Phone.Dump());
+                Phone.Type("@editText_amount", "55");
+                Phone.Tap("@add_transaction_toolbar_DoneBtn");
+
+                Assert.Equal(bread.UId, Transaction(uid).TagLine);
+                Assert.Equal(55m, Transaction(uid).SourceAmount);
+                Assert.Contains("\"#bread \"", Phone.Dump());
             }
         }
 
@@ -246,13 +343,42 @@ namespace EvdeRen.Tests.Jobs
             OpenAddScreen("Wallet", expense);
             Phone.Type("@editText_amount", amount);
             Phone.Tap("@todayBtn");
-            // The first transaction brings the e-mail offer, then the premium pitch: the user declines both.
+            DeclineOffers();
+            return Transactions(expense).Single().Uid;
+        }
+
+        // Records a weekly expense from the wallet, first made the given weeks ago with its past occurrences,
+        // and returns the repeat's id.
+        private static string RepeatWeekly(AppHarness app, string expense, string amount, int weeksAgo)
+        {
+            OpenAddScreen("Wallet", expense);
+            Phone.Type("@editText_amount", amount);
+            Phone.Tap("@recurringBtn");
+            Phone.Tap("@editRepeatingPeriodicityRow");
+            Phone.Type("@recurrencyPicker", "weeks");
+            Phone.Tap("@positiveBtn");
+            Phone.Tap("@doneButton");
+            Phone.Tap("@otherDayBtn");
+            Answer(app, "date " + DateTime.Today.AddDays(-7 * weeksAgo).ToString("yyyy M d"));
+            Phone.Tap("@btnPositiveAction");
+            DeclineOffers();
+            return AppHarness.Resolve<IRepeatingTransactionService>().GetAll().Single().Id;
+        }
+
+        // The first transaction brings the e-mail offer, then the premium pitch: the user declines both.
+        private static void DeclineOffers()
+        {
             if (Phone.Top is OnboardingSubscriptionActivity)
             {
                 Phone.Back();
                 Phone.Back();
             }
-            return Transactions(expense).Single().Uid;
+        }
+
+        // The amounts of the expense's transactions, oldest first.
+        private static IEnumerable<decimal> Amounts(string expense)
+        {
+            return Transactions(expense).OrderBy(t => t.Date).Select(t => t.SourceAmount);
         }
 
         private static void Answer(AppHarness app, string command)
