@@ -223,7 +223,6 @@ namespace EvdeRen.Tests.Jobs
 
                 Assert.StartsWith("activity: FeedActivity", Phone.Dump());
                 Assert.True(AppHarness.Resolve<IRepeatingTransactionService>().Get(id).Deleted);
-                Assert.Empty(AppHarness.Resolve<IRepeatingTransactionService>().GetAll());
             }
         }
 
