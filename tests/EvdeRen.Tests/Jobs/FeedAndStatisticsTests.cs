@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Android.Headless;
+using EvdeRen.Data;
+using EvdeRen.Data.Feed;
+using EvdeRen.Data.Tags;
+using EvdeRen.Logic;
+using EvdeRen.Logic.Categories;
+using EvdeRen.Logic.Services;
+using EvdeRen.Logic.Tags;
+using EvdeRen.Premium;
+using Evderen.Services.CommonLogic.Enums;
+using Xunit;
+
+namespace EvdeRen.Tests.Jobs
+{
+    // J25–J29: the feed, its news cards, the monthly pies, the history charts and the daily bill, as a
+    // returning user sees them from stored transactions.
+    public class FeedAndStatisticsTests
+    {
+        private const int DrawerFeed = 1;
+        private const int DrawerDailyBill = 2;
+        private const int DrawerStatistics = 3;
+
+        [Fact]
+        public void FeedShowsAllTransactionsDayByDayAndOneCategorysWithItsGuideOrGoal()
+        {
+            using (var app = StartWithTransactions())
+            {
+                app.Run("tap @MenuButton");
+                app.Run("item @ls_drawer " + DrawerFeed);
+
+                Assert.Equal(new[] { Text.Current.Feed }, Shown("feedToolbar"));
+                Assert.Equal(new[] { "bus", "milk", "salary", "save", "old" }, Shown("comment_textview").OrderBy(c => c == "old").ThenBy(c => c));
+                Assert.Equal(new[] { Money(-32, true), Money(-40, true) }, Shown("transaction_card_summary_amount"));
+                Assert.Equal(new[] { Money(1228), Money(960) }, Shown("transaction_card_summary_balance"));
+                app.Run("back");
+
+                app.Run("tap @coinView:" + Coin("Groceries"));
+                Assert.Equal(new[] { "Groceries" }, Shown("feedToolbar"));
+                Assert.Equal(new[] { "milk", "old" }, Shown("comment_textview"));
+                Assert.Equal(new[] { Text.Current.RemoveTransactionHint }, Shown("guide_text"));
+                Assert.Empty(Shown("transaction_card_summary_amount"));
+                app.Run("back");
+
+                app.Run("tap @coinView:" + Coin("Bank account"));
+                Assert.Equal(new[] { Text.Current.EmptyAccount }, Shown("feedGuideTxt"));
+                app.Run("back");
+
+                app.Run("tap @coinView:" + Coin("Car"));
+                Assert.Equal(new[] { "save" }, Shown("comment_textview"));
+                Assert.Contains("20%", Shown("target_card_close_button").Single());
+            }
+        }
+
+        [Fact]
+        public void FeedNewsCardOpensItsLinkAndHidingItLeadsTheUnlicensedUserToThePitch()
+        {
+            using (var app = StartWithTransactions())
+            {
+                var news = AppHarness.Resolve<IPromoSnippetsRepository>().GetSnippets(new[] { FeedSnippetType.News }).Single();
+                app.Run("tap @BalanceValue");
+                Assert.Equal(new[] { news.Title }, Shown("feed_news_card_title_TextView"));
+
+                Assert.Contains("opened: " + news.ActionLink, app.Run("tap @feed_news_card_button_TextView"));
+
+                app.Run("tap @feed_news_card_close_button_ImageView");
+                app.Run("tap @btnPositiveAction");
+                Assert.IsType<EvdeRen.Droid.PremiumPitchActivityNew>(Phone.Top);
+                Assert.Equal((int)PremiumFromScreenEnum.Ads, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+                Assert.False(AppHarness.Resolve<IPromoSnippetsRepository>().Get(news.UId).Hidden);
+            }
+        }
+
+        [Fact]
+        public void MonthlyStatisticsShowCategoryAndTagPiesMonthByMonthAndTheFilterIsPremium()
+        {
+            using (var app = StartWithTransactions())
+            {
+                app.Run("tap @MenuButton");
+                app.Run("item @ls_drawer " + DrawerStatistics);
+
+                Assert.Equal(new[] { DateTime.Today.ToString("MMMM yyyy", Text.CurrentCultureInfo) }, Shown("month_title"));
+                Assert.Equal(new[] { Money(232) }, Shown("month_amount"));
+                Assert.Equal(new[] { "Car", "Groceries", "Transport" }, Shown("stat_cat_category"));
+                Assert.Equal(new[] { "86 %", "11 %", "3 %" }, Shown("stat_cat_percent"));
+
+                app.Run("menu @ab_menu_stat_mode");
+                Assert.Equal(new[] { "dairy", Text.Current.WithoutTags }, Shown("stat_cat_category"));
+
+                app.Run("tap @stat_button_inc");
+                Assert.Equal(new[] { Text.Current.WithoutTags }, Shown("stat_cat_category"));
+                app.Run("menu @ab_menu_stat_mode");
+                Assert.Equal(new[] { "Income" }, Shown("stat_cat_category"));
+                Assert.Equal(new[] { Money(500) }, Shown("month_amount"));
+
+                app.Run("tap @stat_button_exp");
+                app.Run("swipe @month_fragment_pager right");
+                Assert.Equal(new[] { DateTime.Today.AddMonths(-1).ToString("MMMM yyyy", Text.CurrentCultureInfo) }, Shown("month_title"));
+                Assert.Equal(new[] { Money(40) }, Shown("stat_color_amount"));
+                app.Run("swipe @month_fragment_pager left");
+
+                app.Run("item @month_categories_list 1");
+                Assert.Equal(new[] { "Groceries" }, Shown("toolbar"));
+                Assert.Equal(new[] { "dairy" }, Shown("stat_cat_category"));
+                app.Run("back");
+
+                app.Run("menu @ab_menu_filter");
+                Assert.IsType<EvdeRen.Droid.PremiumPitchActivityNew>(Phone.Top);
+                Assert.Equal((int)PremiumFromScreenEnum.Statistic, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+            }
+        }
+
+        [Fact]
+        public void DailyBillShowsADaysIncomeExpenseAndTransactionsPagingByDay()
+        {
+            using (var app = StartWithTransactions())
+            {
+                app.Run("tap @MenuButton");
+                app.Run("item @ls_drawer " + DrawerDailyBill);
+
+                Assert.Equal(new[] { Text.Current.SpendingsForDay }, Shown("toolbar"));
+                Assert.Equal(new[] { Money(268, true) }, Shown("textViewTotalAmountBill"));
+                Assert.Equal(new[] { Money(500, true) }, Shown("textViewIncomeAmountBill"));
+                Assert.Equal(new[] { Money(-232, true) }, Shown("textViewExpenseAmount"));
+                Assert.Equal(new[] { "Car", "Groceries", "Income", "Transport" }, Shown("textViewCategoryNameBillItem").OrderBy(n => n));
+
+                app.Run("swipe @daily_bill_pager right");
+                Assert.Equal(new[] { Money(-40, true) }, Shown("textViewTotalAmountBill"));
+                Assert.Empty(Shown("textViewIncomeAmountBill"));
+                Assert.Equal(new[] { "Groceries" }, Shown("textViewCategoryNameBillItem"));
+            }
+        }
+
+        // A returning user: past the welcome slides with the base categories (1000 in the wallet), today's
+        // salary, groceries (tagged) and bus fare, 200 put into a goal, and last month's groceries; the app
+        // then starts again on its main screen.
+        private static AppHarness StartWithTransactions()
+        {
+            var phone = AppHarness.NewFolder("phone");
+            using (var first = AppHarness.Start(phone))
+            {
+                first.Run("tap @skipBtn");
+                first.Run("tap \"Continue for free\"");
+                Phone.RunOnUi(() =>
+                {
+                    var categories = EvdeRen.Logic.IoCContainer.Container.Resolve<ICategoryUiController>();
+                    var transactions = EvdeRen.Logic.IoCContainer.Container.Resolve<ITransactionController>();
+                    categories.CreateBaseCategories("1000");
+                    var all = categories.GetAll(false);
+                    Category wallet = all.Single(c => c.Name == "Wallet"), groceries = all.Single(c => c.Name == "Groceries");
+                    var dairy = EvdeRen.Logic.IoCContainer.Container.Resolve<ITagController>().Create(all, "dairy", groceries.Uid);
+                    var goal = categories.Create(CategoryType.Goal, "Car", wallet.Icon, wallet.CurrencyId, "1000");
+                    transactions.Create(all.Single(c => c.Name == "Income"), wallet, "500", "500", "salary", DateTime.Today);
+                    transactions.Create(wallet, groceries, "25", "25", "milk", DateTime.Today, tags: new List<Tag> { dairy }, tagsOwnerUid: groceries.Uid);
+                    transactions.Create(wallet, all.Single(c => c.Name == "Transport"), "7", "7", "bus", DateTime.Today);
+                    transactions.Create(wallet, goal, "200", "200", "save", DateTime.Today);
+                    transactions.Create(wallet, groceries, "40", "40", "old", DateTime.Today.AddMonths(-1));
+                });
+            }
+            return AppHarness.Start(phone);
+        }
+
+        // The texts of the views with this id on the screen, in screen order.
+        private static List<string> Shown(string id)
+        {
+            return Regex.Matches(Phone.Dump(), "@" + id + " \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList();
+        }
+
+        // The index of the named category's coin among the coins on the main screen.
+        private static int Coin(string name)
+        {
+            return Shown("nameTextView").IndexOf(name);
+        }
+
+        private static string Money(decimal amount, bool signed = false)
+        {
+            var currency = AppHarness.Resolve<ICurrencyService>();
+            return signed ? currency.FormatMoneyWithSign(amount) : currency.FormatMoney(amount);
+        }
+    }
+}
