@@ -471,7 +471,7 @@ namespace Android.Views
         {
         }
 
-        public void ScrollTo(int x, int y)
+        public virtual void ScrollTo(int x, int y)
         {
             var oldX = ScrollX;
             var oldY = ScrollY;
