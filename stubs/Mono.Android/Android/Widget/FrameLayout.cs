@@ -62,24 +62,15 @@ namespace Android.Widget
             }
             if (e.Action == MotionEventActions.Move)
             {
-                ScrollTo(ScrollsHorizontally ? ScrollX + (int)(lastX - e.GetX()) : ScrollX,
-                    ScrollsVertically ? ScrollY + (int)(lastY - e.GetY()) : ScrollY);
+                var child = GetChildAt(0);
+                var maxX = Math.Max(0, (child?.MeasuredWidth ?? 0) - Width);
+                var maxY = Math.Max(0, (child?.MeasuredHeight ?? 0) - Height);
+                ScrollTo(ScrollsHorizontally ? Math.Clamp(ScrollX + (int)(lastX - e.GetX()), 0, maxX) : ScrollX,
+                    ScrollsVertically ? Math.Clamp(ScrollY + (int)(lastY - e.GetY()), 0, maxY) : ScrollY);
             }
             lastX = e.GetX();
             lastY = e.GetY();
             return true;
-        }
-
-        // A scroll view keeps its scroll within its child, as Android's do.
-        public override void ScrollTo(int x, int y)
-        {
-            if (ScrollsVertically || ScrollsHorizontally)
-            {
-                var child = GetChildAt(0);
-                x = Math.Clamp(x, 0, Math.Max(0, (child?.MeasuredWidth ?? 0) - Width));
-                y = Math.Clamp(y, 0, Math.Max(0, (child?.MeasuredHeight ?? 0) - Height));
-            }
-            base.ScrollTo(x, y);
         }
 
         protected override void MeasureChildWithMargins(View child, int parentWidthMeasureSpec, int widthUsed, int parentHeightMeasureSpec, int heightUsed)
