@@ -24,6 +24,8 @@ namespace Android.Headless
     public static partial class Phone
     {
         private const int LongPressMillis = 800;
+        private const int RetapMillis = 600;
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<View, System.Diagnostics.Stopwatch> lastTaps = new System.Runtime.CompilerServices.ConditionalWeakTable<View, System.Diagnostics.Stopwatch>();
         private static TextActionMode actionMode;
 
         static partial void GetViewService(string name, Context context, ref Java.Lang.Object service)
@@ -71,6 +73,9 @@ namespace Android.Headless
                 case "up":
                     Up();
                     return string.Empty;
+                case "link":
+                    Link(args[0], args[1]);
+                    return string.Empty;
                 default:
                     return null;
             }
@@ -100,9 +105,16 @@ namespace Android.Headless
             });
         }
 
+        // A view tapped again is tapped at a person's pace, RetapMillis after its last tap at the soonest.
         public static void Tap(string selector)
         {
             var view = Find(selector);
+            var lastTap = lastTaps.GetOrCreateValue(view);
+            if (lastTap.IsRunning && lastTap.ElapsedMilliseconds < RetapMillis)
+            {
+                Thread.Sleep(RetapMillis - (int)lastTap.ElapsedMilliseconds);
+            }
+            lastTap.Restart();
             RunOnUi(() =>
             {
                 if (!TouchInput.Gesture(Screen(), view, view))
@@ -279,6 +291,14 @@ namespace Android.Headless
                 Steps(TouchInput.StepCount, i => TouchInput.Stroke(toLeft, i));
                 RunOnUi(() => TouchInput.Up(null));
             }
+            WaitIdle();
+        }
+
+        // Follows a link of the page a web view shows (the page itself is not fetched).
+        public static void Link(string selector, string url)
+        {
+            var web = Find(selector) as WebView ?? throw new InvalidOperationException(selector + " is no web view");
+            RunOnUi(() => web.FollowLink(url));
             WaitIdle();
         }
 

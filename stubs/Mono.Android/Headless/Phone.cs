@@ -30,7 +30,6 @@ namespace Android.Headless
     public static partial class Phone
     {
         private const int QuietMillis = 30;
-        private const int TimerQuietMillis = 1100;
         private const int IdleTimeoutMillis = 30000;
         private const long DelayHorizonMillis = 10000;
         private const string SmsReceived = "android.provider.Telephony.SMS_RECEIVED";
@@ -47,10 +46,6 @@ namespace Android.Headless
         private static readonly List<string> notices = new List<string>();
         private static UiQueue queue;
         private static BackgroundWork background;
-
-        // The timers running when the phone last settled: more now means the app has just set one (maybe in
-        // the command that is being waited for).
-        private static long settledTimers;
 
         // The app's assembly, given to Start.
         public static Assembly App { get; private set; }
@@ -83,8 +78,8 @@ namespace Android.Headless
 
         internal static RemoteViews WidgetViews { get; set; }
 
-        // Starts the app: its [Application] class, then its launcher activity; smsFile holds the inbox,
-        // one message a line as FROM<TAB>TEXT, oldest first.
+        // Starts the app: its [Application] class, then its launcher activity; smsFile, when given, becomes the
+        // inbox, one message a line as FROM<TAB>TEXT, oldest first (else the inbox kept in the data folder stays).
         public static void Start(Assembly app, string dataDir, string smsFile = null)
         {
             App = app;
@@ -96,10 +91,13 @@ namespace Android.Headless
             {
                 var lines = File.ReadAllLines(smsFile).Where(l => l.Contains('\t')).ToList();
                 var now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-                for (var n = 0; n < lines.Count; n++)
+                File.WriteAllLines(InboxFile, lines.Select((line, n) => (now - (lines.Count - n) * 60000L) + "\t" + line));
+            }
+            if (File.Exists(InboxFile))
+            {
+                foreach (var parts in File.ReadAllLines(InboxFile).Select(line => line.Split('\t', 3)))
                 {
-                    var parts = lines[n].Split('\t', 2);
-                    inbox.Add(new InboxMessage(inbox.Count + 1, parts[0], parts[1], now - (lines.Count - n) * 60000L));
+                    inbox.Add(new InboxMessage(inbox.Count + 1, parts[1], parts[2], long.Parse(parts[0])));
                 }
             }
             queue = new UiQueue(Crashed);
@@ -191,9 +189,9 @@ namespace Android.Headless
             return result;
         }
 
-        // Returns when the UI queue is empty and the app's background work has settled for a quiet
-        // moment (while a timer the app has just set may still fire, over a second), laying out windows that asked for it
-        // and running due delayed posts meanwhile.
+        // Returns when the UI queue is empty and the app's background work (a timer it has just set to fire within
+        // a second or so included) has settled for a quiet moment, laying out windows that asked for it and running
+        // due delayed posts meanwhile.
         public static void WaitIdle()
         {
             if (queue == null || queue.IsUiThread)
@@ -215,8 +213,7 @@ namespace Android.Headless
                     {
                         quietSince = watch.ElapsedMilliseconds;
                     }
-                    var quiet = Timer.ActiveCount > settledTimers ? TimerQuietMillis : QuietMillis;
-                    if (watch.ElapsedMilliseconds - quietSince >= quiet)
+                    if (watch.ElapsedMilliseconds - quietSince >= QuietMillis)
                     {
                         if (RunOnUi(Frame))
                         {
@@ -225,7 +222,6 @@ namespace Android.Headless
                         }
                         if (!queue.ReleaseDelayed(horizon))
                         {
-                            settledTimers = Timer.ActiveCount;
                             return;
                         }
                         quietSince = -1;
@@ -295,6 +291,7 @@ namespace Android.Headless
                 lock (inbox)
                 {
                     inbox.Add(message);
+                    File.AppendAllLines(InboxFile, new[] { message.Date + "\t" + from + "\t" + text });
                 }
                 var extras = new Bundle();
                 extras.Put("messages", new[] { new SmsMessage(message.From, message.Text, message.Date) });
@@ -497,6 +494,9 @@ namespace Android.Headless
             Directory.CreateDirectory(path);
             return path;
         }
+
+        // The inbox as the phone keeps it in its data folder, one message a line as DATE<TAB>FROM<TAB>TEXT.
+        private static string InboxFile => Path.Combine(Application.DataFolder, "sms-inbox");
 
         internal static IEnumerable<InboxMessage> Inbox()
         {
@@ -807,7 +807,8 @@ namespace Android.Headless
             var attachment = intent.Extras?.Get(Intent.ExtraStream)?.ToString();
             return "mail: to=" + (to is string[] addresses ? string.Join(",", addresses) : to)
                 + " subject=" + intent.GetStringExtra(Intent.ExtraSubject)
-                + " attachment=" + (attachment != null && attachment.StartsWith("file://") ? attachment.Substring(7) : attachment);
+                + " attachment=" + (attachment != null && attachment.StartsWith("file://") ? attachment.Substring(7) : attachment)
+                + " text=" + intent.GetStringExtra(Intent.ExtraText);
         }
 
         private static string Describe(Intent intent)
