@@ -23,6 +23,7 @@ namespace EvdeRen.Tests.Jobs
         private const int DrawerFeed = 1;
         private const int DrawerDailyBill = 2;
         private const int DrawerStatistics = 3;
+        private const int DrawerHistory = 4;
 
         [Fact]
         public void FeedShowsAllTransactionsDayByDayAndOneCategorysWithItsGuideOrGoal()
@@ -110,6 +111,34 @@ namespace EvdeRen.Tests.Jobs
                 app.Run("menu @ab_menu_filter");
                 Assert.IsType<EvdeRen.Droid.PremiumPitchActivityNew>(Phone.Top);
                 Assert.Equal((int)PremiumFromScreenEnum.Statistic, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+            }
+        }
+
+        [Fact]
+        public void HistoryShowsTheYearsMonthlyMaxAverageAndMinAndItsPremiumTabsLeadToThePitch()
+        {
+            using (var app = StartWithTransactions())
+            {
+                app.Run("tap @MenuButton");
+                app.Run("item @ls_drawer " + DrawerHistory);
+                Assert.Equal(new[] { Text.Current.SpendingsHistory }, Shown("toolbar_layout"));
+
+                // This year's months: last month's 40 of groceries and this month's 232 (salary 500 only this
+                // month); in January last month lies in the year before.
+                var twoMonths = DateTime.Today.Month > 1;
+                var currency = AppHarness.Resolve<ICurrencyService>();
+                Func<decimal[], string[]> values = amounts => amounts.Select(a => currency.FormatMoneyWithoutCurrency(a)).ToArray();
+                Assert.Equal(values(twoMonths ? new[] { 500m, 250m, 0m } : new[] { 500m, 500m, 500m }), Shown("(?:max|avg|min)_income_value"));
+                Assert.Equal(values(twoMonths ? new[] { 232m, 136m, 40m } : new[] { 232m, 232m, 232m }), Shown("(?:max|avg|min)_expenses_value"));
+
+                foreach (var tab in new[] { "INCOMES", "EXPENSES" })
+                {
+                    app.Run("tap \"" + tab + "\"");
+                    Assert.IsType<EvdeRen.Droid.PremiumPitchActivityNew>(Phone.Top);
+                    Assert.Equal((int)PremiumFromScreenEnum.StatsDetail, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+                    app.Run("back");
+                    Assert.Contains("TextView \"" + Text.Current.Statistics + "\" selected", Phone.Dump());
+                }
             }
         }
 
