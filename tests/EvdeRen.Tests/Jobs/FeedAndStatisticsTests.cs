@@ -164,8 +164,8 @@ namespace EvdeRen.Tests.Jobs
         }
 
         // A returning user: past the welcome slides with the base categories (1000 in the wallet), today's
-        // salary, groceries (tagged) and bus fare, 200 put into a goal, and last month's groceries; the app
-        // then starts again on its main screen.
+        // salary, groceries (tagged) and bus fare, 200 put into a goal, and last month's groceries at noon; the
+        // app then starts again on its main screen.
         private static AppHarness StartWithTransactions()
         {
             var phone = AppHarness.NewFolder("phone");
@@ -186,7 +186,7 @@ namespace EvdeRen.Tests.Jobs
                     transactions.Create(wallet, groceries, "25", "25", "milk", DateTime.Today, tags: new List<Tag> { dairy }, tagsOwnerUid: groceries.Uid);
                     transactions.Create(wallet, all.Single(c => c.Name == "Transport"), "7", "7", "bus", DateTime.Today);
                     transactions.Create(wallet, goal, "200", "200", "save", DateTime.Today);
-                    transactions.Create(wallet, groceries, "40", "40", "old", DateTime.Today.AddMonths(-1));
+                    transactions.Create(wallet, groceries, "40", "40", "old", DateTime.Today.AddMonths(-1).AddHours(12));
                 });
             }
             return AppHarness.Start(phone);

@@ -112,11 +112,11 @@ namespace EvdeRen.Data
             return Query("SELECT * FROM [Transaction] WHERE [Timestamp] > ?" + OrderByDate, timestamp);
         }
 
-        // Today when there is no transaction yet.
+        // The day of the earliest transaction (the daily bills and periods start at its beginning); today when there is none yet.
         public DateTime GetEarliestTransactionDate()
         {
             var date = dbManager.ExecuteScalar<DateTime>("SELECT MIN([Date]) FROM [Transaction] WHERE " + Sql.NotDeleted);
-            return date == DateTime.MinValue ? dateTimeService.Now.Date : date;
+            return date == DateTime.MinValue ? dateTimeService.Now.Date : date.Date;
         }
 
         // The day of the earliest one: the feed's and statistics' periods start at a day's beginning.
