@@ -322,7 +322,8 @@ namespace Android.Headless
             WaitIdle();
         }
 
-        // Presses the toolbar's navigation button: a drawer toggle's, else "home" of the options menu.
+        // Presses the toolbar's navigation button: a drawer toggle's, else "home" of the options menu, which goes up
+        // to the parent activity when the app leaves it unhandled.
         public static void Up()
         {
             RunOnUi(() =>
@@ -334,7 +335,11 @@ namespace Android.Headless
                     toolbar.NavigationAction();
                     return;
                 }
-                SelectOption(activity, new MenuBuilder(activity).Add(Android.Resource.Id.Home, "home", true));
+                var compat = activity as AppCompatActivity;
+                if (!SelectOption(activity, new MenuBuilder(activity).Add(Android.Resource.Id.Home, "home", true)) && compat?.SupportActionBar?.HomeAsUp == true)
+                {
+                    compat.OnSupportNavigateUp();
+                }
             });
             WaitIdle();
         }
@@ -633,12 +638,9 @@ namespace Android.Headless
             return menu;
         }
 
-        private static void SelectOption(Activity activity, IMenuItem item)
+        private static bool SelectOption(Activity activity, IMenuItem item)
         {
-            if (!activity.OnOptionsItemSelected(item))
-            {
-                MenuFragments(activity).Any(f => f.OnOptionsItemSelected(item));
-            }
+            return activity.OnOptionsItemSelected(item) || MenuFragments(activity).Any(f => f.OnOptionsItemSelected(item));
         }
 
         private static IEnumerable<Android.Support.V4.App.Fragment> MenuFragments(Activity activity)

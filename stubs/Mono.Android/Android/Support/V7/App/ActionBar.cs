@@ -20,6 +20,8 @@ namespace Android.Support.V7.App
 
         internal Toolbar Toolbar { get; }
 
+        internal bool HomeAsUp { get; private set; }
+
         public string Title
         {
             get => Toolbar.Title;
@@ -28,6 +30,7 @@ namespace Android.Support.V7.App
 
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
         {
+            HomeAsUp = showHomeAsUp;
         }
 
         public void SetHomeButtonEnabled(bool enabled)
