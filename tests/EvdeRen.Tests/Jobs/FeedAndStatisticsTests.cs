@@ -139,6 +139,9 @@ namespace EvdeRen.Tests.Jobs
                     app.Run("back");
                     Assert.Contains("TextView \"" + Text.Current.Statistics + "\" selected", Phone.Dump());
                 }
+
+                app.Run("up");
+                Assert.IsType<EvdeRen.Droid.MainScreenActivity>(Phone.Top);
             }
         }
 
