@@ -24,6 +24,7 @@ namespace EvdeRen.Tests.Jobs
         private const int DrawerDailyBill = 2;
         private const int DrawerStatistics = 3;
         private const int DrawerHistory = 4;
+        private const int DrawerSettings = 6;
 
         [Fact]
         public void FeedShowsAllTransactionsDayByDayAndOneCategorysWithItsGuideOrGoal()
@@ -57,7 +58,7 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void FeedNewsCardOpensItsLinkAndHidingItLeadsTheUnlicensedUserToThePitch()
+        public void FeedNewsCardOpensItsLinkAndHidingItOrAllBankOffersLeadsTheUnlicensedUserToThePitch()
         {
             using (var app = StartWithTransactions())
             {
@@ -72,6 +73,15 @@ namespace EvdeRen.Tests.Jobs
                 Assert.IsType<EvdeRen.Droid.PremiumPitchActivityNew>(Phone.Top);
                 Assert.Equal((int)PremiumFromScreenEnum.Ads, Phone.Top.Intent.GetIntExtra("from_screen", -1));
                 Assert.False(AppHarness.Resolve<IPromoSnippetsRepository>().Get(news.UId).Hidden);
+                app.Run("back");
+                app.Run("back");
+
+                app.Run("tap @MenuButton");
+                app.Run("item @ls_drawer " + DrawerSettings);
+                app.Run("tap @SettingsRowAdvertisement");
+                Assert.IsType<EvdeRen.Droid.PremiumPitchActivityNew>(Phone.Top);
+                Assert.Equal((int)PremiumFromScreenEnum.Settings, Phone.Top.Intent.GetIntExtra("from_screen", -1));
+                Assert.False(AppHarness.Resolve<ISettingsService>().HideAds);
             }
         }
 
