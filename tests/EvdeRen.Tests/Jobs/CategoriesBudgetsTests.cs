@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Android.Headless;
 using EvdeRen.Data;
@@ -16,6 +17,54 @@ namespace EvdeRen.Tests.Jobs
     // J18–J24: categories, budgets and currency; then the budget and currency-rate rules they rest on.
     public class CategoriesBudgetsTests
     {
+        private const string Lrm = "\u200E";
+
+        // Runs driver commands as the user gives them; none may fail or crash the app. Returns the last screen.
+        private static string Run(AppHarness app, params string[] commands)
+        {
+            var screen = string.Empty;
+            foreach (var command in commands)
+            {
+                screen = app.Run(command);
+                Assert.False(screen.Contains("error:") || screen.Contains("crash"), command + "\n" + screen);
+            }
+            return screen;
+        }
+
+        // The first start: welcome slides, starting balances (wallet 100 USD, the default coins), the tutorial's
+        // hint, the e-mail offer and the premium pitch closed.
+        private static AppHarness StartOnMainScreen(string phoneData = null)
+        {
+            var app = AppHarness.Start(phoneData);
+            try
+            {
+                var screen = Run(app, "tap @skipBtn", "tap \"Continue for free\"", "type @pocket_edit_amount 100", "tap @doneBtn",
+                    "tap \"Got it\"", "tap @homeAsUp", "tap @closeButton");
+                Assert.StartsWith("activity: MainScreenActivity", screen);
+                return app;
+            }
+            catch
+            {
+                app.Dispose();
+                throw;
+            }
+        }
+
+        // The text the first view with that id shows on the screen (empty when none).
+        private static string Shown(string screen, string id)
+        {
+            var line = screen.Split('\n').First(l => l.Contains(id + " ") || l.EndsWith(id));
+            var i = line.IndexOf('"');
+            return i < 0 ? string.Empty : line.Substring(i + 1, line.LastIndexOf('"') - i - 1);
+        }
+
+        // A coin's amount and limit as the main screen shows them.
+        private static string Coin(string screen, string name)
+        {
+            var rest = screen.Substring(screen.IndexOf("@nameTextView \"" + name + "\"", StringComparison.Ordinal));
+            return Shown(rest, "@amountTxt") + " / " + Shown(rest, "@amountDownTxt");
+        }
+
         private static Category Category(string name)
         {
             return Phone.RunOnUi(() => AppHarness.Resolve<ICategoryUiController>().GetAll(false).Single(c => c.Name == name));
@@ -26,12 +75,159 @@ namespace EvdeRen.Tests.Jobs
             return ((CurrencyRateService)AppHarness.Resolve<ICurrencyRateService>()).GetRates()[currencyId];
         }
 
+        // The virtual transactions that set an account's balance.
+        private static List<Transaction> Opening(string accountUid)
+        {
+            return Phone.RunOnUi(() => AppHarness.Resolve<ITransactionService>().GetAll(false).Where(t => t.Virtual && t.DestinationUidVer2 == accountUid).ToList());
+        }
+
         private static void Spend(string from, string to, string amount, DateTime date)
         {
             var source = Category(from);
             var destination = Category(to);
             Phone.RunOnUi(() => Assert.NotNull(AppHarness.Resolve<ITransactionController>().Create(source, destination, amount, amount, string.Empty, date)));
             Phone.WaitIdle();
+        }
+
+        [Fact]
+        public void J18CreateCategoriesRefusingAnEmptyNameAndPastTheFreeLimit()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Run(app, "tap @buttonAdd:0"));
+                Run(app, "back", "tap @buttonAdd:2");
+                Assert.Contains("@dialogContent \"No name\"", Run(app, "tap @toolbarEditCategoryDoneBtn"));
+                Run(app, "tap @btnPositiveAction", "tap @toolbarEditCategoryHomeBtn");
+
+                Run(app, "tap @buttonAdd:1", "tap @selectIconBtn", "item @iconsList 0", "tap @currencyRow", "tap \"EUR\"",
+                    "type @nameEditText Euro cash", "type @amountEditText 50", "tap @considerInBalanceRow", "tap @toolbarEditCategoryDoneBtn");
+                var screen = Run(app, "tap @buttonAdd:2", "type @nameEditText Trips", "type @amountEditText 250", "tap @toolbarEditCategoryDoneBtn");
+
+                Assert.Equal(" 50" + Lrm + " € / ", Coin(screen, "Euro cash"));
+                Assert.Equal("$" + Lrm + " 0 /  250", Coin(screen, "Trips"));
+                Assert.Equal("$" + Lrm + " 100", Shown(screen, "@BalanceValue"));
+                Assert.Equal("$" + Lrm + " 250", Shown(screen, "@PlanValue"));
+                var euro = Category("Euro cash");
+                Assert.True(euro.CategoryType == CategoryType.Account && euro.CurrencyId == "EUR" && euro.ExceptFromBalance && euro.Icon == "Airplane");
+                var opening = Opening(euro.Uid).Single();
+                Assert.True(opening.Virtual && opening.DestinationAmount == 50m);
+                Assert.Equal(250m, Category("Trips").LimitAmount);
+            }
+        }
+
+        [Fact]
+        public void J19EditANameALimitAndABalanceInEditMode()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                Run(app, "longtap \"Groceries\"", "tap @amountTxt:3", "type @nameEditText Food", "type @amountEditText 300", "tap @toolbarEditCategoryDoneBtn");
+                Assert.Equal("Edit account", Shown(Run(app, "tap @amountTxt:1"), "@titleTextView"));
+                var screen = Run(app, "type @amountEditText 80", "tap @toolbarEditCategoryDoneBtn", "tap @done_btn");
+
+                Assert.Equal("$" + Lrm + " 0 /  300", Coin(screen, "Food"));
+                Assert.Equal("$" + Lrm + " 80", Shown(screen, "@BalanceValue"));
+                Assert.Equal(new[] { 100m, -20m }, Opening(Category("Wallet").Uid).OrderBy(t => t.CreatedTimestamp).Select(t => t.DestinationAmount));
+            }
+        }
+
+        [Fact]
+        public void J20DeleteACategoryWithItsTransactionsOrOnlyTheIconAndReturnAGoalsSavings()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                Spend("Wallet", "Groceries", "30", DateTime.Now);
+                Spend("Wallet", "Transport", "20", DateTime.Now);
+                Phone.RunOnUi(() => AppHarness.Resolve<ICategoryUiController>().Create(CategoryType.Goal, "Bike", "Bicycle", "USD", "500"));
+                Spend("Wallet", "Bike", "10", DateTime.Now);
+
+                var screen = Run(app, "longtap \"Groceries\"", "tap @deleteButton:3");
+                Assert.Contains("\"Delete Groceries?\"", screen);
+                Run(app, "tap \"DELETE WITH ALL TRANSACTIONS\"", "tap @deleteButton:4");
+                Run(app, "tap \"DELETE ONLY THE CATEGORY\"");
+                screen = Run(app, "tap @deleteButton:8");
+                Assert.Contains("\"Return what Bike has accumulated?\"", screen);
+                screen = Run(app, "tap \"YES\"", "tap @done_btn");
+
+                Assert.DoesNotContain("\"Groceries\"", screen);
+                Assert.DoesNotContain("\"Transport\"", screen);
+                Assert.DoesNotContain("\"Bike\"", screen);
+                // 100 less the 20 of Transport, whose transaction stays; the groceries and the savings came back.
+                Assert.Equal("$" + Lrm + " 80", Shown(screen, "@BalanceValue"));
+                var left = Phone.RunOnUi(() => AppHarness.Resolve<ITransactionService>().GetAll(false).Where(t => !t.Virtual).ToList());
+                Assert.Equal(new[] { 20m }, left.Select(t => t.SourceAmount));
+                Assert.True(Category("Eating out").Order == 0 && Category("Shopping").Order == 1);
+            }
+        }
+
+        [Fact]
+        public void J21RearrangedCoinsKeepTheirOrderAfterARestart()
+        {
+            var phoneData = AppHarness.NewFolder("phone");
+            using (var app = StartOnMainScreen(phoneData))
+            {
+                Run(app, "longtap \"Groceries\"", "drag @amountTxt:3 @amountTxt:5 hold", "tap @done_btn");
+            }
+            using (var app = AppHarness.Start(phoneData))
+            {
+                var screen = Phone.Dump();
+                Assert.True(screen.IndexOf("\"Transport\"") < screen.IndexOf("\"Groceries\"") && screen.IndexOf("\"Groceries\"") < screen.IndexOf("\"Shopping\""));
+                Assert.Equal(2, Category("Groceries").Order);
+            }
+        }
+
+        [Fact]
+        public void J22BudgetShowsSpentAndRestWhilePeriodSettingsNeedPremium()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                Run(app, "longtap \"Groceries\"", "tap @amountTxt:3", "type @amountEditText 300", "tap @toolbarEditCategoryDoneBtn", "tap @done_btn");
+                var screen = Run(app, "drag @coinView:1 @coinView:3", "tap @fourBtn", "tap @zeroBtn", "tap @btnYes");
+                Assert.Equal("$" + Lrm + " 40 /  300", Coin(screen, "Groceries"));
+                Assert.Equal("$" + Lrm + " 40", Shown(screen, "@ExpenseValue"));
+                Assert.Equal("$" + Lrm + " 260", Shown(screen, "@PlanValue"));
+
+                Run(app, "tap @MenuButton", "tap \"Settings\"");
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Run(app, "tap @SettingsRowBudgetPeriod"));
+                Run(app, "back");
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Run(app, "tap @SettingsRowBudgetStartDate"));
+                screen = Run(app, "back", "tap @SettingsRowBudget", "back");
+
+                Assert.Equal("$" + Lrm + " 40 / ", Coin(screen, "Groceries"));
+                Assert.Equal(DurationOfPeriod.Month, AppHarness.Resolve<ISettingsService>().DurationOfPeriod);
+            }
+        }
+
+        [Fact]
+        public void J23MainCurrencyChangeRescalesTheAmountsAndRefreshesTheMainScreen()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                var screen = Run(app, "tap @MenuButton", "tap \"Settings\"", "tap @SettingsRowCurrency", "tap \"EUR\"");
+                Assert.Contains("\"Euro (EUR)\"", screen);
+                screen = Run(app, "back");
+
+                Assert.Equal(" 92" + Lrm + " €", Shown(screen, "@BalanceValue"));
+                Assert.Equal("EUR", AppHarness.Resolve<ICurrencyService>().DefaultCurrencyCode);
+                var opening = Phone.RunOnUi(() => AppHarness.Resolve<ITransactionService>().GetAll(false).Single());
+                Assert.Equal(92.4m, opening.DefaultAmount);
+            }
+        }
+
+        [Fact]
+        public void J24RatesFetchedOnTheFirstStartAreStoredAndConvert()
+        {
+            var phoneData = AppHarness.NewFolder("phone");
+            using (var app = StartOnMainScreen(phoneData))
+            {
+                Assert.Equal(0.924m, Rate("EUR"));
+            }
+            using (var app = AppHarness.Start(phoneData))
+            {
+                decimal stored;
+                Assert.True(AppHarness.Resolve<ISettingsService>().TryGetCurrency("EUR", out stored));
+                Assert.Equal(0.924m, stored);
+                Assert.Equal(100m, AppHarness.Resolve<ICurrencyService>().ConvertToDefault(92.4m, "EUR"));
+            }
         }
 
         [Fact]
