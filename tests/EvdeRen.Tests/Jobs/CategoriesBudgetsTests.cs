@@ -10,6 +10,7 @@ using Evderen.Logic.Transactions.Interfaces;
 using Evderen.Services.CommonLogic.Budgeting;
 using Evderen.Services.CommonLogic.Currencies;
 using Evderen.Services.CommonLogic.Enums;
+using Logic.Categories;
 using Xunit;
 
 namespace EvdeRen.Tests.Jobs
@@ -99,7 +100,9 @@ namespace EvdeRen.Tests.Jobs
                 Assert.Contains("@dialogContent \"No name\"", Run(app, "tap @toolbarEditCategoryDoneBtn"));
                 Run(app, "tap @btnPositiveAction", "tap @toolbarEditCategoryHomeBtn");
 
-                Run(app, "tap @buttonAdd:1", "tap @selectIconBtn", "item @iconsList 0", "tap @currencyRow", "tap \"EUR\"",
+                // A debt account is premium: the type row shows the pitch.
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Run(app, "tap @buttonAdd:1", "tap @categoryTypeRow"));
+                Run(app, "back", "tap @selectIconBtn", "item @iconsList 0", "tap @currencyRow", "tap \"EUR\"",
                     "type @nameEditText Euro cash", "type @amountEditText 50", "tap @considerInBalanceRow", "tap @toolbarEditCategoryDoneBtn");
                 var screen = Run(app, "tap @buttonAdd:2", "type @nameEditText Trips", "type @amountEditText 250", "tap @toolbarEditCategoryDoneBtn");
 
@@ -112,21 +115,28 @@ namespace EvdeRen.Tests.Jobs
                 var opening = Opening(euro.Uid).Single();
                 Assert.True(opening.Virtual && opening.DestinationAmount == 50m);
                 Assert.Equal(250m, Category("Trips").LimitAmount);
+
+                // A coin dropped on "+" makes the new category the destination of a transaction from that coin.
+                screen = Run(app, "drag @coinView:1 @buttonAdd:2", "type @nameEditText Books", "tap @toolbarEditCategoryDoneBtn");
+                Assert.StartsWith("activity: AddTransactionActivity", screen);
+                Assert.Equal("Wallet", Shown(screen, "@txtSourceCategory"));
+                Assert.Equal("Books", Shown(screen, "@txtDestinationCategory"));
             }
         }
 
         [Fact]
-        public void J19EditANameALimitAndABalanceInEditMode()
+        public void J19EditANameAnIconALimitAndABalanceInEditMode()
         {
             using (var app = StartOnMainScreen())
             {
-                Run(app, "longtap \"Groceries\"", "tap @amountTxt:3", "type @nameEditText Food", "type @amountEditText 300", "tap @toolbarEditCategoryDoneBtn");
+                Run(app, "longtap \"Groceries\"", "tap @amountTxt:3", "tap @selectIconBtn", "item @iconsList 5", "type @nameEditText Food", "type @amountEditText 300", "tap @toolbarEditCategoryDoneBtn");
                 Assert.Equal("Edit account", Shown(Run(app, "tap @amountTxt:1"), "@titleTextView"));
                 var screen = Run(app, "type @amountEditText 80", "tap @toolbarEditCategoryDoneBtn", "tap @done_btn");
 
                 Assert.Equal("$" + Lrm + " 0 /  300", Coin(screen, "Food"));
                 Assert.Equal("$" + Lrm + " 80", Shown(screen, "@BalanceValue"));
                 Assert.Equal(new[] { 100m, -20m }, Opening(Category("Wallet").Uid).OrderBy(t => t.CreatedTimestamp).Select(t => t.DestinationAmount));
+                Assert.Equal("Bars", Category("Food").Icon);
             }
         }
 
@@ -227,6 +237,48 @@ namespace EvdeRen.Tests.Jobs
                 Assert.True(AppHarness.Resolve<ISettingsService>().TryGetCurrency("EUR", out stored));
                 Assert.Equal(0.924m, stored);
                 Assert.Equal(100m, AppHarness.Resolve<ICurrencyService>().ConvertToDefault(92.4m, "EUR"));
+            }
+        }
+
+        [Fact]
+        public void ANewCategoryNeedsANameAndAValidLimitWhileABalanceMayBeNegative()
+        {
+            using (var app = AppHarness.Start())
+            {
+                var categories = AppHarness.Resolve<ICategoryUiController>();
+                var errors = new List<string>();
+                Phone.RunOnUi(() =>
+                {
+                    Assert.Null(categories.Create(CategoryType.Expense, " ", "Books", "USD", "10", errorCallback: errors.Add));
+                    Assert.Null(categories.Create(CategoryType.Expense, "Books", "Books", "USD", "-10", errorCallback: errors.Add));
+                    Assert.Null(categories.Create(CategoryType.Income, "Bonus", "Salary", "USD", "ten", errorCallback: errors.Add));
+                    Assert.NotNull(categories.Create(CategoryType.Account, "Credit card", "Card", "USD", "-30", errorCallback: errors.Add));
+                });
+
+                Assert.Equal(new[] { "No name", "The amount can't be negative", "Wrong amount" }, errors);
+                Assert.Equal(new[] { "Credit card" }, Phone.RunOnUi(() => categories.GetAll(false).Select(c => c.Name)));
+                Assert.Equal(-30m, Opening(Category("Credit card").Uid).Single().DestinationAmount);
+            }
+        }
+
+        [Fact]
+        public void GoalsCountAgainstTheTenFreeExpensesAndADeletedOneFreesItsPlace()
+        {
+            using (var app = AppHarness.Start())
+            {
+                var categories = AppHarness.Resolve<ICategoryUiController>();
+                var limits = AppHarness.Resolve<ICategoryLimitsFactory>().FromType(CategoryType.Expense);
+                Phone.RunOnUi(() =>
+                {
+                    categories.CreateBaseCategories("100");
+                    categories.Create(CategoryType.Expense, "Books", "Books", "USD", "0");
+                    categories.Create(CategoryType.Expense, "Pets", "Pets", "USD", "0");
+                    Assert.True(limits.CanAddCategory());
+                    categories.Create(CategoryType.Goal, "Bike", "Bicycle", "USD", "500");
+                    Assert.False(limits.CanAddCategory());
+                    categories.Delete(categories.GetAll(false).Single(c => c.Name == "Pets"), false);
+                    Assert.True(limits.CanAddCategory());
+                });
             }
         }
 
