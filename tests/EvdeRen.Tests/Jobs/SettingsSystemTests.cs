@@ -1,0 +1,372 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Android.Headless;
+using Android.Widget;
+using EvdeRen.Data;
+using EvdeRen.Data.Transactions.RepeatingTransactions;
+using EvdeRen.Logic;
+using EvdeRen.Logic.Categories;
+using Evderen.Services.CommonLogic.Enums;
+using Xunit;
+
+namespace EvdeRen.Tests.Jobs
+{
+    // Passcode, settings, language, reminders, push, widget, debug dump and the day change (J40–J45, J49–J51,
+    // J56, J57), as the user or Android drives them.
+    public class SettingsSystemTests : IClassFixture<SettingsSystemTests.FirstStart>
+    {
+        private const string PitchPattern = "^activity: PremiumPitchActivity(New)?\r?\n";
+
+        private readonly FirstStart firstStart;
+
+        public SettingsSystemTests(FirstStart firstStart)
+        {
+            this.firstStart = firstStart;
+        }
+
+        [Fact]
+        public void PasscodeIsSetWithItsConfirmationAndTurnedOffWithTheCurrentCode()
+        {
+            using (StartOnMainScreen())
+            {
+                var settings = AppHarness.Resolve<ISettingsService>();
+                OpenSettings();
+                Phone.Tap("@SettingsRowPasscode");
+                EnterCode("1234");
+                EnterCode("1235");
+                Assert.Equal("The passcodes differ", Header());
+                EnterCode("1234");
+                EnterCode("1234");
+                Assert.StartsWith("activity: SettingsActivity", Phone.Dump());
+                Assert.Equal("1234", settings.PasscodeValue);
+
+                Phone.Tap("@SettingsRowPasscodeDelay");
+                Assert.True(settings.PasscodeDelayEnabled);
+
+                Phone.Tap("@SettingsRowPasscode");
+                EnterCode("9999");
+                Assert.Equal("Wrong passcode", Header());
+                EnterCode("1234");
+                Assert.Equal(string.Empty, settings.PasscodeValue);
+                Assert.False(settings.PasscodeDelayEnabled);
+                Assert.DoesNotContain("Passcode delay", Phone.Dump());
+            }
+        }
+
+        [Fact]
+        public void ComingBackAfterTheDelayAsksForThePasscodeAndBackCannotSkipIt()
+        {
+            using (StartOnMainScreen())
+            {
+                var settings = AppHarness.Resolve<ISettingsService>();
+                settings.PasscodeValue = "1234";
+                settings.PasscodeDelayEnabled = true;
+                Phone.Home();
+                Phone.Return();
+                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
+
+                Phone.Home();
+                settings.EnteringBackgroundDate = DateTime.UtcNow.AddSeconds(-settings.PasscodeDelaySeconds - 20);
+                Phone.Return();
+                Phone.Back();
+                Assert.StartsWith("activity: PasscodeActivity", Phone.Dump());
+                EnterCode("4321");
+                Assert.Equal("Wrong passcode", Header());
+                EnterCode("1234");
+                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
+            }
+        }
+
+        [Fact]
+        public void ExportAndBankOffersSendAnUnlicensedUserToThePitch()
+        {
+            using (StartOnMainScreen())
+            {
+                OpenSettings();
+                Phone.Tap("@SettingsRowExport");
+                Assert.Matches(PitchPattern, Phone.Dump());
+                Phone.Back();
+                Phone.Tap("@SettingsRowAdvertisement");
+                Assert.Matches(PitchPattern, Phone.Dump());
+                Assert.False(AppHarness.Resolve<ISettingsService>().HideAds);
+            }
+        }
+
+        [Fact]
+        public void TogglesTurnOffRemindersSoundsAndExpenseColours()
+        {
+            using (StartOnMainScreen())
+            {
+                RecordExpense("Wallet", "Groceries", "50");
+                Assert.Contains("sound: transaction_save_sound", Phone.Dump());
+                Assert.NotEmpty(Phone.Alarms);
+                Assert.Contains(ExpenseColours(), c => c != ExpenseColor.None);
+
+                OpenSettings();
+                Phone.Tap("@SettingsRowNotifications");
+                Phone.Tap("@SettingsRowSounds");
+                Phone.Tap("@SettingsRowColoredExpenses");
+                Phone.Back();
+                Assert.Empty(Phone.Alarms);
+                Assert.All(ExpenseColours(), c => Assert.Equal(ExpenseColor.None, c));
+                RecordExpense("Wallet", "Groceries", "20");
+                Assert.DoesNotContain("sound:", Phone.Dump());
+            }
+        }
+
+        [Fact]
+        public void ADayWithExpensesGetsTheDailyBillNextNoonUnlessDailyReportsAreOff()
+        {
+            using (StartOnMainScreen())
+            {
+                RecordExpense("Wallet", "Groceries", "50");
+                Assert.StartsWith("Yesterday you spent", ReminderAtNoonTomorrow());
+
+                OpenSettings();
+                Phone.Tap("@SettingsRowDailyReports");
+                Phone.Back();
+                Assert.Equal("Record today's expenses", ReminderAtNoonTomorrow());
+            }
+        }
+
+        [Fact]
+        public void ChosenLanguageIsSavedWithARestartAlertAndTakesEffectOnTheNextStart()
+        {
+            var phoneData = AppHarness.NewFolder("phone");
+            using (StartOnMainScreen(phoneData))
+            {
+                OpenSettings();
+                Phone.Tap("@SettingsRowLanguage");
+                Phone.Item("@dialogContent", 2);
+                Assert.Contains("Restart the app to change the language", Phone.Dump());
+                Phone.Execute("dialog positive");
+                Assert.Equal("ru", AppHarness.Resolve<ISettingsService>().ApplicationLanguage);
+            }
+            using (AppHarness.Start(phoneData))
+            {
+                Assert.Equal("ru", Text.Language);
+            }
+        }
+
+        [Fact]
+        public void PhoneLanguageChangeReinitsTheTextsSoPushesComeInIt()
+        {
+            using (StartOnMainScreen())
+            {
+                Phone.SetLocale("ru-RU");
+                Assert.Equal("ru", Text.Language);
+                Phone.Push(Push("[{\"Message\":\"Hello\",\"Langauge\":\"en\"},{\"Message\":\"Привет\",\"Langauge\":\"ru\"}]", string.Empty));
+                Assert.Contains("notification: Simple: Привет", Phone.Dump());
+            }
+        }
+
+        [Fact]
+        public void RemindersFireAsNotificationsWhoseTapOpensTheirScreen()
+        {
+            using (StartOnMainScreen())
+            {
+                var sale = DateTime.Now.Date.AddDays(4).AddHours(11).AddMinutes(15);
+                Phone.Fire(AlarmAt(sale));
+                Assert.Contains("notification: EvdeRen: Premium is on sale", Phone.Dump());
+                Phone.OpenNotification(NotificationNumber("Premium is on sale"));
+                Assert.Matches(PitchPattern, Phone.Dump());
+                Phone.Back();
+
+                Phone.Fire(AlarmAt(DateTime.Now.Date.AddDays(1).AddHours(19)));
+                Phone.OpenNotification(NotificationNumber("Record today's expenses"));
+                Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
+                Assert.DoesNotContain(Phone.Alarms, a => a.Contains(sale.ToString(" yyyy-MM-dd HH:mm")));
+            }
+        }
+
+        [Fact]
+        public void PushShowsTheTextInTheUsersLanguageOpensItsLinkAndIsDroppedWithNotificationsOff()
+        {
+            using (StartOnMainScreen())
+            {
+                var messages = "[{\"Message\":\"Salut\",\"Langauge\":\"fr\"},{\"Message\":\"Hello\",\"Langauge\":\"en\"}]";
+                Phone.Push(Push(messages, "https://example.com/offer"));
+                Assert.Contains("notification: Simple: Hello", Phone.Dump());
+                Phone.OpenNotification(1);
+                Assert.Contains("opened: https://example.com/offer", Phone.Dump());
+
+                AppHarness.Resolve<ISettingsService>().NotificationsEnabled = false;
+                Phone.Push(Push(messages, string.Empty));
+                Assert.DoesNotContain("notification:", Phone.Dump());
+            }
+        }
+
+        [Fact]
+        public void WidgetShowsTheBalanceAndTheSpendingsOfTheBudget()
+        {
+            using (StartOnMainScreen())
+            {
+                RecordExpense("Wallet", "Groceries", "50");
+                var widget = Phone.Widget();
+                Assert.Matches("currentBalanceLbl: Balance\n", widget);
+                Assert.Matches("currentBalanceValue: \\$\\W+1\\W050\n", widget);
+                Assert.Matches("currentExpensesValue: \\$\\W+50\n", widget);
+                Assert.Matches("plannedExpensesValue: \\$\\W+0$", widget);
+            }
+        }
+
+        [Fact]
+        public void DebugDumpIsMailedWithTheDataAsCsv()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                OpenSettings();
+                Phone.LongTap("@SettingsSubheader3");
+                Phone.Tap("Export");
+                var attachment = Path.Combine(app.PhoneData, "files", "export.csv");
+                Assert.Contains("mail: to=sync@support.example subject=dump attachment=" + attachment, Phone.Dump());
+                Assert.Contains("\"Wallet\",\"0\",\"100\"", File.ReadAllText(attachment));
+            }
+        }
+
+        [Fact]
+        public void OnANewDayARepeatCatchesUpToTomorrow()
+        {
+            using (StartOnMainScreen())
+            {
+                // What the app stored yesterday: an expense repeated daily, and yesterday as the last opening.
+                var yesterday = DateTime.Now.AddDays(-1);
+                var id = Guid.NewGuid().ToString();
+                Phone.RunOnUi(() =>
+                {
+                    var categories = AppHarness.Resolve<ICategoryService>().GetAll();
+                    var prototype = AppHarness.Resolve<ITransactionController>().Create(categories.Single(c => c.Name == "Wallet"),
+                        categories.Single(c => c.Name == "Groceries"), "50", "50", string.Empty, yesterday);
+                    AppHarness.Resolve<IRepeatingTransactionRepository>().Insert(new RepeatingTransaction
+                    {
+                        Id = id, Prototype = prototype, Period = RepeatingPeriod.Day, Frequency = 1, LastRepeatDate = yesterday,
+                        RepeatUntil = DateTime.MaxValue
+                    });
+                    AppHarness.Resolve<ISettingsService>().LastOpenedDate = yesterday;
+                });
+
+                Phone.Home();
+                Phone.Return();
+                var dates = Phone.RunOnUi(() => AppHarness.Resolve<ITransactionRepository>().GetForRepeating(id).Select(t => t.Date.Date).OrderBy(d => d));
+                Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(1) }, dates);
+                Assert.Equal(DateTime.Today, AppHarness.Resolve<ISettingsService>().LastOpenedDate.Date);
+            }
+        }
+
+        // The app started again on a copy of the phone's data after the first start.
+        private AppHarness StartOnMainScreen(string phoneData = null)
+        {
+            phoneData = phoneData ?? AppHarness.NewFolder("phone");
+            foreach (var file in Directory.GetFiles(firstStart.PhoneData, "*", SearchOption.AllDirectories))
+            {
+                var copy = Path.Combine(phoneData, Path.GetRelativePath(firstStart.PhoneData, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            var app = AppHarness.Start(phoneData);
+            Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
+            return app;
+        }
+
+        private static void OpenSettings()
+        {
+            Phone.Tap("@MenuButton");
+            Phone.Item("@ls_drawer", 6);
+            Settle(400);
+        }
+
+        // Until the phone's idle wait (mended on another branch) sees the timers the app started in the last step.
+        private static void Settle(int millis)
+        {
+            Thread.Sleep(millis);
+            Phone.WaitIdle();
+        }
+
+        // The coin drop's intent (the phone's drag is being mended elsewhere), the amount on the calculator, save.
+        private static void RecordExpense(string from, string to, string amount)
+        {
+            var categories = Phone.RunOnUi(() => AppHarness.Resolve<ICategoryService>().GetAll());
+            Phone.StartActivity("AddTransactionActivity", new Dictionary<string, string>
+            {
+                ["AddTransactionExtra_SourceCategoryUid"] = categories.Single(c => c.Name == from).Uid,
+                ["AddTransactionExtra_DestinationCategoryUid"] = categories.Single(c => c.Name == to).Uid
+            });
+            var keys = new[] { "zero", "one", "two", "three", "four", "five", "six", "seven", "eight", "nine" };
+            foreach (var digit in amount)
+            {
+                Phone.Tap("@" + keys[digit - '0'] + "Btn");
+            }
+            Phone.Tap("@btnYes");
+        }
+
+        private static void EnterCode(string code)
+        {
+            foreach (var digit in code)
+            {
+                Phone.Tap(digit.ToString());
+            }
+            Settle(200);
+        }
+
+        private static string Header()
+        {
+            return Phone.RunOnUi(() => ((TextView)Phone.Find("@textViewHeader")).Text);
+        }
+
+        private static IEnumerable<ExpenseColor> ExpenseColours()
+        {
+            return Phone.RunOnUi(() => AppHarness.Resolve<ICategoryUiController>().ColorForExpense().Values.ToList());
+        }
+
+        // Number (from 1) of the pending alarm set for the time.
+        private static int AlarmAt(DateTime time)
+        {
+            return Phone.Alarms.ToList().FindIndex(a => a.Contains(time.ToString(" yyyy-MM-dd HH:mm:ss "))) + 1;
+        }
+
+        private static int NotificationNumber(string text)
+        {
+            return Phone.Notifications.ToList().FindIndex(n => n.EndsWith(": " + text)) + 1;
+        }
+
+        // The text of the reminder that fires at noon tomorrow.
+        private static string ReminderAtNoonTomorrow()
+        {
+            Phone.Fire(AlarmAt(DateTime.Now.Date.AddDays(1).AddHours(12)));
+            var notification = Phone.Notifications.Last();
+            return notification.Substring(notification.IndexOf(": ") + 2);
+        }
+
+        private static Dictionary<string, string> Push(string messages, string screen)
+        {
+            return new Dictionary<string, string> { ["message"] = messages, ["screen"] = screen };
+        }
+
+        // The phone's data after a first start through the welcome slides, the starting balances (wallet 100,
+        // bank 1000), the log-an-expense overlay, the newsletter and the premium offer.
+        public sealed class FirstStart
+        {
+            public FirstStart()
+            {
+                PhoneData = AppHarness.NewFolder("phone");
+                using (AppHarness.Start(PhoneData))
+                {
+                    Phone.Tap("Skip");
+                    Phone.Tap("Continue for free");
+                    Phone.Type("@pocket_edit_amount", "100");
+                    Phone.Type("@bank_edit_amount", "1000");
+                    Phone.Tap("@doneBtn");
+                    Settle(1200);
+                    Phone.Tap("Got it");
+                    Phone.Back();
+                    Phone.Back();
+                }
+            }
+
+            public string PhoneData { get; }
+        }
+    }
+}
