@@ -100,7 +100,7 @@ namespace EvdeRen.Tests.Jobs
         {
             using (StartOnMainScreen())
             {
-                RecordExpense("Wallet", "Groceries", "50");
+                Spend("50");
                 Assert.Contains("sound: transaction_save_sound", Phone.Dump());
                 Assert.NotEmpty(Phone.Alarms);
                 Assert.Contains(ExpenseColours(), c => c != ExpenseColor.None);
@@ -112,7 +112,7 @@ namespace EvdeRen.Tests.Jobs
                 Phone.Back();
                 Assert.Empty(Phone.Alarms);
                 Assert.All(ExpenseColours(), c => Assert.Equal(ExpenseColor.None, c));
-                RecordExpense("Wallet", "Groceries", "20");
+                Spend("20");
                 Assert.DoesNotContain("sound:", Phone.Dump());
             }
         }
@@ -122,7 +122,7 @@ namespace EvdeRen.Tests.Jobs
         {
             using (StartOnMainScreen())
             {
-                RecordExpense("Wallet", "Groceries", "50");
+                Spend("50");
                 Assert.StartsWith("Yesterday you spent", ReminderAtNoonTomorrow());
 
                 OpenSettings();
@@ -142,7 +142,7 @@ namespace EvdeRen.Tests.Jobs
                 Phone.Tap("@SettingsRowLanguage");
                 Phone.Item("@dialogContent", 2);
                 Assert.Contains("Restart the app to change the language", Phone.Dump());
-                Phone.Execute("dialog positive");
+                Phone.Tap("@btnPositiveAction");
                 Assert.Equal("ru", AppHarness.Resolve<ISettingsService>().ApplicationLanguage);
             }
             using (AppHarness.Start(phoneData))
@@ -204,7 +204,7 @@ namespace EvdeRen.Tests.Jobs
         {
             using (StartOnMainScreen())
             {
-                RecordExpense("Wallet", "Groceries", "50");
+                Spend("50");
                 var widget = Phone.Widget();
                 Assert.Matches("currentBalanceLbl: Balance\n", widget);
                 Assert.Matches("currentBalanceValue: \\$\\W+1\\W050\n", widget);
@@ -228,11 +228,12 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void OnANewDayARepeatCatchesUpToTomorrow()
+        public void AReturnOnANewDayCatchesUpTheRepeatsAndAReturnBeforeTheLastOpeningRecalculates()
         {
             using (StartOnMainScreen())
             {
                 // What the app stored yesterday: an expense repeated daily, and yesterday as the last opening.
+                var settings = AppHarness.Resolve<ISettingsService>();
                 var yesterday = DateTime.Now.AddDays(-1);
                 var id = Guid.NewGuid().ToString();
                 Phone.RunOnUi(() =>
@@ -245,14 +246,20 @@ namespace EvdeRen.Tests.Jobs
                         Id = id, Prototype = prototype, Period = RepeatingPeriod.Day, Frequency = 1, LastRepeatDate = yesterday,
                         RepeatUntil = DateTime.MaxValue
                     });
-                    AppHarness.Resolve<ISettingsService>().LastOpenedDate = yesterday;
+                    settings.LastOpenedDate = yesterday;
                 });
-
                 Phone.Home();
                 Phone.Return();
                 var dates = Phone.RunOnUi(() => AppHarness.Resolve<ITransactionRepository>().GetForRepeating(id).Select(t => t.Date.Date).OrderBy(d => d));
                 Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(1) }, dates);
-                Assert.Equal(DateTime.Today, AppHarness.Resolve<ISettingsService>().LastOpenedDate.Date);
+                Assert.Equal(DateTime.Today, settings.LastOpenedDate.Date);
+
+                settings.LastOpenedDate = DateTime.Now.AddDays(1);
+                Phone.Home();
+                Phone.Return();
+                Assert.Contains("Your data will be downloaded again from the server. Continue?", Phone.Dump());
+                Phone.Tap("@btnPositiveAction");
+                Assert.Equal(DateTime.Today, settings.LastOpenedDate.Date);
             }
         }
 
@@ -285,15 +292,10 @@ namespace EvdeRen.Tests.Jobs
             Phone.WaitIdle();
         }
 
-        // The coin drop's intent (the phone's drag is being mended elsewhere), the amount on the calculator, save.
-        private static void RecordExpense(string from, string to, string amount)
+        // Drags the wallet's coin (the second) onto the groceries' (the fourth), types the amount and saves.
+        private static void Spend(string amount)
         {
-            var categories = Phone.RunOnUi(() => AppHarness.Resolve<ICategoryService>().GetAll());
-            Phone.StartActivity("AddTransactionActivity", new Dictionary<string, string>
-            {
-                ["AddTransactionExtra_SourceCategoryUid"] = categories.Single(c => c.Name == from).Uid,
-                ["AddTransactionExtra_DestinationCategoryUid"] = categories.Single(c => c.Name == to).Uid
-            });
+            Phone.Drag("@coinView:1", "@coinView:3");
             var keys = new[] { "zero", "one", "two", "three", "four", "five", "six", "seven", "eight", "nine" };
             foreach (var digit in amount)
             {
@@ -308,7 +310,6 @@ namespace EvdeRen.Tests.Jobs
             {
                 Phone.Tap(digit.ToString());
             }
-            Settle(200);
         }
 
         private static string Header()
