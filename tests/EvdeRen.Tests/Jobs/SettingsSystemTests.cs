@@ -285,7 +285,8 @@ namespace EvdeRen.Tests.Jobs
             Settle(400);
         }
 
-        // Until the phone's idle wait (mended on another branch) sees the timers the app started in the last step.
+        // The phone's idle wait may still end before a timer the app started in the last step (the drawer's start of a
+        // screen, the passcode's error, the tutorial overlay) has fired.
         private static void Settle(int millis)
         {
             Thread.Sleep(millis);
@@ -310,6 +311,7 @@ namespace EvdeRen.Tests.Jobs
             {
                 Phone.Tap(digit.ToString());
             }
+            Settle(200);
         }
 
         private static string Header()
