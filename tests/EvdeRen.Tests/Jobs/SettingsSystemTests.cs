@@ -200,16 +200,22 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void WidgetShowsTheBalanceAndTheSpendingsOfTheBudget()
+        public void WidgetShowsTheBalanceTheSpendingsAndWhatIsLeftOfTheBudget()
         {
             using (StartOnMainScreen())
             {
+                Phone.RunOnUi(() =>
+                {
+                    var categories = AppHarness.Resolve<ICategoryUiController>();
+                    var groceries = categories.GetAll(false).Single(c => c.Name == "Groceries");
+                    categories.Update(groceries.CategoryType, groceries.Uid, groceries.Name, groceries.Icon, "300");
+                });
                 Spend("50");
                 var widget = Phone.Widget();
                 Assert.Matches("currentBalanceLbl: Balance\n", widget);
                 Assert.Matches("currentBalanceValue: \\$\\W+1\\W050\n", widget);
                 Assert.Matches("currentExpensesValue: \\$\\W+50\n", widget);
-                Assert.Matches("plannedExpensesValue: \\$\\W+0$", widget);
+                Assert.Matches("plannedExpensesValue: \\$\\W+250$", widget);
             }
         }
 
