@@ -23,6 +23,8 @@ namespace EvdeRen.Droid
         private string _passcodeConfirm = null;
         private string _passcode = null;
         private bool _turnoff = false;
+        // Kept while it waits: on .NET a timer nothing references is collected before it fires.
+        private Timer _delayTimer;
 
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
@@ -137,7 +139,7 @@ namespace EvdeRen.Droid
 
         private void DoAfterDelay(Action action)
         {
-             new Timer(state =>
+             _delayTimer = new Timer(state =>
              {
                 RunOnUiThread(action);
              }, null, 50, Int32.MaxValue);
