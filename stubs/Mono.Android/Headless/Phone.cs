@@ -315,13 +315,25 @@ namespace Android.Headless
         }
 
         // The user picks the phone's language in its settings (a culture name, e.g. ru-RU): the UI thread's
-        // culture changes until the phone stops, and the app hears LOCALE_CHANGED.
+        // culture changes until the phone stops, the app hears LOCALE_CHANGED, and its activities that do not
+        // handle a locale change themselves are re-created: the resumed one now, the others when they come back.
         public static void SetLocale(string name)
         {
             RunOnUi(() =>
             {
                 CultureInfo.CurrentCulture = CultureInfo.CreateSpecificCulture(name);
                 SendBroadcast(new Intent(LocaleChanged));
+                foreach (var record in stack.Where(r => !(r.Activity.GetType().GetCustomAttribute<ActivityAttribute>()?.ConfigurationChanges.HasFlag(ConfigChanges.Locale) ?? false)))
+                {
+                    record.Stale = true;
+                }
+                Post(() =>
+                {
+                    if (stack.LastOrDefault()?.State == State.Resumed)
+                    {
+                        Resume(stack.Last());
+                    }
+                });
             });
             WaitIdle();
         }
@@ -749,6 +761,10 @@ namespace Android.Headless
 
         private static void Resume(Record record)
         {
+            if (record.Stale)
+            {
+                Recreate(record);
+            }
             if (record.State == State.Stopped)
             {
                 record.Activity.OnStart();
@@ -763,6 +779,25 @@ namespace Android.Headless
                 record.Activity.OnResume();
                 record.State = State.Resumed;
             }
+        }
+
+        // Relaunches an activity after a configuration change, as Android does: it stops, saves its state and is
+        // destroyed, and a new one is created from its intent and that state and started.
+        private static void Recreate(Record record)
+        {
+            var old = record.Activity;
+            Stop(record);
+            var saved = new Bundle();
+            old.OnSaveInstanceState(saved);
+            old.OnDestroy();
+            old.IsDestroyed = true;
+            dialogs.RemoveAll(d => d.Owner == old);
+            record.Activity = (Activity)Activator.CreateInstance(old.GetType(), true);
+            record.Activity.Intent = old.Intent;
+            record.Stale = false;
+            record.Activity.OnCreate(saved);
+            record.Activity.OnStart();
+            record.State = State.Paused;
         }
 
         private static Service GetService(Type type)
@@ -890,7 +925,10 @@ namespace Android.Headless
                 RequestCode = requestCode;
             }
 
-            public Activity Activity { get; }
+            public Activity Activity { get; set; }
+
+            // Re-created when it next comes back (a configuration change it does not handle happened meanwhile).
+            public bool Stale { get; set; }
 
             public Record Caller { get; }
 

@@ -6,6 +6,7 @@ namespace Android.Content.PM
     [Flags]
     public enum ConfigChanges
     {
+        Locale = 0x4,
         KeyboardHidden = 0x20,
         Orientation = 0x80
     }
