@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Android.Headless;
 using Android.Widget;
 using EvdeRen.Data;
@@ -158,6 +157,7 @@ namespace EvdeRen.Tests.Jobs
             {
                 Phone.SetLocale("ru-RU");
                 Assert.Equal("ru", Text.Language);
+                Assert.Contains("@BalanceValue", Phone.Dump());
                 Phone.Push(Push("[{\"Message\":\"Hello\",\"Langauge\":\"en\"},{\"Message\":\"Привет\",\"Langauge\":\"ru\"}]", string.Empty));
                 Assert.Contains("notification: Simple: Привет", Phone.Dump());
             }
@@ -288,15 +288,6 @@ namespace EvdeRen.Tests.Jobs
         {
             Phone.Tap("@MenuButton");
             Phone.Item("@ls_drawer", 6);
-            Settle(400);
-        }
-
-        // The phone's idle wait may still end before a timer the app started in the last step (the drawer's start of a
-        // screen, the passcode's error, the tutorial overlay) has fired.
-        private static void Settle(int millis)
-        {
-            Thread.Sleep(millis);
-            Phone.WaitIdle();
         }
 
         // Drags the wallet's coin (the second) onto the groceries' (the fourth), types the amount and saves.
@@ -317,7 +308,6 @@ namespace EvdeRen.Tests.Jobs
             {
                 Phone.Tap(digit.ToString());
             }
-            Settle(200);
         }
 
         private static string Header()
@@ -368,7 +358,6 @@ namespace EvdeRen.Tests.Jobs
                     Phone.Type("@pocket_edit_amount", "100");
                     Phone.Type("@bank_edit_amount", "1000");
                     Phone.Tap("@doneBtn");
-                    Settle(1200);
                     Phone.Tap("Got it");
                     Phone.Back();
                     Phone.Back();
