@@ -1,5 +1,5 @@
 // Stand-in of Android's support library: a list of item views from an adapter, realised (up to a cap) when the adapter
-// is set or notified, placed by its layout manager in a column, a row or a grid.
+// is set or, on the UI thread's next pass, notified, placed by its layout manager in a column, a row or a grid.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +18,8 @@ namespace Android.Support.V7.Widget
         private Adapter adapter;
         private LayoutManager layoutManager;
         private OnScrollListener scrollListener;
+        private bool populatePending;
+        private int pendingScroll = NoPosition;
 
         public RecyclerView(Context context) : base(context)
         {
@@ -82,6 +84,11 @@ namespace Android.Support.V7.Widget
 
         public void ScrollToPosition(int position)
         {
+            if (populatePending)
+            {
+                pendingScroll = position;
+                return;
+            }
             var holder = FindViewHolderForAdapterPosition(position);
             var oldX = ScrollX;
             var oldY = ScrollY;
@@ -111,6 +118,26 @@ namespace Android.Support.V7.Widget
                 }
             }
             return NoPosition;
+        }
+
+        // A notified change is laid out on the next pass of the UI thread, as Android does, not within the change.
+        internal void PopulateLater()
+        {
+            if (populatePending)
+            {
+                return;
+            }
+            populatePending = true;
+            Post(() =>
+            {
+                populatePending = false;
+                Populate();
+                if (pendingScroll != NoPosition)
+                {
+                    ScrollToPosition(pendingScroll);
+                    pendingScroll = NoPosition;
+                }
+            });
         }
 
         internal void Populate()
@@ -225,7 +252,7 @@ namespace Android.Support.V7.Widget
             {
                 foreach (var recycler in Recyclers.ToArray())
                 {
-                    recycler.Populate();
+                    recycler.PopulateLater();
                 }
             }
 
