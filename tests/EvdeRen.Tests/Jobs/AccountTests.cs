@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Android.Headless;
 using EvdeRen.Backend;
 using EvdeRen.Logic;
@@ -52,12 +51,10 @@ namespace EvdeRen.Tests.Jobs
                 Assert.Contains("\"Fill in all fields\"", Phone.Dump());
                 Phone.Tap("@btnPositiveAction");
 
-                Thread.Sleep(600); // the login button ignores a second tap within half a second
                 LogIn(Email, "wrong");
                 Assert.Contains("\"Wrong e-mail or password\"", Phone.Dump());
                 Phone.Tap("@btnPositiveAction");
 
-                Thread.Sleep(600);
                 LogIn("bob@example.com", Password);
                 Assert.Contains("\"There is no account with this e-mail\"", Phone.Dump());
                 Assert.Equal(string.Empty, AppHarness.Resolve<ISettingsService>().EmailForSync);
