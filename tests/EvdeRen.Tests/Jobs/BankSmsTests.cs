@@ -179,12 +179,6 @@ namespace EvdeRen.Tests.Jobs
             Phone.Tap("@currency_view");
             Phone.Tap("RUB");
             Phone.Tap("@doneBtn");
-            // The first tutorial comes on a timer a second after the main screen is laid out.
-            for (var wait = 0; wait < 50 && !Phone.Dump().Contains("\"Got it\""); wait++)
-            {
-                System.Threading.Thread.Sleep(200);
-                Phone.WaitIdle();
-            }
             Phone.Tap("Got it");
             Phone.Back();
             Phone.Back();

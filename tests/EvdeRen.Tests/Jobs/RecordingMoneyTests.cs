@@ -211,12 +211,6 @@ namespace EvdeRen.Tests.Jobs
             try
             {
                 Do(app, "tap @skipBtn", "tap \"Continue for free\"", "type @pocket_edit_amount 100", "type @bank_edit_amount 500", "tap @doneBtn");
-                // The tutorial comes a second after the screen is laid out, by a timer the phone may not wait for when busy.
-                for (var waited = 0; waited < 50 && !Shows("Got it"); waited++)
-                {
-                    System.Threading.Thread.Sleep(100);
-                    Phone.WaitIdle();
-                }
                 Do(app, "tap \"Got it\"");
                 Assert.IsType<OnboardingSubscriptionActivity>(Phone.Top);
                 Do(app, "back", "back");
@@ -245,18 +239,6 @@ namespace EvdeRen.Tests.Jobs
             var result = Phone.RunOnUi(work);
             Phone.WaitIdle();
             return result;
-        }
-
-        private static bool Shows(string text)
-        {
-            try
-            {
-                return Phone.Find("\"" + text + "\"") != null;
-            }
-            catch (InvalidOperationException)
-            {
-                return false;
-            }
         }
 
         private static string Shown(string selector)
