@@ -14,7 +14,6 @@ namespace Android
             public const int Copy = 16908321;
             public const int Cut = 16908320;
             public const int SelectAll = 16908319;
-            public const int Content = 16908290;
         }
 
         public sealed class Layout

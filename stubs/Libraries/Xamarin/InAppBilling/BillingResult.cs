@@ -3,7 +3,6 @@ namespace Xamarin.InAppBilling
 {
     public static class BillingResult
     {
-        public const int OK = 0;
         public const int UserCancelled = 1;
         public const int BillingUnavailable = 3;
         public const int ItemUnavailable = 4;

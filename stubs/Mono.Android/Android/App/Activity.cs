@@ -47,11 +47,6 @@ namespace Android.App
             Window.SetContentView(layoutResID);
         }
 
-        public void SetContentView(View view)
-        {
-            Window.SetContentView(view);
-        }
-
         public View FindViewById(int id)
         {
             return Window.FindViewById(id);

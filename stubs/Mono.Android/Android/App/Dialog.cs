@@ -17,14 +17,6 @@ namespace Android.App
             Window = new Window(context);
         }
 
-        public Dialog(Context context, int themeResId) : this(context)
-        {
-        }
-
-        protected Dialog(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public event EventHandler DismissEvent;
 
         public event EventHandler CancelEvent;

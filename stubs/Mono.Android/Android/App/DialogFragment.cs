@@ -9,10 +9,6 @@ namespace Android.App
     {
         private static IntPtr classRef;
 
-        public DialogFragment()
-        {
-        }
-
         protected DialogFragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }

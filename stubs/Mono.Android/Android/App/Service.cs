@@ -11,10 +11,6 @@ namespace Android.App
         {
         }
 
-        protected Service(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         // What the phone does with a started service's intent.
         internal virtual void HandleStart(Intent intent)
         {

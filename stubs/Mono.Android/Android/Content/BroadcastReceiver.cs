@@ -10,10 +10,6 @@ namespace Android.Content
         {
         }
 
-        protected BroadcastReceiver(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public abstract void OnReceive(Context context, Intent intent);
     }
 }

@@ -12,7 +12,6 @@ namespace Android.Content
     {
         public const string AlarmService = "alarm";
         public const string AudioService = "audio";
-        public const string ConnectivityService = "connectivity";
         public const string LayoutInflaterService = "layout_inflater";
         public const string NotificationService = "notification";
         public const string TelephonyService = "phone";
@@ -76,17 +75,6 @@ namespace Android.Content
         public virtual void SendBroadcast(Intent intent)
         {
             Phone.SendBroadcast(intent);
-        }
-
-        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
-        {
-            Phone.RegisterReceiver(receiver, filter);
-            return null;
-        }
-
-        public virtual void UnregisterReceiver(BroadcastReceiver receiver)
-        {
-            Phone.UnregisterReceiver(receiver);
         }
     }
 }

@@ -6,11 +6,6 @@ namespace Android.Content
 {
     public class ContextWrapper : Context
     {
-        public ContextWrapper(Context baseContext)
-        {
-            BaseContext = baseContext;
-        }
-
         protected ContextWrapper()
         {
         }

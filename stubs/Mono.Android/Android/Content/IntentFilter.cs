@@ -5,11 +5,6 @@ namespace Android.Content
 {
     public class IntentFilter : Java.Lang.Object
     {
-        public IntentFilter(string action)
-        {
-            Actions.Add(action);
-        }
-
         internal List<string> Actions { get; } = new List<string>();
     }
 }

@@ -19,8 +19,6 @@ namespace Android.Graphics
             argb = (a & 0xff) << 24 | (r & 0xff) << 16 | (g & 0xff) << 8 | (b & 0xff);
         }
 
-        public byte A => (byte)(argb >> 24);
-
         public byte R => (byte)(argb >> 16);
 
         public byte G => (byte)(argb >> 8);

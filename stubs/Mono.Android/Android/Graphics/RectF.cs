@@ -3,10 +3,6 @@ namespace Android.Graphics
 {
     public class RectF : Java.Lang.Object
     {
-        public RectF()
-        {
-        }
-
         public RectF(float left, float top, float right, float bottom)
         {
             Left = left;

@@ -11,8 +11,6 @@ namespace Android.OS
         {
         }
 
-        internal IEnumerable<string> Keys => values.Keys;
-
         internal object Get(string key)
         {
             return values.TryGetValue(key, out var value) ? value : null;
@@ -48,12 +46,6 @@ namespace Android.OS
 
         public int[] GetIntArray(string key) => Get<int[]>(key, null);
 
-        public long GetLong(string key) => Get(key, 0L);
-
-        public long GetLong(string key, long defaultValue) => Get(key, defaultValue);
-
-        public long[] GetLongArray(string key) => Get<long[]>(key, null);
-
         public IParcelable[] GetParcelableArray(string key) => Get<IParcelable[]>(key, null);
 
         public string GetString(string key) => Get<string>(key, null);
@@ -71,10 +63,6 @@ namespace Android.OS
         public void PutInt(string key, int value) => Put(key, value);
 
         public void PutIntArray(string key, int[] value) => Put(key, value);
-
-        public void PutLong(string key, long value) => Put(key, value);
-
-        public void PutLongArray(string key, long[] value) => Put(key, value);
 
         public void PutParcelableArray(string key, IParcelable[] value) => Put(key, value);
 

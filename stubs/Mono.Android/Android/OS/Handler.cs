@@ -21,11 +21,6 @@ namespace Android.OS
             return PostDelayed(action, 0);
         }
 
-        public bool Post(Java.Lang.IRunnable runnable)
-        {
-            return PostDelayed(runnable.Run, 0);
-        }
-
         public bool PostDelayed(Action action, long delayMillis)
         {
             looper.Queue.Post(action, delayMillis);

@@ -11,8 +11,6 @@ namespace Android.Provider
         {
             public static class Intents
             {
-                public const string SmsReceivedAction = "android.provider.Telephony.SMS_RECEIVED";
-
                 public static SmsMessage[] GetMessagesFromIntent(Intent intent)
                 {
                     return (SmsMessage[])intent.Extras.Get("messages");

@@ -40,11 +40,6 @@ namespace Android.Runtime
             j = value;
         }
 
-        public JValue(float value) : this()
-        {
-            f = value;
-        }
-
         public JValue(double value) : this()
         {
             d = value;

@@ -6,8 +6,5 @@ namespace Java.Lang
 {
     public interface ICharSequence : IJavaObject, IEnumerable<char>
     {
-        char CharAt(int index);
-
-        int Length();
     }
 }

@@ -3,10 +3,6 @@ namespace Java.Lang
 {
     public class RuntimeException : Exception
     {
-        public RuntimeException()
-        {
-        }
-
         public RuntimeException(string message) : base(message)
         {
         }

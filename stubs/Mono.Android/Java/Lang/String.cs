@@ -13,16 +13,6 @@ namespace Java.Lang
             this.value = value;
         }
 
-        public char CharAt(int index)
-        {
-            return value[index];
-        }
-
-        public int Length()
-        {
-            return value.Length;
-        }
-
         public IEnumerator<char> GetEnumerator()
         {
             return value.GetEnumerator();
