@@ -13,11 +13,6 @@ namespace Android.Text
             this.text = text ?? string.Empty;
         }
 
-        public char CharAt(int index)
-        {
-            return text[index];
-        }
-
         public int Length()
         {
             return text.Length;

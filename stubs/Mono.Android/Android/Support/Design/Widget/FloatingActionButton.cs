@@ -9,15 +9,7 @@ namespace Android.Support.Design.Widget
 {
     public class FloatingActionButton : ImageButton
     {
-        public FloatingActionButton(Context context) : base(context)
-        {
-        }
-
         public FloatingActionButton(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public FloatingActionButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
     }

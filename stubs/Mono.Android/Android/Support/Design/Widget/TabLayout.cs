@@ -17,18 +17,10 @@ namespace Android.Support.Design.Widget
         private readonly LinearLayout strip;
         private ViewPager pager;
 
-        public TabLayout(Context context) : this(context, null)
-        {
-        }
-
         public TabLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             strip = new LinearLayout(context);
             AddView(strip, new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent));
-        }
-
-        public TabLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
         }
 
         public Tab GetTabAt(int index)

@@ -17,15 +17,7 @@ namespace Android.Support.V4.App
         {
         }
 
-        public DialogFragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public Dialog Dialog { get; private set; }
-
-        public void SetStyle(int style, int theme)
-        {
-        }
 
         public void Show(FragmentManager manager, string tag)
         {

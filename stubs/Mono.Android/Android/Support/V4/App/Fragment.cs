@@ -53,11 +53,6 @@ namespace Android.Support.V4.App
         // Where its view goes when no container id was given (pager adapters).
         internal ViewGroup Container { get; set; }
 
-        public string GetString(int resId)
-        {
-            return Resources.GetString(resId);
-        }
-
         public void StartActivity(Intent intent)
         {
             Activity.StartActivity(intent);

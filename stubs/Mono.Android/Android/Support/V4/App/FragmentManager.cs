@@ -36,11 +36,6 @@ namespace Android.Support.V4.App
             return Fragments.LastOrDefault(f => f.Id == id);
         }
 
-        public T FindFragmentById<T>(int id) where T : Fragment
-        {
-            return FindFragmentById(id) as T;
-        }
-
         public Fragment FindFragmentByTag(string tag)
         {
             return tag == null ? null : Fragments.LastOrDefault(f => f.Tag == tag);

@@ -23,15 +23,7 @@ namespace Android.Support.V4.View
         private PagerAdapter adapter;
         private int current;
 
-        public ViewPager(Context context) : base(context)
-        {
-        }
-
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ViewPager(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

@@ -15,15 +15,7 @@ namespace Android.Support.V4.Widget
         private IDrawerListener listener;
         private Android.Views.View open;
 
-        public DrawerLayout(Context context) : base(context)
-        {
-        }
-
         public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public DrawerLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 
@@ -141,10 +133,6 @@ namespace Android.Support.V4.Widget
             void OnDrawerClosed(Android.Views.View drawerView);
 
             void OnDrawerOpened(Android.Views.View drawerView);
-
-            void OnDrawerSlide(Android.Views.View drawerView, float slideOffset);
-
-            void OnDrawerStateChanged(int newState);
         }
     }
 }

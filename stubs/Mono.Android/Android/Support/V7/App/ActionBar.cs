@@ -41,10 +41,6 @@ namespace Android.Support.V7.App
         {
         }
 
-        public void SetHomeAsUpIndicator(Drawable indicator)
-        {
-        }
-
         public void SetDisplayShowCustomEnabled(bool showCustom)
         {
             this.showCustom = showCustom;

@@ -30,14 +30,6 @@ namespace Android.Support.V7.App
             open = false;
         }
 
-        public virtual void OnDrawerSlide(Android.Views.View drawerView, float slideOffset)
-        {
-        }
-
-        public virtual void OnDrawerStateChanged(int newState)
-        {
-        }
-
         private void Toggle()
         {
             if (open)

@@ -15,10 +15,6 @@ namespace Android.Support.V7.App
         {
         }
 
-        protected AppCompatActivity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public ActionBar SupportActionBar { get; private set; }
 
         public void SetSupportActionBar(Toolbar toolbar)

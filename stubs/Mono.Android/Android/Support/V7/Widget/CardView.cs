@@ -9,15 +9,7 @@ namespace Android.Support.V7.Widget
 {
     public class CardView : FrameLayout
     {
-        public CardView(Context context) : base(context)
-        {
-        }
-
         public CardView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public CardView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
     }

@@ -222,10 +222,6 @@ namespace Android.Support.V7.Widget
             {
             }
 
-            protected Adapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-            {
-            }
-
             internal List<RecyclerView> Recyclers { get; } = new List<RecyclerView>();
 
             public abstract int ItemCount { get; }
@@ -290,8 +286,6 @@ namespace Android.Support.V7.Widget
 
             public int ItemCount => RecyclerView?.GetAdapter()?.ItemCount ?? 0;
 
-            public int ChildCount => RecyclerView?.ChildCount ?? 0;
-
             public virtual void ScrollToPosition(int position)
             {
                 RecyclerView?.ScrollToPosition(position);
@@ -303,17 +297,10 @@ namespace Android.Support.V7.Widget
             public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
             {
             }
-
-            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
-            {
-            }
         }
 
         public interface IOnScrollListener
         {
-            void OnScrolled(RecyclerView recyclerView, int dx, int dy);
-
-            void OnScrollStateChanged(RecyclerView recyclerView, int newState);
         }
 
         public abstract class ItemAnimator : Java.Lang.Object

@@ -9,15 +9,7 @@ namespace Android.Support.V7.Widget
 {
     public class SwitchCompat : CompoundButton
     {
-        public SwitchCompat(Context context) : base(context)
-        {
-        }
-
         public SwitchCompat(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public SwitchCompat(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
     }

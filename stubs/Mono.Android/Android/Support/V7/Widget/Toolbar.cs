@@ -11,17 +11,9 @@ namespace Android.Support.V7.Widget
 {
     public class Toolbar : ViewGroup
     {
-        public Toolbar(Context context) : base(context)
-        {
-        }
-
         public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             Title = (attrs as LayoutAttributes)?.Text("title");
-        }
-
-        public Toolbar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
         }
 
         public string Title { get; set; }

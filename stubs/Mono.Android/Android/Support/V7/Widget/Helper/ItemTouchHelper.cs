@@ -7,16 +7,11 @@ namespace Android.Support.V7.Widget.Helper
 {
     public class ItemTouchHelper : RecyclerView.ItemDecoration
     {
-        public const int Up = 1;
-        public const int Down = 2;
         public const int Left = 4;
         public const int Right = 8;
         public const int Start = 16;
         public const int End = 32;
-        public const int ActionStateIdle = 0;
         public const int ActionStateSwipe = 1;
-        public const int ActionStateDrag = 2;
-
         private readonly Callback callback;
         private RecyclerView recyclerView;
 
