@@ -7,12 +7,8 @@ namespace Android.Views
     {
         int ItemId { get; }
 
-        IMenuItem SetIcon(Drawable icon);
-
         IMenuItem SetIcon(int iconRes);
 
         IMenuItem SetTitle(string title);
-
-        IMenuItem SetTitle(int titleRes);
     }
 }

@@ -4,7 +4,5 @@ namespace Android.Views
     public interface IViewParent
     {
         IViewParent Parent { get; }
-
-        void RequestLayout();
     }
 }

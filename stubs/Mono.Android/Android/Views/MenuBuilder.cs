@@ -56,11 +56,6 @@ namespace Android.Views
 
             public bool Visible { get; }
 
-            public IMenuItem SetIcon(Drawable icon)
-            {
-                return this;
-            }
-
             public IMenuItem SetIcon(int iconRes)
             {
                 return this;
@@ -69,12 +64,6 @@ namespace Android.Views
             public IMenuItem SetTitle(string title)
             {
                 Title = title;
-                return this;
-            }
-
-            public IMenuItem SetTitle(int titleRes)
-            {
-                Title = context.Resources.GetString(titleRes);
                 return this;
             }
         }

@@ -291,11 +291,6 @@ namespace Android.Views
             observer?.DispatchOnGlobalLayout();
         }
 
-        public float GetX()
-        {
-            return Left + TranslationX;
-        }
-
         public float GetY()
         {
             return Top + TranslationY;
@@ -663,16 +658,6 @@ namespace Android.Views
                     break;
             }
             return true;
-        }
-
-        public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e)
-        {
-            return false;
-        }
-
-        public virtual bool OnKeyUp(Keycode keyCode, KeyEvent e)
-        {
-            return false;
         }
 
         public override string ToString()

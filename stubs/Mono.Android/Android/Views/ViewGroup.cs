@@ -61,14 +61,6 @@ namespace Android.Views
             AddView(child, -1, layoutParams);
         }
 
-        public virtual void AddView(View child, int width, int height)
-        {
-            var layoutParams = GenerateDefaultLayoutParams();
-            layoutParams.Width = width;
-            layoutParams.Height = height;
-            AddView(child, -1, layoutParams);
-        }
-
         public virtual void AddView(View child, int index, LayoutParams layoutParams)
         {
             if (child.Parent != null)
@@ -284,7 +276,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)

@@ -13,10 +13,6 @@ namespace Android.Webkit
         private readonly List<string> history = new List<string>();
         private WebViewClient client = new WebViewClient();
 
-        public WebView(Context context) : base(context)
-        {
-        }
-
         public WebView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }

@@ -39,11 +39,6 @@ namespace Android.Widget
             ScrollTo(0, row == null ? 0 : Math.Max(0, row.Top + ScrollY - PaddingTop));
         }
 
-        public void SetSelection(int position)
-        {
-            SmoothScrollToPosition(position);
-        }
-
         // Rebuilds the rows: the headers, then the adapter's rows.
         internal void Populate()
         {

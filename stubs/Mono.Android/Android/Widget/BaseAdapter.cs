@@ -19,8 +19,6 @@ namespace Android.Widget
 
         public abstract int Count { get; }
 
-        public virtual bool HasStableIds => false;
-
         public abstract Java.Lang.Object GetItem(int position);
 
         public abstract long GetItemId(int position);
@@ -41,10 +39,6 @@ namespace Android.Widget
     public abstract class BaseAdapter<T> : BaseAdapter
     {
         protected BaseAdapter()
-        {
-        }
-
-        protected BaseAdapter(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

@@ -14,14 +14,6 @@ namespace Android.Widget
         {
         }
 
-        public DatePicker(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public DatePicker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public int Year { get; private set; }
 
         public int Month { get; private set; }
@@ -38,7 +30,6 @@ namespace Android.Widget
 
         public interface IOnDateChangedListener
         {
-            void OnDateChanged(DatePicker view, int year, int monthOfYear, int dayOfMonth);
         }
     }
 }

@@ -34,10 +34,5 @@ namespace Android.Widget
         {
             Select(index, index);
         }
-
-        public void SetSelection(int start, int stop)
-        {
-            Select(start, stop);
-        }
     }
 }

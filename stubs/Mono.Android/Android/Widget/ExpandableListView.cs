@@ -15,19 +15,7 @@ namespace Android.Widget
         private readonly List<(int Group, int Child)> rows = new List<(int, int)>();
         private IExpandableListAdapter expandableAdapter;
 
-        public ExpandableListView(Context context) : base(context)
-        {
-        }
-
         public ExpandableListView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ExpandableListView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        public ExpandableListView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 
@@ -162,8 +150,6 @@ namespace Android.Widget
                 ChildPosition = childPosition;
                 Id = id;
             }
-
-            public bool Handled { get; set; } = true;
 
             public ExpandableListView Parent { get; }
 

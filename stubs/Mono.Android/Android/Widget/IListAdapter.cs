@@ -3,6 +3,5 @@ namespace Android.Widget
 {
     public interface IListAdapter : IAdapter
     {
-        bool IsEnabled(int position);
     }
 }

@@ -10,15 +10,7 @@ namespace Android.Widget
     {
         private int value;
 
-        public NumberPicker(Context context) : base(context)
-        {
-        }
-
         public NumberPicker(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public NumberPicker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

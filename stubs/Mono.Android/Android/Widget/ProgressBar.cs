@@ -10,10 +10,6 @@ namespace Android.Widget
 {
     public class ProgressBar : View
     {
-        public ProgressBar(Context context) : base(context)
-        {
-        }
-
         public ProgressBar(Context context, IAttributeSet attrs) : this(context, attrs, 0)
         {
         }
@@ -22,15 +18,7 @@ namespace Android.Widget
         {
         }
 
-        public ProgressBar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public Drawable IndeterminateDrawable { get; set; } = new Drawable();
-
-        public int Progress { get; set; }
-
-        public int Max { get; set; } = 100;
 
         protected override int SuggestedMinimumWidth => 144;
 

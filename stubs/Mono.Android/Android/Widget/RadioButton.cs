@@ -8,19 +8,7 @@ namespace Android.Widget
 {
     public class RadioButton : CompoundButton
     {
-        public RadioButton(Context context) : base(context)
-        {
-        }
-
         public RadioButton(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public RadioButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        public RadioButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

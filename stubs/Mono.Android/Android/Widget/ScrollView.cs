@@ -8,19 +8,7 @@ namespace Android.Widget
 {
     public class ScrollView : FrameLayout
     {
-        public ScrollView(Context context) : base(context)
-        {
-        }
-
         public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ScrollView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        public ScrollView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

@@ -8,19 +8,7 @@ namespace Android.Widget
 {
     public class Switch : CompoundButton
     {
-        public Switch(Context context) : base(context)
-        {
-        }
-
         public Switch(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public Switch(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        public Switch(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
     }

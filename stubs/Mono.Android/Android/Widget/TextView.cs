@@ -101,11 +101,6 @@ namespace Android.Widget
             Text = value;
         }
 
-        public void SetText(int resId)
-        {
-            Text = Context.Resources.GetString(resId);
-        }
-
         internal void Select(int start, int end)
         {
             SelectionStart = start;
@@ -178,19 +173,10 @@ namespace Android.Widget
             public static readonly BufferType Normal = new BufferType();
 
             public static readonly BufferType Spannable = new BufferType();
-
-            public static readonly BufferType Editable = new BufferType();
         }
 
         public class EditorActionEventArgs : EventArgs
         {
-            public EditorActionEventArgs(bool handled, int actionId, KeyEvent e)
-            {
-                Handled = handled;
-                ActionId = actionId;
-                Event = e;
-            }
-
             public bool Handled { get; set; }
 
             public int ActionId { get; }

@@ -8,14 +8,6 @@ namespace Android.Widget
 {
     public class ViewAnimator : FrameLayout
     {
-        public ViewAnimator(Context context) : base(context)
-        {
-        }
-
-        public ViewAnimator(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
         public ViewAnimator(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
