@@ -624,22 +624,6 @@ namespace Android.Headless
             });
         }
 
-        internal static void RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
-        {
-            lock (receivers)
-            {
-                receivers.Add((receiver, filter));
-            }
-        }
-
-        internal static void UnregisterReceiver(BroadcastReceiver receiver)
-        {
-            lock (receivers)
-            {
-                receivers.RemoveAll(r => r.Receiver == receiver);
-            }
-        }
-
         internal static void Notify(int id, Notification notification)
         {
             RunOnUiThread(() =>

@@ -6,10 +6,6 @@ namespace Android.App
 {
     public class Fragment : Java.Lang.Object
     {
-        public Fragment()
-        {
-        }
-
         protected Fragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }

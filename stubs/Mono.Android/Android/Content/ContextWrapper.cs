@@ -13,7 +13,5 @@ namespace Android.Content
         protected ContextWrapper(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
-
-        public Context BaseContext { get; }
     }
 }

@@ -6,10 +6,6 @@ namespace Android.Widget
 {
     public class AbsoluteLayout : FrameLayout
     {
-        public AbsoluteLayout(Context context) : base(context)
-        {
-        }
-
         public AbsoluteLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }

@@ -11,10 +11,6 @@ namespace Android.Widget
     {
         private bool isChecked;
 
-        protected CompoundButton(Context context) : base(context)
-        {
-        }
-
         protected CompoundButton(Context context, IAttributeSet attrs) : this(context, attrs, 0)
         {
         }
@@ -22,10 +18,6 @@ namespace Android.Widget
         protected CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
             isChecked = (attrs as LayoutAttributes)?.Get("checked") == "true";
-        }
-
-        protected CompoundButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
         }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;

@@ -21,9 +21,5 @@ namespace Android.Widget
         {
             Clickable = true;
         }
-
-        public ImageButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
     }
 }

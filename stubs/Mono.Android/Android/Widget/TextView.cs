@@ -177,11 +177,6 @@ namespace Android.Widget
 
         public class EditorActionEventArgs : EventArgs
         {
-            public bool Handled { get; set; }
-
-            public int ActionId { get; }
-
-            public KeyEvent Event { get; }
         }
     }
 }

@@ -14,10 +14,6 @@ namespace Android.Support.V4.App
         {
         }
 
-        public Fragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public FragmentActivity Activity { get; internal set; }
 
         public Context Context => Activity;

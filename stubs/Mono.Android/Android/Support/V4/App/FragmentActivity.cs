@@ -18,10 +18,6 @@ namespace Android.Support.V4.App
         {
         }
 
-        protected FragmentActivity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public FragmentManager SupportFragmentManager => fragments ?? (fragments = new FragmentManager(this));
 
         internal FragmentState FragmentState { get; private set; }
