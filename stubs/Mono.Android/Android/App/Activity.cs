@@ -18,10 +18,6 @@ namespace Android.App
         {
         }
 
-        protected Activity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public Intent Intent { get; set; }
 
         public Window Window => window ?? (window = new Window(this));

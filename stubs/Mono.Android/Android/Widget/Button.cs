@@ -22,10 +22,6 @@ namespace Android.Widget
             Clickable = true;
         }
 
-        public Button(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         protected override int SuggestedMinimumHeight => 144;
     }
 }
