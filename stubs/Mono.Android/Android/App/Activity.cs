@@ -3,7 +3,6 @@ using System;
 using Android.Content;
 using Android.Headless;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 
 namespace Android.App

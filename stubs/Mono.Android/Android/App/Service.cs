@@ -1,7 +1,5 @@
 // Stand-in of Android (Mono.Android): a service; the phone creates it for StartService.
-using System;
 using Android.Content;
-using Android.Runtime;
 
 namespace Android.App
 {

@@ -1,7 +1,4 @@
 // Stand-in of Android (Mono.Android): receives the broadcasts the phone delivers.
-using System;
-using Android.Runtime;
-
 namespace Android.Content
 {
     public abstract class BroadcastReceiver : Java.Lang.Object

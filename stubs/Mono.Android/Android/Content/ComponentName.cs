@@ -1,6 +1,4 @@
 // Stand-in of Android (Mono.Android): names one class of an app.
-using Android.Runtime;
-
 namespace Android.Content
 {
     public sealed class ComponentName : Java.Lang.Object

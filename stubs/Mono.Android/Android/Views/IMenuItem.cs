@@ -1,6 +1,4 @@
 // Stand-in of Android (Mono.Android): an item of a menu.
-using Android.Graphics.Drawables;
-
 namespace Android.Views
 {
     public interface IMenuItem

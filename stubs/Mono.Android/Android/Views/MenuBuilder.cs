@@ -1,7 +1,6 @@
 // Stand-in of Android (Mono.Android): the menu the phone builds for options menus and action modes.
 using System.Collections.Generic;
 using Android.Content;
-using Android.Graphics.Drawables;
 
 namespace Android.Views
 {

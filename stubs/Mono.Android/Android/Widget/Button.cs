@@ -1,7 +1,5 @@
 // Stand-in of Android (Mono.Android): a push button.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget

@@ -1,8 +1,5 @@
 // Stand-in of Android (Mono.Android): a date picker (month 0-11, as Android counts).
-using System;
 using Android.Content;
-using Android.Runtime;
-using Android.Util;
 
 namespace Android.Widget
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics.Drawables;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 

@@ -1,7 +1,6 @@
 // Stand-in of Android (Mono.Android): a picker of a number in a range, optionally shown as given texts.
 using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget

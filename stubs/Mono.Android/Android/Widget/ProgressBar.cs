@@ -1,8 +1,6 @@
 // Stand-in of Android (Mono.Android): a progress bar or spinner.
-using System;
 using Android.Content;
 using Android.Graphics.Drawables;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 

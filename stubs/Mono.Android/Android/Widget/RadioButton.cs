@@ -1,7 +1,5 @@
 // Stand-in of Android (Mono.Android): a radio button (a click checks it; it does not uncheck).
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget

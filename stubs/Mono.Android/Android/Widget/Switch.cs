@@ -1,7 +1,5 @@
 // Stand-in of Android (Mono.Android): an on/off switch.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget

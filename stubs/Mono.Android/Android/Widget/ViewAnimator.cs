@@ -1,8 +1,6 @@
 // Stand-in of Android (Mono.Android): a frame showing one of its children at a time.
 using System;
-using Android.Content;
 using Android.Runtime;
-using Android.Util;
 
 namespace Android.Widget
 {

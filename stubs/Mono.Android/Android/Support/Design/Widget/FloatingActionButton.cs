@@ -1,7 +1,5 @@
 // Stand-in of Android's design library: a round action button.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 

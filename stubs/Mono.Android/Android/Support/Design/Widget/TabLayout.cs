@@ -1,9 +1,7 @@
 // Stand-in of Android's design library: a row of tabs; set up with a view pager it has a tab per page (titled by the
 // adapter), turns the pager's page when a tab is clicked and follows the pager's page.
-using System;
 using System.Collections.Generic;
 using Android.Content;
-using Android.Runtime;
 using Android.Support.V4.View;
 using Android.Util;
 using Android.Views;

@@ -1,10 +1,8 @@
 // Stand-in of Android's support library: a fragment shown as a dialog: its dialog is made before its view, filled with
 // the view, shown when the fragment starts and dismissed with it.
-using System;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 
 namespace Android.Support.V4.App

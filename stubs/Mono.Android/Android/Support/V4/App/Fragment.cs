@@ -1,9 +1,7 @@
 // Stand-in of Android's support library: a fragment, a piece of an activity with its own lifecycle and views.
-using System;
 using Android.Content;
 using Android.Content.Res;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 
 namespace Android.Support.V4.App

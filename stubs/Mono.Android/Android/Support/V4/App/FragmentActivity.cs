@@ -1,10 +1,8 @@
 // Stand-in of Android's support library: an activity hosting support fragments; its lifecycle drives theirs.
-using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Runtime;
 
 namespace Android.Support.V4.App
 {

@@ -1,6 +1,5 @@
 // Stand-in of Android's support library: a pager adapter whose pages are fragments kept while the pager lives (a page
 // leaving the pager's reach loses only its views).
-using System;
 using Android.Views;
 
 namespace Android.Support.V4.App

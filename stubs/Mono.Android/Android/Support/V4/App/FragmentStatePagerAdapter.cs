@@ -1,5 +1,4 @@
 // Stand-in of Android's support library: a pager adapter whose pages are fragments removed when they leave the pager's reach.
-using System;
 using Android.Views;
 
 namespace Android.Support.V4.App

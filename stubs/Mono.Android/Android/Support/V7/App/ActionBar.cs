@@ -1,7 +1,5 @@
 // Stand-in of Android's support library: the action bar an activity shows through its toolbar.
-using System;
 using Android.Content;
-using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Views;
 using Android.Support.V7.Widget;

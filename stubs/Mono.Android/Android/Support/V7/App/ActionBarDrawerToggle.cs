@@ -2,7 +2,6 @@
 using Android.App;
 using Android.Support.V4.Widget;
 using Android.Support.V7.Widget;
-using Android.Views;
 
 namespace Android.Support.V7.App
 {

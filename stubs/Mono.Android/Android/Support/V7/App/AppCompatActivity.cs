@@ -1,9 +1,7 @@
 // Stand-in of Android's support library: an activity whose action bar is a toolbar of its layout.
-using System;
 using System.Reflection;
 using Android.App;
 using Android.Content;
-using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Support.V7.Widget;
 

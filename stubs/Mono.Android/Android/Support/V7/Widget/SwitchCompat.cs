@@ -1,7 +1,5 @@
 // Stand-in of Android's support library: an on/off switch.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 

@@ -3,7 +3,6 @@
 using System;
 using Android.Content;
 using Android.Headless;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 

@@ -1,7 +1,6 @@
 // Stand-in of Android's support library: lets the user swipe a recycler view's items away; a swipe is judged by the
 // callback's allowed directions and reported to it.
 using Android.Graphics;
-using Android.Support.V7.Widget;
 
 namespace Android.Support.V7.Widget.Helper
 {
