@@ -3,7 +3,6 @@ using System;
 using Android.Content;
 using Android.Headless;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 
 namespace Android.App
@@ -15,10 +14,6 @@ namespace Android.App
         private bool backTracking;
 
         public Activity()
-        {
-        }
-
-        protected Activity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 
@@ -45,11 +40,6 @@ namespace Android.App
         public void SetContentView(int layoutResID)
         {
             Window.SetContentView(layoutResID);
-        }
-
-        public void SetContentView(View view)
-        {
-            Window.SetContentView(view);
         }
 
         public View FindViewById(int id)

@@ -2,7 +2,6 @@
 using System;
 using Android.Content;
 using Android.Headless;
-using Android.Runtime;
 using Android.Views;
 
 namespace Android.App
@@ -15,14 +14,6 @@ namespace Android.App
         {
             Context = context;
             Window = new Window(context);
-        }
-
-        public Dialog(Context context, int themeResId) : this(context)
-        {
-        }
-
-        protected Dialog(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
         }
 
         public event EventHandler DismissEvent;

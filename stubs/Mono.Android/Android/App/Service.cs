@@ -1,17 +1,11 @@
 // Stand-in of Android (Mono.Android): a service; the phone creates it for StartService.
-using System;
 using Android.Content;
-using Android.Runtime;
 
 namespace Android.App
 {
     public abstract class Service : ContextWrapper
     {
         protected Service()
-        {
-        }
-
-        protected Service(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

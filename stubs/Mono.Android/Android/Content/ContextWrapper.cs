@@ -6,11 +6,6 @@ namespace Android.Content
 {
     public class ContextWrapper : Context
     {
-        public ContextWrapper(Context baseContext)
-        {
-            BaseContext = baseContext;
-        }
-
         protected ContextWrapper()
         {
         }
@@ -18,7 +13,5 @@ namespace Android.Content
         protected ContextWrapper(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
-
-        public Context BaseContext { get; }
     }
 }

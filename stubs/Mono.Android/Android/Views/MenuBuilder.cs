@@ -1,7 +1,6 @@
 // Stand-in of Android (Mono.Android): the menu the phone builds for options menus and action modes.
 using System.Collections.Generic;
 using Android.Content;
-using Android.Graphics.Drawables;
 
 namespace Android.Views
 {
@@ -56,11 +55,6 @@ namespace Android.Views
 
             public bool Visible { get; }
 
-            public IMenuItem SetIcon(Drawable icon)
-            {
-                return this;
-            }
-
             public IMenuItem SetIcon(int iconRes)
             {
                 return this;
@@ -69,12 +63,6 @@ namespace Android.Views
             public IMenuItem SetTitle(string title)
             {
                 Title = title;
-                return this;
-            }
-
-            public IMenuItem SetTitle(int titleRes)
-            {
-                Title = context.Resources.GetString(titleRes);
                 return this;
             }
         }

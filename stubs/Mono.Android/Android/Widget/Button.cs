@@ -1,7 +1,5 @@
 // Stand-in of Android (Mono.Android): a push button.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget
@@ -20,10 +18,6 @@ namespace Android.Widget
         public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
             Clickable = true;
-        }
-
-        public Button(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
         }
 
         protected override int SuggestedMinimumHeight => 144;

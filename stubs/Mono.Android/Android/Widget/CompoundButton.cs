@@ -2,7 +2,6 @@
 using System;
 using Android.Content;
 using Android.Headless;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget
@@ -11,10 +10,6 @@ namespace Android.Widget
     {
         private bool isChecked;
 
-        protected CompoundButton(Context context) : base(context)
-        {
-        }
-
         protected CompoundButton(Context context, IAttributeSet attrs) : this(context, attrs, 0)
         {
         }
@@ -22,10 +17,6 @@ namespace Android.Widget
         protected CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
             isChecked = (attrs as LayoutAttributes)?.Get("checked") == "true";
-        }
-
-        protected CompoundButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
         }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;

@@ -1,8 +1,5 @@
 // Stand-in of Android (Mono.Android): a date picker (month 0-11, as Android counts).
-using System;
 using Android.Content;
-using Android.Runtime;
-using Android.Util;
 
 namespace Android.Widget
 {
@@ -11,14 +8,6 @@ namespace Android.Widget
         private IOnDateChangedListener listener;
 
         public DatePicker(Context context) : base(context)
-        {
-        }
-
-        public DatePicker(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public DatePicker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 
@@ -38,7 +27,6 @@ namespace Android.Widget
 
         public interface IOnDateChangedListener
         {
-            void OnDateChanged(DatePicker view, int year, int monthOfYear, int dayOfMonth);
         }
     }
 }

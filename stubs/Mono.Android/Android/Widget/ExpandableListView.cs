@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics.Drawables;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 
@@ -15,19 +14,7 @@ namespace Android.Widget
         private readonly List<(int Group, int Child)> rows = new List<(int, int)>();
         private IExpandableListAdapter expandableAdapter;
 
-        public ExpandableListView(Context context) : base(context)
-        {
-        }
-
         public ExpandableListView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ExpandableListView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        public ExpandableListView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 
@@ -162,8 +149,6 @@ namespace Android.Widget
                 ChildPosition = childPosition;
                 Id = id;
             }
-
-            public bool Handled { get; set; } = true;
 
             public ExpandableListView Parent { get; }
 

@@ -1,7 +1,5 @@
 // Stand-in of Android (Mono.Android): a clickable image.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget
@@ -20,10 +18,6 @@ namespace Android.Widget
         public ImageButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
             Clickable = true;
-        }
-
-        public ImageButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
         }
     }
 }

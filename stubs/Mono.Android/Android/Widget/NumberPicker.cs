@@ -1,7 +1,6 @@
 // Stand-in of Android (Mono.Android): a picker of a number in a range, optionally shown as given texts.
 using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget
@@ -10,15 +9,7 @@ namespace Android.Widget
     {
         private int value;
 
-        public NumberPicker(Context context) : base(context)
-        {
-        }
-
         public NumberPicker(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public NumberPicker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

@@ -1,8 +1,6 @@
 // Stand-in of Android (Mono.Android): a progress bar or spinner.
-using System;
 using Android.Content;
 using Android.Graphics.Drawables;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 
@@ -10,10 +8,6 @@ namespace Android.Widget
 {
     public class ProgressBar : View
     {
-        public ProgressBar(Context context) : base(context)
-        {
-        }
-
         public ProgressBar(Context context, IAttributeSet attrs) : this(context, attrs, 0)
         {
         }
@@ -22,15 +16,7 @@ namespace Android.Widget
         {
         }
 
-        public ProgressBar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
         public Drawable IndeterminateDrawable { get; set; } = new Drawable();
-
-        public int Progress { get; set; }
-
-        public int Max { get; set; } = 100;
 
         protected override int SuggestedMinimumWidth => 144;
 

@@ -1,9 +1,7 @@
 // Stand-in of Android's support library: a fragment, a piece of an activity with its own lifecycle and views.
-using System;
 using Android.Content;
 using Android.Content.Res;
 using Android.OS;
-using Android.Runtime;
 using Android.Views;
 
 namespace Android.Support.V4.App
@@ -11,10 +9,6 @@ namespace Android.Support.V4.App
     public class Fragment : Java.Lang.Object
     {
         public Fragment()
-        {
-        }
-
-        public Fragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 
@@ -52,11 +46,6 @@ namespace Android.Support.V4.App
 
         // Where its view goes when no container id was given (pager adapters).
         internal ViewGroup Container { get; set; }
-
-        public string GetString(int resId)
-        {
-            return Resources.GetString(resId);
-        }
 
         public void StartActivity(Intent intent)
         {

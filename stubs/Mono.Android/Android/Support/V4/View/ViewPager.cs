@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 
@@ -23,15 +22,7 @@ namespace Android.Support.V4.View
         private PagerAdapter adapter;
         private int current;
 
-        public ViewPager(Context context) : base(context)
-        {
-        }
-
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ViewPager(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

@@ -2,7 +2,6 @@
 using Android.App;
 using Android.Support.V4.Widget;
 using Android.Support.V7.Widget;
-using Android.Views;
 
 namespace Android.Support.V7.App
 {
@@ -28,14 +27,6 @@ namespace Android.Support.V7.App
         public virtual void OnDrawerClosed(Android.Views.View drawerView)
         {
             open = false;
-        }
-
-        public virtual void OnDrawerSlide(Android.Views.View drawerView, float slideOffset)
-        {
-        }
-
-        public virtual void OnDrawerStateChanged(int newState)
-        {
         }
 
         private void Toggle()

@@ -1,9 +1,7 @@
 // Stand-in of Android's support library: an activity whose action bar is a toolbar of its layout.
-using System;
 using System.Reflection;
 using Android.App;
 using Android.Content;
-using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Support.V7.Widget;
 
@@ -12,10 +10,6 @@ namespace Android.Support.V7.App
     public class AppCompatActivity : FragmentActivity
     {
         public AppCompatActivity()
-        {
-        }
-
-        protected AppCompatActivity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

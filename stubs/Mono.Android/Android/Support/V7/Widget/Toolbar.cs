@@ -3,7 +3,6 @@
 using System;
 using Android.Content;
 using Android.Headless;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 
@@ -11,17 +10,9 @@ namespace Android.Support.V7.Widget
 {
     public class Toolbar : ViewGroup
     {
-        public Toolbar(Context context) : base(context)
-        {
-        }
-
         public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             Title = (attrs as LayoutAttributes)?.Text("title");
-        }
-
-        public Toolbar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
         }
 
         public string Title { get; set; }
