@@ -38,7 +38,6 @@ namespace Android.Headless
 
         private static readonly List<Record> stack = new List<Record>();
         private static readonly List<(IPhoneDialog Dialog, Activity Owner)> dialogs = new List<(IPhoneDialog, Activity)>();
-        private static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> receivers = new List<(BroadcastReceiver, IntentFilter)>();
         private static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
         private static readonly List<(long At, PendingIntent Operation)> alarms = new List<(long, PendingIntent)>();
         private static readonly Dictionary<int, Notification> notifications = new Dictionary<int, Notification>();
@@ -135,7 +134,6 @@ namespace Android.Headless
             Manifest.Reset();
             stack.Clear();
             dialogs.Clear();
-            receivers.Clear();
             services.Clear();
             alarms.Clear();
             notifications.Clear();
@@ -601,25 +599,15 @@ namespace Android.Headless
             return new ComponentName(Manifest.NameOf(type));
         }
 
-        // Delivers a broadcast on the UI thread to the registered receivers that listen for it and to a
-        // new instance of each receiver the manifest declares for it.
+        // Delivers a broadcast on the UI thread to a new instance of each receiver the manifest declares for it.
         internal static void SendBroadcast(Intent intent)
         {
-            List<BroadcastReceiver> targets;
-            lock (receivers)
-            {
-                targets = receivers.Where(r => r.Filter.Actions.Contains(intent.Action)).Select(r => r.Receiver).ToList();
-            }
             var declared = Manifest.Receivers(intent).ToList();
             Post(() =>
             {
                 foreach (var type in declared)
                 {
-                    targets.Add((BroadcastReceiver)Activator.CreateInstance(type, true));
-                }
-                foreach (var receiver in targets)
-                {
-                    receiver.OnReceive(Application.Context, intent);
+                    ((BroadcastReceiver)Activator.CreateInstance(type, true)).OnReceive(Application.Context, intent);
                 }
             });
         }
