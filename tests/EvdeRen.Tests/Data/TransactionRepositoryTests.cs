@@ -45,16 +45,17 @@ namespace EvdeRen.Tests.Data
         }
 
         [Fact]
-        public void The_feed_takes_the_whole_last_day_and_filters_by_account_and_tag_name()
+        public void The_feed_leaves_out_its_end_day_start_and_filters_by_account_and_tag_name()
         {
             Db.Insert(new Tag { UId = "tag-food", Name = "lunch", OwnerUId = "food" });
             Add("t1", "wallet", "food", 1, new DateTime(2024, 3, 31, 20, 0, 0), tagLine: "tag-food");
             Add("t2", "bank", "food", 2, new DateTime(2024, 3, 15));
             Add("t3", "wallet", "fun", 3, new DateTime(2024, 3, 15));
+            Add("t4", "wallet", "fun", 4, new DateTime(2024, 4, 1));
 
-            var all = repository.GetForFeed(new[] { "food", "fun" }, null, null, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31));
-            var ofWallet = repository.GetForFeed(new[] { "food", "fun" }, new[] { "wallet" }, null, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31));
-            var tagged = repository.GetForFeed(new[] { "food", "fun" }, null, new[] { "lunch" }, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31));
+            var all = repository.GetForFeed(new[] { "food", "fun" }, null, null, new DateTime(2024, 3, 1), new DateTime(2024, 4, 1));
+            var ofWallet = repository.GetForFeed(new[] { "food", "fun" }, new[] { "wallet" }, null, new DateTime(2024, 3, 1), new DateTime(2024, 4, 1));
+            var tagged = repository.GetForFeed(new[] { "food", "fun" }, null, new[] { "lunch" }, new DateTime(2024, 3, 1), new DateTime(2024, 4, 1));
 
             Assert.Equal(new[] { "t2", "t3", "t1" }, all.Select(t => t.Uid));
             Assert.Equal(new[] { "t3", "t1" }, ofWallet.Select(t => t.Uid));

@@ -56,18 +56,26 @@ namespace EvdeRen.Tests.Jobs
             using (var app = StartOnMainScreen())
             {
                 var uid = Spend("Groceries", "50");
+                OpenAddScreen("Wallet", "Transport");
+                Phone.Type("@editText_amount", "15");
+                Phone.Tap("@otherDayBtn");
+                Answer(app, "date " + DateTime.Today.AddDays(-1).ToString("yyyy M d"));
                 Phone.Tap("@BalanceValue");
-                Phone.Swipe("\"Groceries\"", "left");
+                Phone.Swipe("\"Transport\"", "left");
 
-                Assert.True(Transaction(uid).Deleted);
-                Assert.Equal(1000m, Category("Wallet").Amount);
-                Assert.DoesNotContain("\"Groceries\"", Phone.Dump());
+                Assert.Empty(Transactions("Transport"));
+                Assert.Equal(950m, Category("Wallet").Amount);
+                var feed = Phone.Dump();
+                Assert.DoesNotContain("\"Transport\"", feed);
+                Assert.Single(Regex.Matches(feed, "\"Groceries\""));
 
                 Phone.Tap("\"Cancel\"");
-                var restored = Transactions("Groceries").Single();
-                Assert.Equal(50m, restored.SourceAmount);
-                Assert.Equal(950m, Category("Wallet").Amount);
-                Assert.Contains("\"Groceries\"", Phone.Dump());
+                Assert.Equal(15m, Transactions("Transport").Single().SourceAmount);
+                Assert.Equal(935m, Category("Wallet").Amount);
+                feed = Phone.Dump();
+                Assert.Single(Regex.Matches(feed, "\"Transport\""));
+                Assert.Single(Regex.Matches(feed, "\"Groceries\""));
+                Assert.False(Transaction(uid).Deleted);
             }
         }
 

@@ -35,7 +35,7 @@ namespace EvdeRen.Data
         IList<Transaction> GetVirtualForCategories(IEnumerable<string> categoryUids, DateTime startDate, DateTime endDate);
 
         IList<Transaction> GetForFeed(IEnumerable<string> categoryUids, IEnumerable<string> accountUids, IEnumerable<string> tagNames,
-            DateTime startDateInclude, DateTime endDateInclude);
+            DateTime startDateInclude, DateTime endDateExclude);
 
         IList<Transaction> GetForPeriodAccountIncomes(DateTime startDateInclude, DateTime endDateInclude, string accountUid);
 

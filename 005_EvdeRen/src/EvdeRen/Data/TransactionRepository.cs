@@ -69,7 +69,7 @@ namespace EvdeRen.Data
         }
 
         public IList<Transaction> GetForFeed(IEnumerable<string> categoryUids, IEnumerable<string> accountUids, IEnumerable<string> tagNames,
-            DateTime startDateInclude, DateTime endDateInclude)
+            DateTime startDateInclude, DateTime endDateExclude)
         {
             var args = new List<object>();
             string sql = Select + Sql.NotDeleted + " AND " + Sql.NotVirtual + " AND " + OfCategories(categoryUids, args);
@@ -84,7 +84,7 @@ namespace EvdeRen.Data
             }
 
             args.Add(startDateInclude);
-            args.Add(Sql.DayAfter(endDateInclude));
+            args.Add(endDateExclude);
             return Query(sql + " AND [Date] >= ? AND [Date] < ?" + OrderByDate, args.ToArray());
         }
 
