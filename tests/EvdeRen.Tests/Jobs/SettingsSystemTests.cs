@@ -140,13 +140,14 @@ namespace EvdeRen.Tests.Jobs
                 OpenSettings();
                 Phone.Tap("@SettingsRowLanguage");
                 Phone.Item("@dialogContent", 2);
-                Assert.Contains("Restart the app to change the language", Phone.Dump());
+                Assert.Contains("Перезапустите приложение, чтобы сменить язык", Phone.Dump());
                 Phone.Tap("@btnPositiveAction");
                 Assert.Equal("ru", AppHarness.Resolve<ISettingsService>().ApplicationLanguage);
             }
             using (AppHarness.Start(phoneData))
             {
                 Assert.Equal("ru", Text.Language);
+                Assert.Contains("@BalanceLbl \"Баланс\"", Phone.Dump());
             }
         }
 
@@ -157,9 +158,9 @@ namespace EvdeRen.Tests.Jobs
             {
                 Phone.SetLocale("ru-RU");
                 Assert.Equal("ru", Text.Language);
-                Assert.Contains("@BalanceValue", Phone.Dump());
+                Assert.Contains("@BalanceLbl \"Баланс\"", Phone.Dump());
                 Phone.Push(Push("[{\"Message\":\"Hello\",\"Langauge\":\"en\"},{\"Message\":\"Привет\",\"Langauge\":\"ru\"}]", string.Empty));
-                Assert.Contains("notification: Simple: Привет", Phone.Dump());
+                Assert.Contains("notification: Просто: Привет", Phone.Dump());
             }
         }
 

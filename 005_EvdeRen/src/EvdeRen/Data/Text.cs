@@ -41,10 +41,25 @@ namespace EvdeRen.Data
             Current = GetLanguage(language);
         }
 
-        // The texts exist in English only.
         public static TextStrings GetLanguage(string language)
         {
-            return English;
+            switch (language)
+            {
+                case "ru":
+                    return new TextStringsRu();
+                case "es":
+                    return new TextStringsEs();
+                case "de":
+                    return new TextStringsDe();
+                case "fr":
+                    return new TextStringsFr();
+                case "it":
+                    return new TextStringsIt();
+                case "pt":
+                    return new TextStringsPt();
+                default:
+                    return English;
+            }
         }
 
         public static string GetLanguageName(string language)
