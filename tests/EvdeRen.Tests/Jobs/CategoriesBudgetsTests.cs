@@ -129,8 +129,8 @@ namespace EvdeRen.Tests.Jobs
         {
             using (var app = StartOnMainScreen())
             {
-                Run(app, "longtap \"Groceries\"", "tap @amountTxt:3", "tap @selectIconBtn", "item @iconsList 5", "type @nameEditText Food", "type @amountEditText 300", "tap @toolbarEditCategoryDoneBtn");
-                Assert.Equal("Edit account", Shown(Run(app, "tap @amountTxt:1"), "@titleTextView"));
+                Run(app, "longtap \"Groceries\"", "tap @coinView:3", "tap @selectIconBtn", "item @iconsList 5", "type @nameEditText Food", "type @amountEditText 300", "tap @toolbarEditCategoryDoneBtn");
+                Assert.Equal("Edit account", Shown(Run(app, "tap @coinView:1"), "@titleTextView"));
                 var screen = Run(app, "type @amountEditText 80", "tap @toolbarEditCategoryDoneBtn", "tap @done_btn");
 
                 Assert.Equal("$" + Lrm + " 0 /  300", Coin(screen, "Food"));
@@ -175,7 +175,7 @@ namespace EvdeRen.Tests.Jobs
             var phoneData = AppHarness.NewFolder("phone");
             using (var app = StartOnMainScreen(phoneData))
             {
-                Run(app, "longtap \"Groceries\"", "drag @amountTxt:3 @amountTxt:5 hold", "tap @done_btn");
+                Run(app, "longtap \"Groceries\"", "drag @coinView:3 @coinView:5 hold", "tap @done_btn");
             }
             using (var app = AppHarness.Start(phoneData))
             {

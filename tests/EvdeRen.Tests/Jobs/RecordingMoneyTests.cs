@@ -84,7 +84,9 @@ namespace EvdeRen.Tests.Jobs
                 Do(app, "drag @coinView:1 @coinView:10", "tap @fiveBtn", "tap @zeroBtn", "tap @todayBtn");
                 Assert.Equal(("$ 50", "$ 50"), (Shown("@amountTxt:1"), Shown("@amountTxt:10")));
 
-                Do(app, "tap @coinView:10", "tap @button_close", "tap @btnPositiveAction", "back");
+                Do(app, "tap @coinView:10", "tap @button_close");
+                Assert.Contains("\"Return what Bike has accumulated?\"", Phone.Dump());
+                Do(app, "tap @btnPositiveAction", "back");
                 Assert.Empty(AppHarness.Resolve<ITransactionService>().GetForCategory(goal.Uid));
                 Assert.Equal(("$ 100", "$ 0"), (Shown("@amountTxt:1"), Shown("@amountTxt:10")));
 

@@ -110,7 +110,7 @@ namespace Feed.Ui.Renderers
         {
             analyticsService.LogEvent(AnalyticEventEnum.ReturnAccumulationAlertShow, null);
             DialogHelper.ShowAlert(GetContext() as Android.Support.V7.App.AppCompatActivity, 
-                Text.Current.SureWantToReturnAccumulated, string.Empty, 
+                string.Format(Text.Current.SureWantToReturnAccumulated, IoCContainer.Container.Resolve<EvdeRen.Logic.Categories.ICategoryService>().Get(GetCard().GoalUid).Name), string.Empty, 
                 Text.Current.Yes, Text.Current.AlertCancel, string.Empty, ReturnAccumulation);
         }
 
