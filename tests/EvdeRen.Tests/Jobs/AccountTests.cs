@@ -9,11 +9,13 @@ using EvdeRen.Logic.Categories;
 using EvdeRen.Logic.License;
 using EvdeRen.Logic.Purchases;
 using EvdeRen.Premium;
+using EvdeRen.Purchases;
 using Evderen.Services.CommonLogic.Enums;
 using Evderen.Services.CommonLogic.RemoteConfig;
 using Logic.RemoteConfig.Settings;
 using Newtonsoft.Json.Linq;
 using Proto;
+using Xamarin.InAppBilling;
 using Xunit;
 
 namespace EvdeRen.Tests.Jobs
@@ -156,7 +158,9 @@ namespace EvdeRen.Tests.Jobs
         [Fact]
         public void PitchTurnsThroughItsPagesAndClosingLeavesTheLicenceRefused()
         {
-            using (var app = AppHarness.Start())
+            var store = new RecordingStore();
+            InAppBillingServiceConnection.NewHandler = activity => store;
+            using (var app = AppHarness.Start(serverData: ServerWithAbPercent(0)))
             {
                 MainScreen();
                 Phone.Tap("@MenuButton");
@@ -175,11 +179,22 @@ namespace EvdeRen.Tests.Jobs
                     Phone.Swipe("@viewPager", "left");
                 }
                 Assert.Equal(new[] { "Unlimited categories", "Choose your budget period", "Statistics", "Use on any device", "Tags", "Debts" }, pages);
+
+                // Each button shows its product's price from the store; a tap asks the store for that product,
+                // whose user cancels.
+                var screen = Phone.Dump();
+                Assert.Contains("@premium_new_btn_one_month \"$\u200E 30 per month\"", screen);
+                Assert.Contains("@premium_new_info_one_year \"$\u200E 30 a year\"", screen);
+                Assert.Contains("@premium_new_info_unlimited \"$\u200E 30 forever\"", screen);
+                Phone.Tap("@premium_new_btn_one_year");
+                Assert.Equal(new[] { ProductId.OneYear.GetName() }, store.Bought);
+                Assert.StartsWith("activity: PremiumPitchActivityNew", Phone.Dump());
                 Phone.Tap("@closeButton");
 
                 Assert.StartsWith("activity: MainScreenActivity", Phone.Dump());
                 Assert.False(AppHarness.Resolve<ILicenseManager>().HasLicense);
             }
+            InAppBillingServiceConnection.NewHandler = activity => new InAppBillingHandler();
         }
 
         [Fact]
@@ -205,11 +220,7 @@ namespace EvdeRen.Tests.Jobs
         [Fact]
         public void RemoteConfigSetsTheAbPercentageAndTheUpsellButtonOpensThePitch()
         {
-            var serverData = AppHarness.NewFolder("server");
-            var catalogue = JObject.Parse(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "catalogue.json")));
-            catalogue["RemoteSettings"]["AutoRenewableABTestPercent"]["Percent"] = 100;
-            File.WriteAllText(Path.Combine(serverData, "catalogue.json"), catalogue.ToString());
-            using (var app = AppHarness.Start(serverData: serverData))
+            using (var app = AppHarness.Start(serverData: ServerWithAbPercent(100)))
             {
                 // Seven categories, and the log-expense tutorial seen: the upsell button's rule.
                 MainScreen(controller =>
@@ -273,6 +284,16 @@ namespace EvdeRen.Tests.Jobs
             return folder;
         }
 
+        // A server whose remote settings put that share of users on renewable purchases.
+        private static string ServerWithAbPercent(int percent)
+        {
+            var serverData = AppHarness.NewFolder("server");
+            var catalogue = JObject.Parse(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "catalogue.json")));
+            catalogue["RemoteSettings"]["AutoRenewableABTestPercent"]["Percent"] = percent;
+            File.WriteAllText(Path.Combine(serverData, "catalogue.json"), catalogue.ToString());
+            return serverData;
+        }
+
         // The main screen of a user past the first start. The categories are made as the first-start screens
         // make them; those screens' own path (balances, log-expense tutorial, e-mail offer, pitch) is left out:
         // its tutorial appears on a timer the phone does not always wait for.
@@ -285,6 +306,38 @@ namespace EvdeRen.Tests.Jobs
                 more?.Invoke(controller);
             });
             Phone.StartActivity("MainScreenActivity", new Dictionary<string, string>());
+        }
+
+        // The store stand-in, keeping the products the user was sent to buy.
+        private sealed class RecordingStore : IInAppBillingHandler
+        {
+            private readonly InAppBillingHandler store = new InAppBillingHandler();
+
+            public List<string> Bought { get; } = new List<string>();
+
+            public event System.Action<int, Purchase, string, string> OnProductPurchased { add { store.OnProductPurchased += value; } remove { } }
+
+            public event System.Action<int, string> OnProductPurchasedError { add { store.OnProductPurchasedError += value; } remove { } }
+
+            public event System.Action<string> OnPurchaseConsumed { add { store.OnPurchaseConsumed += value; } remove { } }
+
+            public event System.Action<int, string> OnPurchaseConsumedError { add { store.OnPurchaseConsumedError += value; } remove { } }
+
+            public event System.Action<int, string> BuyProductError { add { store.BuyProductError += value; } remove { } }
+
+            public System.Threading.Tasks.Task<IList<Product>> QueryInventoryAsync(List<string> skuList, string itemType) => store.QueryInventoryAsync(skuList, itemType);
+
+            public IList<Purchase> GetPurchases(string itemType) => store.GetPurchases(itemType);
+
+            public void BuyProduct(Product product, string developerPayload)
+            {
+                Bought.Add(product.ProductId);
+                store.BuyProduct(product, developerPayload);
+            }
+
+            public void ConsumePurchase(Purchase purchase) => store.ConsumePurchase(purchase);
+
+            public void HandleActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data) => store.HandleActivityResult(requestCode, resultCode, data);
         }
 
         private static void LogIn(string email, string password)

@@ -1,6 +1,7 @@
 namespace EvdeRen.Purchases
 {
-    // The app's products: the names are the Google Play product ids.
+    // The app's products. A value's first name is its Google Play product id; the names joined to it below
+    // stand for the same product in the screens, the in-app providers and the price formatters.
     public enum ProductId
     {
         iap_video_ad_free,
@@ -26,53 +27,71 @@ namespace EvdeRen.Purchases
         iap_unlimited_subscription,
         iap_unlimited_subscription_new_locale,
         OneWeekSale,
-        OneMonth,
-        OneMonthSale,
-        OneMonthSubscription,
-        OneYear,
-        OneYearSale,
-        OneYearSubscription,
-        Unlimited,
         UnlimitedSale,
-        UnlimitedSubscription,
-        Premium1Month,
         Premium1Month5Days,
-        Premium1MonthRenewable,
-        Premium1Year,
-        Premium1Year5Days,
-        PremiumForSale,
         PremiumForSaleRenewable,
-        PremiumLifetime,
-        PremiumWalletForSale,
-        PremiumWalletPromo,
         PremiumWalletPromo1Year,
         PremiumHalloweenMonthWallet,
         PremiumHalloweenYearWallet,
-        VouchMonthly,
-        VouchMonthlyRenew,
-        VouchMonthlyDiscount,
         VouchMonthlyOldDiscount,
         VouchMonthlyAnnualDiscount,
         VouchMonthlyAnnualDiscountRenew,
-        VouchAnnual,
-        VouchAnnualRenew,
-        VouchAnnualDiscount,
         VouchAnnualDiscountRenew,
-        VouchLifetime,
-        VouchLifetimeDiscount50,
-        VouchLifetimeDiscount75,
-        pm50RenewMonthly,
         pm50RenewMonthlySale,
-        pm500RenewYearly,
         pm500RenewYearlySale,
-        pmSubscription50,
-        pmSubscription500,
-        pmSubscriptionUnlimited,
-        pmDiscountedSubscription50Not1m,
-        pmDiscountedSubscription500Not1m,
         pmDiscountedSubscriptionUnlimited99Not1m,
         pmDiscountedSubscriptionUnlimited99Not3m,
         pmDiscountedSubscriptionUnlimited99Not1y,
-        pmDiscountedSubscriptionUnlimited99SecondYear
+        pmDiscountedSubscriptionUnlimited99SecondYear,
+
+        // A month.
+        OneMonth = iap_pro_premium,
+        OneMonthSubscription = iap_pro_premium,
+        Premium1Month = iap_pro_premium,
+        VouchMonthly = iap_pro_premium,
+        pmSubscription50 = iap_pro_premium,
+
+        // A month, renewed.
+        Premium1MonthRenewable = iap_pro_premium_new_locale,
+        VouchMonthlyRenew = iap_pro_premium_new_locale,
+        pm50RenewMonthly = iap_pro_premium_new_locale,
+
+        // A month on sale.
+        OneMonthSale = iap_video_ad_free_v2,
+        PremiumForSale = iap_video_ad_free_v2,
+        VouchMonthlyDiscount = iap_video_ad_free_v2,
+        pmDiscountedSubscription50Not1m = iap_video_ad_free_v2,
+
+        // A year.
+        OneYear = iap_double_value,
+        OneYearSubscription = iap_double_value,
+        Premium1Year = iap_double_value,
+        VouchAnnual = iap_double_value,
+        pmSubscription500 = iap_double_value,
+
+        // A year, renewed.
+        Premium1Year5Days = iap_double_value_new_locale,
+        VouchAnnualRenew = iap_double_value_new_locale,
+        pm500RenewYearly = iap_double_value_new_locale,
+
+        // A year on sale.
+        OneYearSale = iap_triple_value,
+        PremiumWalletForSale = iap_triple_value,
+        VouchAnnualDiscount = iap_triple_value,
+        pmDiscountedSubscription500Not1m = iap_triple_value,
+
+        // Unlimited.
+        Unlimited = iap_unlimited_subscription,
+        UnlimitedSubscription = iap_unlimited_subscription,
+        PremiumLifetime = iap_unlimited_subscription,
+        VouchLifetime = iap_unlimited_subscription,
+        pmSubscriptionUnlimited = iap_unlimited_subscription,
+
+        // Unlimited at the wallet promo's discount.
+        PremiumWalletPromo = UnlimitedSale,
+        VouchLifetimeDiscount50 = UnlimitedSale,
+
+        // Unlimited on sale.
+        VouchLifetimeDiscount75 = OneWeekSale
     }
 }

@@ -1,14 +1,16 @@
 using System;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
 
 namespace EvdeRen.Purchases
 {
     public static class ProductIdExtensions
     {
-        // The product's id in Google Play.
+        // The product's id in Google Play: the value's first name.
         public static string GetName(this ProductId productId)
         {
-            return productId.ToString();
+            return typeof(ProductId).GetFields(BindingFlags.Public | BindingFlags.Static).First(field => (ProductId)field.GetValue(null) == productId).Name;
         }
 
         // The product's id in a purchase confirmation sent to the server.
