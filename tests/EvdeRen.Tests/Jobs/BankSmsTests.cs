@@ -32,16 +32,16 @@ namespace EvdeRen.Tests.Jobs
                 Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
                 Phone.Tap("@SettingsRowSms");
 
-                LinkCardFromSms("Bank account");
+                LinkCardFromSms("Банковский счёт");
                 var list = Phone.Dump();
-                Assert.Contains("@account_name_data \"Bank account\"", list);
+                Assert.Contains("@account_name_data \"Банковский счёт\"", list);
                 Assert.Contains("@card_number_data \"A1234\"", list);
                 var bank = AppHarness.Resolve<IBankService>().FindByPhoneNumber("900");
                 Assert.Equal(("8481df17-18e3-471e-a807-86cd13c8eca3", "Sberbank"), (bank.Uid, bank.Name));
                 Assert.Equal(bank.Uid, AppHarness.Resolve<ILinkingService>().SelectAll().Single().BankUid);
 
-                LinkCardFromSms("Wallet");
-                Assert.Contains("Card A1234 of Sberbank is already linked to Bank account", Phone.Dump());
+                LinkCardFromSms("Кошелёк");
+                Assert.Contains("Карта A1234 (Sberbank) уже привязана к Банковский счёт", Phone.Dump());
                 Phone.Tap("@btnPositiveAction");
                 Phone.Back();
                 Assert.Single(AppHarness.Resolve<ILinkingService>().SelectAll());
@@ -103,7 +103,7 @@ namespace EvdeRen.Tests.Jobs
                 Phone.Tap("@buttonDelete:1");
 
                 var date = AppHarness.Resolve<ISmsService>().GetAll().Single().Date.ToString("d", new CultureInfo("ru-RU"));
-                Phone.Drag("1 250", "Groceries");
+                Phone.Drag("1 250", "Продукты");
                 var screen = Phone.Dump();
                 Assert.StartsWith("activity: AddSmsTransactionActivity", screen);
                 Assert.Contains("@editText_amount \"1250,5\"", screen);
@@ -170,16 +170,16 @@ namespace EvdeRen.Tests.Jobs
             Assert.Equal((decimal)amount, new AmountParser(null).ParseAmountString(text));
         }
 
-        // A Russian phone past the welcome slides and the first tutorial, its accounts in roubles, on the main screen.
+        // A Russian phone (the app's texts in Russian) past the welcome slides and the first tutorial, its accounts in roubles, on the main screen.
         private static void StartOnMainScreen()
         {
             Phone.SetLocale("ru-RU");
             Phone.Tap("@skipBtn");
-            Phone.Tap("Continue for free");
+            Phone.Tap("Продолжить бесплатно");
             Phone.Tap("@currency_view");
             Phone.Tap("RUB");
             Phone.Tap("@doneBtn");
-            Phone.Tap("Got it");
+            Phone.Tap("Понятно");
             Phone.Back();
             Phone.Back();
         }
@@ -201,7 +201,7 @@ namespace EvdeRen.Tests.Jobs
 
         private static Category BankAccount()
         {
-            return Phone.RunOnUi(() => AppHarness.Resolve<ICategoryUiController>().Get(CategoryType.Account).Single(c => c.Name == "Bank account"));
+            return Phone.RunOnUi(() => AppHarness.Resolve<ICategoryUiController>().Get(CategoryType.Account).Single(c => c.Name == "Банковский счёт"));
         }
 
         // The account linked to a card of the sender's bank, as the SMS settings make it.
