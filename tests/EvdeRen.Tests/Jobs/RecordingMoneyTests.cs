@@ -110,6 +110,14 @@ namespace EvdeRen.Tests.Jobs
                 Assert.IsType<PremiumPitchActivityNew>(Phone.Top);
                 Assert.Equal((int)PremiumFromScreenEnum.InAppWallet, Phone.Top.Intent.GetIntExtra("from_screen", -1));
                 Assert.DoesNotContain(Transactions(), t => !t.Virtual);
+
+                // Behind the licence check the type row's debt is saved with an icon and a balance, and a loan to it lands.
+                Do(app, "back", "start EditCategoryActivity EditCategoryExtra_CategoryType=" + (int)CategoryType.DebtAccount, "tap @selectIconBtn",
+                    "item @iconsList 0", "type @nameEditText Sam", "type @amountEditText 50", "tap @toolbarEditCategoryDoneBtn");
+                var sam = Category("Sam");
+                Assert.Equal((CategoryType.DebtAccount, "Airplane", 50m, 0m), (sam.CategoryType, sam.Icon, sam.Amount, sam.LimitAmount));
+                Setup(() => AppHarness.Resolve<ITransactionController>().Create(Category("Wallet"), sam, "30", "30", null, DateTime.Now, "Sam"));
+                Assert.Equal((80m, 70m), (Category("Sam").Amount, Category("Wallet").Amount));
             }
         }
 
