@@ -34,7 +34,7 @@ namespace Evderen.Services.CommonLogic.Enums
         OneTimeExpense = 23,
         Legacy = 24,
         IncomeSource = 25,
-        Currency = 26,
+        Currency = Income,
         CreditCard = 27,
         Credit = 28,
         Budget = 29,

@@ -36,7 +36,8 @@ namespace EvdeRen.Tests.Jobs
 
                 Assert.Equal(new[] { Text.Current.Feed }, Shown("feedToolbar"));
                 Assert.Equal(new[] { "bus", "milk", "salary", "save", "old" }, Shown("comment_textview").OrderBy(c => c == "old").ThenBy(c => c));
-                Assert.Equal(new[] { Money(-32, true), Money(-40, true) }, Shown("transaction_card_summary_amount"));
+                // Today's change counts the salary: 500 in, 32 spent (the goal's 200 stays neutral).
+                Assert.Equal(new[] { Money(468, true), Money(-40, true) }, Shown("transaction_card_summary_amount"));
                 Assert.Equal(new[] { Money(1228), Money(960) }, Shown("transaction_card_summary_balance"));
                 app.Run("back");
 

@@ -143,7 +143,6 @@ namespace EvdeRen.Logic
             case CategoryType.Debt:
                 return !categoryIsSource;
 
-            case CategoryType.Currency:
             case CategoryType.Goal:
                 return true;
 
