@@ -52,6 +52,10 @@ namespace EvdeRen.Tests.Jobs
                 Assert.Equal(new[] { Text.Current.EmptyAccount }, Shown("feedGuideTxt"));
                 app.Run("back");
 
+                app.Run("tap @coinView:" + Coin("Shopping"));
+                Assert.Equal(new[] { Text.Current.EmptySource }, Shown("feedGuideTxt"));
+                app.Run("back");
+
                 app.Run("tap @coinView:" + Coin("Car"));
                 Assert.Equal(new[] { "save" }, Shown("comment_textview"));
                 Assert.Contains("20%", Shown("target_card_close_button").Single());

@@ -225,7 +225,7 @@ namespace EvdeRen.Droid
                 // guide with the layout's own text and image.
                 switch (category.CategoryType)
                 {
-                    case CategoryType.Source:
+                    case CategoryType.Income: case CategoryType.Expense:
                         feedGuideText.Text = Text.Current.EmptySource;
                         feedGuideImage.SetImageResource(Resource.Drawable.ic_empty_state_income_expenses);
                         break;
