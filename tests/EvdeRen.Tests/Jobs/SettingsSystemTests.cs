@@ -82,7 +82,7 @@ namespace EvdeRen.Tests.Jobs
         [Fact]
         public void ExportAndBankOffersSendAnUnlicensedUserToThePitch()
         {
-            using (StartOnMainScreen())
+            using (var app = StartOnMainScreen())
             {
                 OpenSettings();
                 Phone.Tap("@SettingsRowExport");
@@ -91,6 +91,19 @@ namespace EvdeRen.Tests.Jobs
                 Phone.Tap("@SettingsRowAdvertisement");
                 Assert.Matches(PitchPattern, Phone.Dump());
                 Assert.False(AppHarness.Resolve<ISettingsService>().HideAds);
+
+                // Behind the licence check the export lists the income with what it brought, and its row as an income.
+                Phone.RunOnUi(() =>
+                {
+                    var categories = AppHarness.Resolve<ICategoryService>().GetAll();
+                    AppHarness.Resolve<ITransactionController>().Create(categories.Single(c => c.Name == "Income"),
+                        categories.Single(c => c.Name == "Wallet"), "300", "300", string.Empty, DateTime.Now);
+                });
+                Phone.StartActivity("ExportActivity", new Dictionary<string, string>());
+                Phone.Tap("@export_btn_done");
+                var csv = File.ReadAllText(Path.Combine(app.PhoneData, "files", "export.csv"));
+                Assert.Contains("\"Income\",\"Income\",\"Wallet\",\"\",\"300\"", csv);
+                Assert.Contains("\"Income\",\"0\",\"300\"", csv);
             }
         }
 

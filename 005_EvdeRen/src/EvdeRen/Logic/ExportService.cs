@@ -213,10 +213,10 @@ namespace EvdeRen.Logic
                         second.CategoryType == CategoryType.Goal ||
                         second.GoalClosed)
                     type = Text.Current.Expense2;
-                else if (second.CategoryType == CategoryType.Account || second.CategoryType == CategoryType.CreditCard)
-                    type = Text.Current.Transfer;
                 else if (first.CategoryType == CategoryType.IncomeSource)
                     type = Text.Current.Income2;
+                else if (second.CategoryType == CategoryType.Account || second.CategoryType == CategoryType.CreditCard)
+                    type = Text.Current.Transfer;
                 var from = first.Name;
                 var to = second.Name;
 
