@@ -29,7 +29,7 @@ namespace Evderen.Services.CommonLogic.Enums
         Transfer = DebtAccount,
         SourceOfMoney = ClassicGoal,
         TransferCategory = Goal,
-        Personal = 21,
+        Personal = DebtAccount,
         OneTimeIncome = Expense,
         OneTimeExpense = Income,
         Legacy = 24,
@@ -37,10 +37,10 @@ namespace Evderen.Services.CommonLogic.Enums
         Currency = Income,
         CreditCard = DebtAccount,
         Credit = 28,
-        Budget = 29,
+        Budget = Account,
         Archived = 30,
         Adjustment = ClassicGoal,
-        Virtual = 32,
+        Virtual = Account,
         Undefined = 33,
         TARGET = Goal,
         SecretCategory = Goal,
@@ -48,7 +48,7 @@ namespace Evderen.Services.CommonLogic.Enums
         SavingsGoal = Goal,
         Revenue = 38,
         Regular = Income,
-        PiggyBank = 40,
+        PiggyBank = ClassicGoal,
         Note = 41,
         NewUserSetup = DebtAccount,
         Ecommerce = ClassicGoal,
@@ -63,6 +63,6 @@ namespace Evderen.Services.CommonLogic.Enums
         CreditExpense = 52,
         CashExpense = 53,
         Both = Income,
-        AccountExpense = 55
+        AccountExpense = Account
     }
 }

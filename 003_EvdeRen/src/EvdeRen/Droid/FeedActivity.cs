@@ -235,7 +235,6 @@ namespace EvdeRen.Droid
                         feedGuideText.Text = Text.Current.EmptyAccount;
                         feedGuideImage.SetImageResource(Resource.Drawable.ic_empty_state_account);
                         break;
-                    case CategoryType.Budget:
                     case CategoryType.Debt:
                         feedGuideText.Text = Text.Current.EmptyAccount;
                         feedGuideImage.SetImageResource(Resource.Drawable.ic_empty_state_account);
