@@ -12,7 +12,8 @@ namespace Evderen.Services.CommonLogic.Enums
         ClassicGoal,
         DebtAccount,
         Goal,
-        // Values are stored and synced: new ones get the next number.
+        // Values are stored and synced: new ones get the next number. Below, the other names the code gives
+        // these kinds; a name whose kind the code does not show keeps a number of its own, which no category has.
         INCOME = Income,
         Debt = DebtAccount,
         PersonalExpense = DebtAccount,
@@ -41,7 +42,7 @@ namespace Evderen.Services.CommonLogic.Enums
         Archived = 30,
         Adjustment = ClassicGoal,
         Virtual = Account,
-        Undefined = 33,
+        Undefined = Unknown,
         TARGET = Goal,
         SecretCategory = Goal,
         Category = Expense,
@@ -53,7 +54,7 @@ namespace Evderen.Services.CommonLogic.Enums
         NewUserSetup = DebtAccount,
         Ecommerce = ClassicGoal,
         LastStandingCoin = 44,
-        Ignored = 45,
+        Ignored = Unknown,
         GoalSubcategory = DebtAccount,
         ExpenseRelatedCustom = 47,
         ExpenseDefault = 48,
