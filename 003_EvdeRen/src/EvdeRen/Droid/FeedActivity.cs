@@ -225,7 +225,7 @@ namespace EvdeRen.Droid
                 // guide with the layout's own text and image.
                 switch (category.CategoryType)
                 {
-                    case CategoryType.Source:
+                    case CategoryType.Income: case CategoryType.Expense:
                         feedGuideText.Text = Text.Current.EmptySource;
                         feedGuideImage.SetImageResource(Resource.Drawable.ic_empty_state_income_expenses);
                         break;
@@ -235,7 +235,6 @@ namespace EvdeRen.Droid
                         feedGuideText.Text = Text.Current.EmptyAccount;
                         feedGuideImage.SetImageResource(Resource.Drawable.ic_empty_state_account);
                         break;
-                    case CategoryType.Budget:
                     case CategoryType.Debt:
                         feedGuideText.Text = Text.Current.EmptyAccount;
                         feedGuideImage.SetImageResource(Resource.Drawable.ic_empty_state_account);
