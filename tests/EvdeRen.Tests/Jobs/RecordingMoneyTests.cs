@@ -52,6 +52,8 @@ namespace EvdeRen.Tests.Jobs
                 Assert.Equal((Category("Income").Uid, Category("Wallet").Uid), (income.SourceUid, income.DestinationUidVer2));
                 Assert.Equal((50m, day), (income.DestinationAmount, income.Date.Date));
                 Assert.Equal(("$ 50", "$ 150", "$ 650"), (Shown("@amountTxt:0"), Shown("@amountTxt:1"), Shown("@BalanceValue")));
+                Do(app, "tap @coinView:0");
+                Assert.Equal("+$ 50", Shown("@amount_textview"));
             }
         }
 

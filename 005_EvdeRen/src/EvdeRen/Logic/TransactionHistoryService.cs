@@ -139,10 +139,10 @@ namespace EvdeRen.Logic
             case CategoryType.Expense:
                 return false;
 
-            case CategoryType.Income:
             case CategoryType.Debt:
                 return !categoryIsSource;
 
+            case CategoryType.Currency:
             case CategoryType.Goal:
                 return true;
 
