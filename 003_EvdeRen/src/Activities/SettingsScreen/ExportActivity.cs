@@ -212,8 +212,18 @@ namespace Activities.SettingsScreen
 					}
 					break;
 				case "export_end_date_period":
-					_endDate = new DateTime(year, month + 1, day);
-					EndPeriodTextView.Text = _endDate.ToShortDateStringCultured ();
+					var endDate = new DateTime(year, month + 1, day);
+					if (endDate < _startDate.Date) 
+					{
+						DialogHelper.ShowOkAlert(this, 
+							Text.Current.FromDateShouldBeEarlier, 
+							string.Empty);
+					}
+					else
+					{
+						_endDate = endDate;
+						EndPeriodTextView.Text = _endDate.ToShortDateStringCultured ();
+					}
 					break;
 				default:
 					throw new NotImplementedException("Export Activity Calendar dialog wrong tag");
