@@ -71,6 +71,12 @@ namespace EvdeRen.Droid
             {
                 _editAmountPanel.DestinationAmount = string.Empty;
                 _editAmountPanel.SourceAmount = string.Empty;
+                DestBtn.Text = _destCategory.Name;
+                DestBtn.Clickable = false;
+                SourceBtn.Clickable = _sourceBtnClickable;
+                SourceBtn.Text = IsEqualSmsCategoryTargetCategory() ? "  ???  " : _sourceCategory.Name;
+                _sourceCurrency = _sourceCategory.CurrencyId;
+                UpdateTagScrollView();
             }
             else
             {
@@ -194,7 +200,7 @@ namespace EvdeRen.Droid
                 toast.Show();
                 _crossCurrencyWarningShowed = true;
 
-                new System.Threading.Timer(OnCloseToast, toast, 2500, int.MaxValue);
+                new Handler().PostDelayed(() => OnCloseToast(toast), 2500);
             }
         }
 
