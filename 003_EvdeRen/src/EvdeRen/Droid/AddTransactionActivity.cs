@@ -417,6 +417,7 @@ namespace EvdeRen.Droid
             string sourceValue = _editAmountPanel.SourceAmount;
             string destValue = _editAmountPanel.DestinationAmount;
 
+            var transactionsCount = IoCContainer.Container.Resolve<ITransactionRepository>().GetTransactionsCountForCategory(_destCategory.Uid);
             DisableButtons(false);
             Transaction transaction = TransactionController.Create(_sourceCategory, _destCategory, sourceValue, destValue,
                 Note, date, DebtCreditorName, DebtDeadlineDate, GetSelectedTags(), _tagsScrollView.CategoryUid, RepeatingModel, ShowAlert);
@@ -429,8 +430,7 @@ namespace EvdeRen.Droid
                 DisableButtons(true);
             }
 
-            var transactionsCount = IoCContainer.Container.Resolve<ITransactionRepository>().GetTransactionsCountForCategory(_destCategory.Uid);
-            var firstExpenseTransaction = transactionsCount == 0 && _destCategory.CategoryType == CategoryType.Expense;
+            var firstExpenseTransaction = transaction != null && transactionsCount == 0 && _destCategory.CategoryType == CategoryType.Expense;
             if (firstExpenseTransaction)
             {
                 IoCContainer.Container.Resolve<IAnalyticsService>().LogEvent(AnalyticEventEnum.TransactionCreateFirstExpenseCategory);
@@ -449,7 +449,7 @@ namespace EvdeRen.Droid
                     _debtPayDateTextView.Text = date.ToShortDateStringCultured();
                     break;
                 default:
-                    if (RepeatingModel != null)
+                    if (RepeatingModel != null && !RepeatingModel.Deleted)
                     {
                         
                         if (date < DateTime.Now.Date)
