@@ -107,6 +107,10 @@ namespace EvdeRen.Droid
 
             _sourceView.Visibility = ViewStates.Visible;
 
+            if (currentItemOver != null)
+                currentItemOver.OnDragOut(new CategoryDragEventArgs());
+            currentItemOver = null;
+
             _lastDestIndex = -1;
         }
 
