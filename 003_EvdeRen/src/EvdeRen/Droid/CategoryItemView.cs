@@ -496,7 +496,8 @@ namespace EvdeRen.Droid
 
         private void OnDeleteDialogClosed(ActionButtonEnum action)
         {
-            Logic.IoCContainer.Container.Resolve<IAnalyticsService>().LogEvent(AnalyticEventEnum.Delete_Category_Cancelled);
+            if (action != ActionButtonEnum.Positive && action != ActionButtonEnum.Negative)
+                Logic.IoCContainer.Container.Resolve<IAnalyticsService>().LogEvent(AnalyticEventEnum.Delete_Category_Cancelled);
             switch (action)
             {
                 case ActionButtonEnum.Positive:
