@@ -463,8 +463,8 @@ namespace EvdeRen.Droid {
 			drawable.SetBounds(0, 0, width, height);
 			drawable.Draw(canvas);
 
-			// The text starts at x = 10dp, and its baseline is at y = 7dp.
-			canvas.DrawText(text, Resources.GetDimension(Resource.Dimension._10dp), Resources.GetDimension(Resource.Dimension._7dp), _textPaint);
+			// The text starts at x = 10dp, and its baseline centres it vertically in the background.
+			canvas.DrawText(text, Resources.GetDimension(Resource.Dimension._10dp), height / 2f - (_textPaint.Ascent() + _textPaint.Descent()) / 2f, _textPaint);
 		}
 
 		void Initialize() {
@@ -472,7 +472,7 @@ namespace EvdeRen.Droid {
 			_green = true;
 
 			_textPaint = new Paint();
-			_textPaint.SetStyle(Paint.Style.Stroke);
+			_textPaint.SetStyle(Paint.Style.Fill);
 			_textPaint.Color = Color.White;
 			_textPaint.TextSize = Resources.GetDimension(Resource.Dimension._20dp);
 			_textPaint.SetTypeface(TypeFaces.GetTypeFace(Context, "Roboto-Regular.ttf"));

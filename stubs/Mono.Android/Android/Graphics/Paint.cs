@@ -50,7 +50,17 @@ namespace Android.Graphics
 
         public FontMetrics GetFontMetrics()
         {
-            return new FontMetrics { Ascent = -TextSize * 0.93f, Descent = TextSize * 0.24f };
+            return new FontMetrics { Ascent = Ascent(), Descent = Descent() };
+        }
+
+        public float Ascent()
+        {
+            return -TextSize * 0.93f;
+        }
+
+        public float Descent()
+        {
+            return TextSize * 0.24f;
         }
 
         public class FontMetrics : Java.Lang.Object
