@@ -56,7 +56,7 @@ namespace EvdeRen.Droid
 
 		void FindCheckableChilds(View v)
 		{
-			if (v is ViewGroup) {
+			if (v is ViewGroup && !(v is ICheckable)) {
 				var parent = v as ViewGroup;
 				int children = parent.ChildCount;
 				if (children == 0) {
