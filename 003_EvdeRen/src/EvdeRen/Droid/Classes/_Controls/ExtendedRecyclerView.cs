@@ -50,9 +50,10 @@ namespace EvdeRen.Droid.Classes._Controls
 			DragInterruptedTimer.AutoReset = false;
 			DragInterruptedTimer.Elapsed += (sender, e) =>
 			                                {
-			                                	handler.Post(ProcessScrollCorrection);
-
-			                                	IsMoving = false;
+			                                	handler.Post(() => {
+			                                		ProcessScrollCorrection();
+			                                		IsMoving = false;
+			                                	});
 			                                };
 		}
 
@@ -145,7 +146,7 @@ namespace EvdeRen.Droid.Classes._Controls
 			Post(() =>
 			     {
 			     	LastScrollX += PageWidth;
-			     	int right = GetChildAt(0).Width - PageWidth;
+			     	int right = ComputeHorizontalScrollRange() - PageWidth;
 			     	if(LastScrollX > right)
 			     		LastScrollX = right;
 			     	CustomSmoothScrollTo(LastScrollX, 0);

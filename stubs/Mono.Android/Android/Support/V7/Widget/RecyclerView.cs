@@ -99,6 +99,12 @@ namespace Android.Support.V7.Widget
             }
         }
 
+        // How far the laid-out items reach across.
+        public int ComputeHorizontalScrollRange()
+        {
+            return ChildCount == 0 ? 0 : GetChildAt(ChildCount - 1).Right - GetChildAt(0).Left;
+        }
+
         private bool Horizontal => layoutManager is LinearLayoutManager linear && linear.Orientation == LinearLayoutManager.Horizontal;
 
         // The holder of item n, made and bound if it is not shown.
