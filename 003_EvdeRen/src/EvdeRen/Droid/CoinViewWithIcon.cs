@@ -46,7 +46,8 @@ namespace EvdeRen.Droid
             int maxWidth = MultipleScreens.CoinDiameter;
 
             SetMeasuredDimension(maxWidth, maxWidth);
-            base.OnMeasure(maxWidth, maxWidth);
+            int exactSpec = Android.Views.View.MeasureSpec.MakeMeasureSpec(maxWidth, Android.Views.MeasureSpecMode.Exactly);
+            base.OnMeasure(exactSpec, exactSpec);
         }
 
         public virtual void SetCategory(Category category, ExpenseColor color = ExpenseColor.None, bool fromMainScreen = false)
