@@ -20,9 +20,12 @@ namespace EvdeRen.Droid
             SupportActionBar.Title = Data.Text.Current.SpendingsForDay;
             SupportActionBar.SetDisplayHomeAsUpEnabled(true);
 
-            var dailyBillFragment = DailyBillFragment.NewInstancse(DateTime.Now.AddDays(-1));
-            var transaction = this.SupportFragmentManager.BeginTransaction();
-            transaction.Add(Resource.Id.dailyBillSingleFragment, dailyBillFragment).Commit();
+            if (SupportFragmentManager.FindFragmentById(Resource.Id.dailyBillSingleFragment) == null)
+            {
+                var dailyBillFragment = DailyBillFragment.NewInstancse(DateTime.Now.AddDays(-1));
+                var transaction = this.SupportFragmentManager.BeginTransaction();
+                transaction.Add(Resource.Id.dailyBillSingleFragment, dailyBillFragment).Commit();
+            }
         }
     }
 }
