@@ -60,7 +60,7 @@ namespace EvdeRen.Droid
                 alert.Callback += callback;
 
                 Android.Support.V4.App.FragmentTransaction ft = context.SupportFragmentManager.BeginTransaction();
-                ft.Add(alert, null);
+                ft.Add(alert, tag);
                 ft.CommitAllowingStateLoss();
             }
         }
