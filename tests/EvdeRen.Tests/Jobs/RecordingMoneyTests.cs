@@ -200,6 +200,30 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
+        public void CalculatorTakesTheLastOperatorPressedAndKeepsTheAmountWhenNoNumberFollows()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                Do(app, "drag @coinView:1 @coinView:3", "tap @oneBtn", "tap @twoBtn", "tap @additionBtn", "tap @substractionBtn",
+                    "tap @threeBtn", "tap @resultBtn");
+                Assert.Equal("9", Shown("@editText_amount"));
+                Do(app, "tap @multiplicationBtn", "tap @todayBtn");
+                Assert.Equal(9m, Transactions().Single(t => !t.Virtual).SourceAmount);
+            }
+        }
+
+        [Fact]
+        public void CalculatorAppliesAPercentToTheOperationBeforeIt()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                Do(app, "drag @coinView:1 @coinView:3", "tap @twoBtn", "tap @zeroBtn", "tap @zeroBtn", "tap @additionBtn",
+                    "tap @oneBtn", "tap @zeroBtn", "tap @percentBtn");
+                Assert.Equal("220", Shown("@editText_amount"));
+            }
+        }
+
+        [Fact]
         public void AmountsThatAreEmptyZeroNegativeOrNotNumbersAreRefused()
         {
             using (var app = AppHarness.Start())

@@ -196,6 +196,7 @@ namespace EvdeRen.Droid
 					{
 						_sourceEditText.ScaleTextSize(34, 16);
 					}
+                    AmountChanged();
                 };
                 ResetCalculator();
 
@@ -333,7 +334,7 @@ namespace EvdeRen.Droid
 		    }
 		    else
 		    {
-			    switch (_previousOperation)
+			    switch (_currentOperation)
 			    {
 				    case CalcAction.Addition:
 				    {
@@ -436,7 +437,7 @@ namespace EvdeRen.Droid
 					    }
 					    break;
 				    default:
-					    result = 0;
+					    result = amount;
 					    break;
 			    }
 		    }
@@ -482,9 +483,11 @@ namespace EvdeRen.Droid
         {        
             var sourceCategory = IoCContainer.Container.Resolve<ICategoryUiController>().Get(transaction.SourceUid);
 
-		    var destinationCategory = IoCContainer.Container.Resolve<ICategoryUiController>().Get(transaction.SourceUid);
+		    var destinationCategory = IoCContainer.Container.Resolve<ICategoryUiController>().Get(transaction.DestinationUidVer2);
 
             _crosscurrency = sourceCategory.CurrencyId != destinationCategory.CurrencyId;
+            _sourceCurrency = sourceCategory.CurrencyId;
+            _destCurrency = destinationCategory.CurrencyId;
 
             Inflate(sourceCategory.CurrencyId, destinationCategory.CurrencyId);
 
@@ -522,9 +525,12 @@ namespace EvdeRen.Droid
 		
 		    if (_calcNeedsClear)
 		    {
-			    SourceAmount = DestinationAmount = string.Empty;
 			    _calcNeedsClear = false;
-			    _resultValue = null;
+			    _resultValue = result ? null : _previousValue;
+			    if (result)
+			    {
+				    _currentOperation = CalcAction.None;
+			    }
 		    }
 	    }
     }
