@@ -124,6 +124,21 @@ namespace EvdeRen.Tests.Jobs
             }
         }
 
+        // A new expense takes the name its chosen icon is listed under, not the icon's own id, and follows the next icon.
+        [Fact]
+        public void J18ANewCategoryIsNamedAfterItsChosenIcon()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                var icons = AppHarness.Resolve<ICategoryIconNamesFactory>().FromType(CategoryType.Expense).GetIcons().ToList();
+                var screen = Run(app, "tap @buttonAdd:2", "tap @selectIconBtn", "tap @coinIconBtn:" + icons.IndexOf("Wardrobe"));
+
+                Assert.Equal("Clothes", Shown(screen, "@nameEditText"));
+                screen = Run(app, "tap @selectIconBtn", "tap @coinIconBtn:" + icons.IndexOf("Eating"));
+                Assert.Equal("Eating out", Shown(screen, "@nameEditText"));
+            }
+        }
+
         [Fact]
         public void J19EditANameAnIconALimitAndABalanceInEditMode()
         {

@@ -484,7 +484,8 @@ namespace EvdeRen.Droid
         private string IconToName(string iconName)
         {
             var iconNames = IoCContainer.Container.Resolve<ICategoryIconNamesFactory>().FromType(_categoryType);
-            return iconNames.TryGetIconByName(iconName);
+            var names = iconNames.GetIconNames().Where(n => iconNames.TryGetIconByName(n) == iconName).ToList();
+            return names.FirstOrDefault(n => n != iconName) ?? names.FirstOrDefault();
         }
 
         private void InitToolbar()
