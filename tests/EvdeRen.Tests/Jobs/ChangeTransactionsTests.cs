@@ -162,6 +162,48 @@ namespace EvdeRen.Tests.Jobs
             }
         }
 
+        // A repeat stopped again on the add screen asks nothing about past occurrences for an earlier day.
+        [Fact]
+        public void ARepeatStoppedOnTheAddScreenAsksNothingForAnEarlierDay()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                OpenAddScreen("Wallet", "Groceries");
+                Phone.Type("@editText_amount", "20");
+                Phone.Tap("@recurringBtn");
+                Phone.Tap("@doneButton");
+                Phone.Tap("@recurringBtn");
+                Phone.Tap("\"Stop repeating\"");
+                Phone.Tap("@otherDayBtn");
+                Answer(app, "date " + DateTime.Today.AddDays(-14).ToString("yyyy M d"));
+
+                Assert.DoesNotContain("transactions will be created", Phone.Dump());
+                Assert.Single(Transactions("Groceries"));
+                Assert.Empty(AppHarness.Resolve<IRepeatingTransactionService>().GetAll());
+            }
+        }
+
+        // Saving an occurrence whose repeat is not on the phone saves the edit.
+        [Fact]
+        public void EditingATransactionWhoseRepeatIsMissingSavesIt()
+        {
+            using (var app = StartOnMainScreen())
+            {
+                var uid = Spend("Groceries", "50");
+                var repository = AppHarness.Resolve<ITransactionRepository>();
+                var stored = Transaction(uid);
+                stored.RepeatingParentId = Guid.NewGuid().ToString();
+                Phone.RunOnUi(() => repository.Update(stored));
+                Phone.Tap("@BalanceValue");
+                Phone.Tap("\"Groceries\"");
+                Phone.Type("@editText_amount", "75");
+                Phone.Tap("@add_transaction_toolbar_DoneBtn");
+
+                Assert.StartsWith("activity: FeedActivity", Phone.Dump());
+                Assert.Equal(75m, Transaction(uid).SourceAmount);
+            }
+        }
+
         [Fact]
         public void EditingARepeatsOccurrenceChangesThatOneOnlyOrItAndTheFutureOnesUnderANewRepeat()
         {

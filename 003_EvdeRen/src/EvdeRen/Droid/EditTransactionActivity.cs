@@ -290,7 +290,7 @@ namespace EvdeRen.Droid
 			else
 			{
                 RepeatingTransactionModel tempRepModel = null;
-                if (!string.IsNullOrEmpty(_transaction.RepeatingParentId) && !RepeatingModel.Deleted)
+                if (!string.IsNullOrEmpty(_transaction.RepeatingParentId) && RepeatingModel != null && !RepeatingModel.Deleted)
                 {
                     DialogHelper.ShowAlert(this, Text.Current.ChangeRepeatingTransactionMessage, string.Empty, Text.Current.ChangeCurrentTransactionTitle, Text.Current.ChangeFutureTransactions, Text.Current.CancelButton,
                         action =>
