@@ -10,5 +10,11 @@ namespace Android.Util
             Console.Error.WriteLine("I/" + tag + ": " + msg);
             return 0;
         }
+
+        public static int Error(string tag, string msg)
+        {
+            Console.Error.WriteLine("E/" + tag + ": " + msg);
+            return 0;
+        }
     }
 }

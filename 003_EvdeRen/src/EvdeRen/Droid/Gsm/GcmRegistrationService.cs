@@ -28,7 +28,8 @@ namespace EvdeRen.Droid.Gsm
                     SubscribeToTopics(token, Topics);
                 }
             }
-            catch (System.Exception) {
+            catch (System.Exception e) {
+                Log.Error(Tag, "Failed to complete token refresh: " + e.ToString());
             }
         }
 
