@@ -46,7 +46,7 @@ namespace EvdeRen.Droid
             _titleText = Arguments.GetString(Constants.DialogTitle);
             _contentText = Arguments.GetString(Constants.DialogContent);
             _positiveBtnText = Arguments.GetString(Constants.DialogPositiveBtn);
-            _negativeBtnText = Arguments.GetString(Constants.DialogSendBtn);
+            _negativeBtnText = Arguments.GetString(Constants.DialogNegativeBtn);
             _drawableId = Arguments.GetInt(Constants.DialogDrawable);
         }
 
@@ -71,6 +71,7 @@ namespace EvdeRen.Droid
             var negativeBtn = dialogContent.FindViewById<Button>(Resource.Id.dialog_skip);
             var neutralBtn = dialogContent.FindViewById<Button>(Resource.Id.dialog_no);
             neutralBtn.Visibility = ViewStates.Gone;
+            negativeBtn.Text = _negativeBtnText;
             negativeBtn.Visibility = string.IsNullOrEmpty(_negativeBtnText) ? ViewStates.Gone : ViewStates.Visible;
 
             positiveBtn.Text = _positiveBtnText;
