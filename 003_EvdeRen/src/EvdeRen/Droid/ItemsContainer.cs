@@ -36,6 +36,7 @@ namespace EvdeRen.Droid
         private bool _lastColoredExpenses;
         private bool _lastShowBudget;
         private int _linesTotalIndex;
+        private int _previousLinesCount = 1;
         private Timer _longClickTimer = new Timer(500);
         private ICategoryUiController _categoryUiController;
         private ISettingsService settingsService;
@@ -175,6 +176,7 @@ namespace EvdeRen.Droid
             Watcher.Instance.RunNewInstance(string.Format("ItemsContainer.Update MainCycle ItemsType ={0}", ItemsType), () =>
             {
                 bool isFullUpdate = true;
+                _previousLinesCount = LastLinesCount;
                 if (ItemsType == CategoryType.Expense)
                 {
                     linesCount = settingsService.IncomePanelMinimized ? 4 : 3;
@@ -350,7 +352,7 @@ namespace EvdeRen.Droid
             int currentPage = (int)(Math.Truncate((double)(LastScrollX) / (double)PageWidth));
             //если элемент, под который был произведён скролл, ближе к последней странице, чем к текущей, 
             //то представление и так отобразится на новой странице, и нужно учесть это при рассчётах начальной страницы для загрузки
-            if (afterDrag && LastLinesCount < linesCount && LastCurrentPage >= pagesCount)
+            if (afterDrag && _previousLinesCount < linesCount && LastCurrentPage >= pagesCount)
             {
                 currentPage = pagesCount - 1;
             }
