@@ -29,6 +29,8 @@ namespace EvdeRen.Droid
 
         private const int PlayServicesRequestCode = 9000;
 
+        private bool initStarted;
+
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -96,7 +98,11 @@ namespace EvdeRen.Droid
             Android.Util.Log.Info(Tag, string.Format("::OnResume, CKApp.App.FullyInitialized = {0}", CKApp.App.FullyInitialized));
             if (!CKApp.App.FullyInitialized)
             {
-                new Thread(() => InitApplication()).Start();
+                if (!initStarted)
+                {
+                    initStarted = true;
+                    new Thread(() => InitApplication()).Start();
+                }
                 StartAnimation();
             }
             else
