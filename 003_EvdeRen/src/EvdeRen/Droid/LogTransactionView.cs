@@ -144,6 +144,7 @@ namespace EvdeRen.Droid
             _coinView = new CoinAnimationView(Context);
             _coinView.LayoutParameters = new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
             AddView(_coinView);
+            _coinView.Visibility = ViewStates.Gone;
         }
 
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
@@ -191,7 +192,7 @@ namespace EvdeRen.Droid
                     alphaAnimation1.Start();
                 };
                 // At the bottom the coin fades out over 500 ms, and the fall restarts when that
-                // fade ends. Nothing here stops the loop.
+                // fade ends, as long as the overlay is still visible.
                 _coinAnimation.AnimationEnd += (obj, ev) =>
                 {
                     var alphaAnimation2 = ObjectAnimator.OfFloat(_coinView, "alpha", 1, 0);
@@ -199,7 +200,8 @@ namespace EvdeRen.Droid
                     alphaAnimation2.Start();
                     alphaAnimation2.AnimationEnd += (obje, eve) =>
                     {
-                        _coinAnimation.Start();
+                        if (Visibility == ViewStates.Visible)
+                            _coinAnimation.Start();
                     };
 
                 };
