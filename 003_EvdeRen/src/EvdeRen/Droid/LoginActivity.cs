@@ -150,7 +150,7 @@ namespace EvdeRen.Droid
 			IoCContainer.Container.Resolve<IAnalyticsService>().LogEvent(AnalyticEventEnum.LoginNext);
 
             RunOnUiThread(() => _progress = DialogHelper.ShowProgress (this, Text.Current.LoggingIn, false));
-            _authController.LoginAndroid(_emailField.Text.ToLower().Trim(), _passField.Text, (LoginAndroidCompletedEventArgs args) =>
+            _authController.LoginAndroid(_emailField.Text.ToLowerInvariant().Trim(), _passField.Text, (LoginAndroidCompletedEventArgs args) =>
             {
                 RunOnUiThread(() => {
 					IoCContainer.Container.Resolve<IMobileCurrencyRateService>().UpdateCurrenciesRates();
@@ -273,7 +273,7 @@ namespace EvdeRen.Droid
                 return;
             }
             var dialog = DialogHelper.ShowProgress (this, Text.Current.RetrievingPassword, false);
-            _authController.RestorePassword (_emailField.Text.ToLower(), delegate(RestorePasswordCompletedEventArgs args) 
+            _authController.RestorePassword (_emailField.Text.ToLowerInvariant(), delegate(RestorePasswordCompletedEventArgs args) 
                 {
                     RunOnUiThread(() => {
                         DialogHelper.DismissProgress(dialog);
