@@ -71,10 +71,10 @@ namespace EvdeRen.Droid
                 return y < MultipleScreens.AccountPanelHeight;
             }
 
-            // When the income panel is expanded, the account band runs from IncomePanelHeight to
-            // IncomePanelHeight plus AccountPanelHeight, both ends included. For example, heights
-            // of 100 and 80 give y from 100 to 180.
-            return MultipleScreens.IncomePanelHeight <= y && !(y > MultipleScreens.IncomePanelHeight + MultipleScreens.AccountPanelHeight);
+            // When the income panel is expanded, the account band runs from IncomePanelHeight up to,
+            // but not including, IncomePanelHeight plus AccountPanelHeight. For example, heights
+            // of 100 and 80 give y from 100 to 179.
+            return MultipleScreens.IncomePanelHeight <= y && y < MultipleScreens.IncomePanelHeight + MultipleScreens.AccountPanelHeight;
         }
     }
 }
