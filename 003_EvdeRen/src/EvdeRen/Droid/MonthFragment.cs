@@ -159,6 +159,7 @@ namespace EvdeRen.Droid
 				if (!_singleMonthActivity) {
 					_statType = (StatisticType)savedInstanceState.GetInt("pie_stat_state_stat_type");
                     _dateInterval = IoCContainer.Container.Resolve<IJsonSerializer>().DeserializeObject<DateInterval>(savedInstanceState.GetString("pie_stat_state_date_interval"));
+					_periodName = GetPeriodName(_dateInterval);
 					_totalAmount = IoCContainer.Container.Resolve<ICurrencyService>().FormatMoney(GetTotalAmount(_dateInterval));
 					_dataItems = GetPieStatistics(_dateInterval);
 				}
