@@ -43,7 +43,7 @@ namespace EvdeRen.Droid
 		{
 			var view = inflater.Inflate(Resource.Layout.fragment_month_tab, container, false);
 			var viewPager = view.FindViewById<ViewPager>(Resource.Id.month_fragment_pager);
-			viewPager.Adapter = new MonthFragmentsPagerAdapter(this.FragmentManager, _statisticsType, _items);
+			viewPager.Adapter = new MonthFragmentsPagerAdapter(this.ChildFragmentManager, _statisticsType, _items);
 			viewPager.SetCurrentItem(_currentPageIdnex, false);
 			viewPager.PageSelected += (sender, e) => {
 				_currentPageIdnex = e.Position;

@@ -23,6 +23,11 @@ namespace Android.Support.V4.App
         // The manager the fragment was added to.
         public FragmentManager FragmentManager { get; internal set; }
 
+        // The manager of the fragments inside this one.
+        public FragmentManager ChildFragmentManager => Children ?? (Children = new FragmentManager(this));
+
+        internal FragmentManager Children { get; private set; }
+
         public bool HasOptionsMenu { get; set; }
 
         public string Tag { get; internal set; }

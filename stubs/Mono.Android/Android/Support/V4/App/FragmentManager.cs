@@ -13,6 +13,7 @@ namespace Android.Support.V4.App
     public class FragmentManager : Java.Lang.Object
     {
         private readonly FragmentActivity activity;
+        private readonly Fragment parent;
         private readonly List<Action> pending = new List<Action>();
 
         internal FragmentManager(FragmentActivity activity)
@@ -20,11 +21,17 @@ namespace Android.Support.V4.App
             this.activity = activity;
         }
 
+        // A fragment's own manager: its fragments follow the parent fragment's state.
+        internal FragmentManager(Fragment parent) : this(parent.Activity)
+        {
+            this.parent = parent;
+        }
+
         internal FragmentActivity Host => activity;
 
         internal List<Fragment> Fragments { get; } = new List<Fragment>();
 
-        private FragmentState HostState => activity.FragmentState;
+        private FragmentState HostState => parent?.State ?? activity.FragmentState;
 
         public FragmentTransaction BeginTransaction()
         {
@@ -161,6 +168,7 @@ namespace Android.Support.V4.App
                 f.OnDestroy();
                 f.State = FragmentState.Initializing;
             }
+            f.Children?.Dispatch(f.State);
         }
 
         private ViewGroup FindContainer(int id)
