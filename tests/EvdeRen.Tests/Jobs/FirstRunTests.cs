@@ -72,6 +72,22 @@ namespace EvdeRen.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void BackWithABadStartingAmountShowsTheErrorAndStaysOnTheAmounts()
+        {
+            using (var app = AppHarness.Start())
+            {
+                Phone.Tap("@skipBtn");
+                Phone.Tap("\"Continue for free\"");
+                Phone.Type("@pocket_edit_amount", "12abc");
+                Phone.Back();
+                var screen = Phone.Dump();
+                Assert.StartsWith("activity: OnboardingAmountActivity", screen);
+                Assert.Contains("@dialogContent \"Wrong amount\"", screen);
+                Assert.Empty(Categories());
+            }
+        }
+
         // What onboarding refuses: an account may start below zero, an expense may not; an empty amount is zero.
         [Theory]
         [InlineData(CategoryType.Account, "", 0.0, "")]

@@ -233,10 +233,13 @@ namespace EvdeRen.Droid
 
 		public override void OnBackPressed()
 		{
-			base.OnBackPressed ();
-
             // Back also submits the entered amounts through OnDoneBtn.
             OnDoneBtn();
+
+			if (IsFinishing)
+			{
+				base.OnBackPressed ();
+			}
 		}
 	}
 }
