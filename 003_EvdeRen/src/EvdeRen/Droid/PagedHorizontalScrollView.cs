@@ -40,8 +40,10 @@ namespace EvdeRen.Droid
 
             DragInterruptedTimer.AutoReset = false;
             DragInterruptedTimer.Elapsed += (sender, e) => {
-                h.Post(ProcessScrollCorrection);
-                IsMoving = false;
+                h.Post(() => {
+                    ProcessScrollCorrection();
+                    IsMoving = false;
+                });
             };
         }
 
