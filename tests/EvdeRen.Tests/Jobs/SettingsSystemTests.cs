@@ -56,6 +56,19 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
+        public void LongPressingBackspaceClearsTheDigitsAndSelectsTheFirstSlot()
+        {
+            using (StartOnMainScreen())
+            {
+                OpenSettings();
+                Phone.Tap("@SettingsRowPasscode");
+                EnterCode("12");
+                Phone.LongTap("@imageButtonBackspace");
+                Assert.True(Phone.RunOnUi(() => Phone.Find("@frameDot1").Selected));
+            }
+        }
+
+        [Fact]
         public void ComingBackAfterTheDelayAsksForThePasscodeAndBackCannotSkipIt()
         {
             using (StartOnMainScreen())

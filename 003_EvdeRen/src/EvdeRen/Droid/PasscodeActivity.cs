@@ -167,6 +167,7 @@ namespace EvdeRen.Droid
                 _passcodeDots[i].Visibility = ViewStates.Invisible;
             }
             _currPosition = 0;
+            _passcodeFrames[_currPosition].Selected = true;
 
         }
 
