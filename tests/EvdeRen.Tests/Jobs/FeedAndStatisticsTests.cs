@@ -108,6 +108,8 @@ namespace EvdeRen.Tests.Jobs
 
                 app.Run("tap @stat_button_inc");
                 Assert.Equal(new[] { Text.Current.WithoutTags }, Shown("stat_cat_category"));
+                app.Run("tap @stat_button_inc");
+                Assert.Equal(new[] { Text.Current.WithoutTags }, Shown("stat_cat_category"));
                 app.Run("menu @ab_menu_stat_mode");
                 Assert.Equal(new[] { "Income" }, Shown("stat_cat_category"));
                 Assert.Equal(new[] { Money(500) }, Shown("month_amount"));

@@ -89,7 +89,7 @@ namespace EvdeRen.Droid
 			incomesTab.Click += (sender, e) => {
 				incomesTab.Checked = true;
 				expenseTab.Checked = false;
-				statisticsType = statisticsType == StatisticType.MonthlyExpensesBar ? StatisticType.MonthlyIncomeBar : StatisticType.MonthlyIncome;
+				statisticsType = statisticsType == StatisticType.MonthlyExpensesBar || statisticsType == StatisticType.MonthlyIncomeBar ? StatisticType.MonthlyIncomeBar : StatisticType.MonthlyIncome;
 				fragment = MonthTabFragment.NewInstance (statisticsType, incomesIntervals, currentPageIndex);
 				fragment.OnCurrentPageChanged += OnCurrentPageChange;
 				var transaction = SupportFragmentManager.BeginTransaction ();
@@ -107,11 +107,14 @@ namespace EvdeRen.Droid
 			} else {
 				fragment = SupportFragmentManager.FindFragmentById (Resource.Id.month_tab_fragment) as MonthTabFragment;
 				if (fragment != null) {
+					fragment.OnCurrentPageChanged += OnCurrentPageChange;
 					var type = fragment.GetMonthStatisticType();
 					if (type == StatisticType.MonthlyExpenses || type == StatisticType.MonthlyExpensesBar) {
+						statisticsType = type;
 						fragment.SetupData (statisticsType, expensesIntervals, currentPageIndex);
 					}
 					if (type == StatisticType.MonthlyIncome || type == StatisticType.MonthlyIncomeBar) {
+						statisticsType = type;
 						fragment.SetupData (statisticsType, incomesIntervals, currentPageIndex);
 					}
 				}
