@@ -35,6 +35,8 @@ namespace EvdeRen.Droid
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
+            if (promoManager == null)
+                promoManager = EvdeRen.Logic.IoCContainer.Container.Resolve<IPromoManager>();
             var v = inflater.Inflate(Resource.Layout.view_page_pitch, container, false);
 
             var layout = v.FindViewById<LinearLayout>(Resource.Id.pitch_layout);
