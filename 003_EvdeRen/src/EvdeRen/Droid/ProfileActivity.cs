@@ -175,7 +175,7 @@ namespace EvdeRen.Droid
             // The email is lowercased and trimmed before sending, so input with capitals or
             // surrounding spaces reaches the server normalized. The password is sent exactly as
             // typed.
-            authController.ChangeAccountInfo(emailEditTxt.Text.ToLower().Trim(), passEditTxt.Text, (e) =>
+            authController.ChangeAccountInfo(emailEditTxt.Text.ToLowerInvariant().Trim(), passEditTxt.Text, (e) =>
             {
                 // The callback may arrive off the UI thread, so every UI change inside it is
                 // posted with RunOnUiThread.
