@@ -126,7 +126,7 @@ namespace EvdeRen.Droid
 		private void TrySignUp()
 		{
 			var dialog = DialogHelper.ShowProgress(this, Text.Current.LoggingIn, false);
-			IoCContainer.Container.Resolve<IAuthController>().RegisterAndroid(_email.Text.ToLower().Trim(), _pass.Text, delegate(Proto.RegisterAndroidCompletedEventArgs e) 
+			IoCContainer.Container.Resolve<IAuthController>().RegisterAndroid(_email.Text.ToLowerInvariant().Trim(), _pass.Text, delegate(Proto.RegisterAndroidCompletedEventArgs e) 
 				{
 					IoCContainer.Container.Resolve<IMobileCurrencyRateService>().UpdateCurrenciesRates();
 					RunOnUiThread(() => DialogHelper.DismissProgress(dialog));
