@@ -61,6 +61,27 @@ namespace EvdeRen.Tests.Jobs
             }
         }
 
+        // The manual entry asks for the card's last digits: digits alone are saved without the wrong-card alert.
+        [Fact]
+        public void TheCardsLastDigitsEnteredByHandAreSavedWithoutAnAlert()
+        {
+            using (AppHarness.Start())
+            {
+                StartOnMainScreen();
+                Phone.Sms("900", Purchase);
+                Phone.StartActivity("SettingsActivity", new Dictionary<string, string>());
+                Phone.Tap("@SettingsRowSms");
+                LinkCardFromSms("Банковский счёт");
+
+                Phone.Tap("@card_number_layout");
+                Phone.Menu("@menu_action_wizard_manual");
+                Phone.Type("@editText", "1234");
+                Phone.Tap("@btn_save");
+                Assert.Contains("@card_number_data \"1234\"", Phone.Dump());
+                Assert.Equal("1234", AppHarness.Resolve<ILinkingService>().SelectAll().Single().Number);
+            }
+        }
+
         [Fact]
         public void AnArrivingSmsOfTheLinkedCardIsKeptWithItsAmountCurrencyAndType()
         {
