@@ -7,6 +7,8 @@ namespace Android.Database
     {
         int Count { get; }
 
+        void Close();
+
         int GetColumnIndex(string columnName);
 
         string GetString(int columnIndex);

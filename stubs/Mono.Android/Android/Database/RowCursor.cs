@@ -18,6 +18,10 @@ namespace Android.Database
 
         public int Count => rows.Count;
 
+        public void Close()
+        {
+        }
+
         public int GetColumnIndex(string columnName)
         {
             return Array.IndexOf(columns, columnName);

@@ -29,7 +29,16 @@ namespace EvdeRen.Droid.Sms
             var uriSms = Android.Net.Uri.Parse("content://sms/inbox");
 
             var cursor = contentResovler.Query(uriSms, new[] { "_id", "address", "body", "date" }, null, null, null);
-            var smsGroups = SelectDataFromCursor(cursor);
+            List<SmsGroup> smsGroups;
+            try
+            {
+                smsGroups = SelectDataFromCursor(cursor);
+            }
+            finally
+            {
+                if (cursor != null)
+                    cursor.Close();
+            }
 
             foreach (var smsGroup in smsGroups)
             {
