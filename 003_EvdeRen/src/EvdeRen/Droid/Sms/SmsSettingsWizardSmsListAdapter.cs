@@ -144,7 +144,9 @@ namespace EvdeRen.Droid.Sms
 
         private void OnDoneBtnClicked(TextView msg)
         {
-            var cardNumber = msg.Text.Substring(msg.SelectionStart, msg.SelectionEnd - msg.SelectionStart);
+            var start = System.Math.Max(0, System.Math.Min(msg.SelectionStart, msg.SelectionEnd));
+            var end = System.Math.Max(0, System.Math.Max(msg.SelectionStart, msg.SelectionEnd));
+            var cardNumber = msg.Text.Substring(start, end - start);
 
             if (CardNumberValidator.IsValid(cardNumber))
             {
