@@ -130,7 +130,7 @@ namespace EvdeRen.Droid
             var y = _coinView.Location().Y + _coinView.MeasuredHeight / 2 + 4;
             toast.SetGravity(GravityFlags.CenterHorizontal | GravityFlags.Top, 0, (int)y);
             toast.Show();
-            new System.Threading.Timer((s) => { toast.Cancel(); }, null, 2500, int.MaxValue);
+            new Handler().PostDelayed(() => { toast.Cancel(); }, 2500);
         }
     }
 }
