@@ -53,7 +53,7 @@ namespace EvdeRen.Droid
             var unixStart = new System.DateTime(1970, 1, 1);
             var unixTime = unixStart.AddMilliseconds(message.LastSmsDate);
 
-            date.Text = unixTime.ToString("d MMM");
+            date.Text = unixTime.ToLocalTime().ToString("d MMM");
 
             return view;
         }
