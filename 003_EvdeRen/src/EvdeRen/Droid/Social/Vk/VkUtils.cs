@@ -114,6 +114,10 @@ namespace EvdeRen.Droid.Social.Vk
 			foreach (var pair in queryStringArray)
 			{
 				var keyValue = pair.Split('=');
+				if (keyValue.Length < 2)
+				{
+					continue;
+				}
 				postData.Add(keyValue[0], keyValue[1]);
 			}
 			return postData;
