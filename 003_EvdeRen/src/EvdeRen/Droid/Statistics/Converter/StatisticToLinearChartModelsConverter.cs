@@ -55,7 +55,7 @@ namespace EvdeRen.Droid.Statistics.Converter
         {
             if(interval.StartDateInclude.Day == 1 && interval.StartDateInclude.AddMonths(1) == interval.EndDateInclude)
             {
-                return interval.EndDateExclude.ToString("MMMyy", CultureInfo.CreateSpecificCulture(Text.Language)).Insert(3, "'").ToUpper();
+                return interval.StartDateInclude.ToString("MMMyy", CultureInfo.CreateSpecificCulture(Text.Language)).Insert(3, "'").ToUpper();
             }
 
             return interval.EndDateExclude.ToString("dd.MM.yy", CultureInfo.CreateSpecificCulture(Text.Language)).ToUpper();
