@@ -199,10 +199,13 @@ namespace EvdeRen.Droid
 					{
 						// After 2000 ms, the view returns to the last-sync display only if a new
 						// sync has not restarted the spin in the meantime.
-						if (_rotationAnimator.IsRunning == false)
+						_activity.RunOnUiThread(() =>
 						{
-							DisplayLastSyncTime();
-						}
+							if (_rotationAnimator.IsRunning == false)
+							{
+								DisplayLastSyncTime();
+							}
+						});
 					});
 				}
 			});
