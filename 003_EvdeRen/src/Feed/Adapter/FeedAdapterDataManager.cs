@@ -330,7 +330,7 @@ namespace Feed.Adapter
 
         public bool IsItemFirstTransactionInSection(int adapterPosition)
         {
-            if (adapterPosition - 1 > 0 && internalCards.Count > 0)
+            if (adapterPosition - 1 >= 0 && internalCards.Count > 0)
             {
                 return internalCards[adapterPosition - 1] as HeaderCardModel != null;
             }
