@@ -139,7 +139,7 @@ namespace Feed.Adapter
             {
                 c.DrawColor(resources.GetColor(Resource.Color.delete_material_red));
                 c.DrawBitmap(trashIcon, itemView.Right - trashIcon.Width - leftMargin,
-                    itemView.Top + (itemView.MeasuredHeight - repeatIcon.Height) / 2, null);
+                    itemView.Top + (itemView.MeasuredHeight - trashIcon.Height) / 2, null);
             }
         }
 
