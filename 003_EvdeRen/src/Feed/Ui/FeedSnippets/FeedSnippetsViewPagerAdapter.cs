@@ -30,7 +30,7 @@ namespace Feed.Ui.FeedSnippets
 
     public bool UpdateData(FeedSnippetModel[] items)
     {
-      if (items.Count() == this.items.Count())
+      if (items.Select(i => i.Uid).SequenceEqual(this.items.Select(i => i.Uid)))
       {
         return false;
       }
