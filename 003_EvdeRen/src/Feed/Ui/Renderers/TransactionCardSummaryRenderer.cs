@@ -81,9 +81,18 @@ namespace Feed.Ui.Renderers
 
 	    private async void GetFormattedBalanceAsync(TextView textView, TransactionCardSummaryModel card)
 	    {
-	        var formattedBalance = await card.GetFormattedBalanceDelegate(card.Date.Date);
+	        try
+	        {
+	            var formattedBalance = await card.GetFormattedBalanceDelegate(card.Date.Date);
 
-	        textView.Text = formattedBalance;
+	            if (object.ReferenceEquals(GetContent(), card))
+	            {
+	                textView.Text = formattedBalance;
+	            }
+	        }
+	        catch (System.Exception)
+	        {
+	        }
 	    }
 	}
 }
