@@ -15,6 +15,7 @@ namespace Utils.BitmapProcessor
 			var method = JNIEnv.GetMethodID(bitmapClass, "getByteCount", "()I");
 			var local = (value as JavaObjectWrapper<Bitmap>).Value;
 			var result = JNIEnv.CallIntMethod(local.Handle, method);
+			JNIEnv.DeleteGlobalRef(bitmapClass);
 			return result / 1024;
 		}
 	}

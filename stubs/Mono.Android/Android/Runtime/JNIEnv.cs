@@ -120,6 +120,18 @@ namespace Android.Runtime
         {
         }
 
+        // Frees a handle handed out for a name (FindClass); an object's own handle stays with the object.
+        public static void DeleteGlobalRef(IntPtr handle)
+        {
+            lock (gate)
+            {
+                if (objects.TryGetValue(handle, out var target) && !handles.ContainsKey(target))
+                {
+                    objects.Remove(handle);
+                }
+            }
+        }
+
         public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
         {
             var constructor = Member(constructorId);
