@@ -93,7 +93,12 @@ namespace EvdeRen.Logic
         public string[] GetStringArray(string key)
         {
             var sharedPref = Android.App.Application.Context.GetSharedPreferences(SHARED_PREF, FileCreationMode.Private);
-            var loadedData = sharedPref.GetString(key, string.Empty);
+            var loadedData = sharedPref.GetString(key, null);
+            if (string.IsNullOrEmpty(loadedData))
+            {
+                return new string[0];
+            }
+
             return loadedData.Split(separator);
         }
     }
