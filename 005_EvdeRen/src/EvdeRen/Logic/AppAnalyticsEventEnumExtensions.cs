@@ -20,7 +20,7 @@ namespace EvdeRen.Logic
         // Methods
         public static string GetName(this AnalyticEventEnum id)
         {
-            var attr = id.GetAttr().Name;
+            var attr = id.GetAttr()?.Name;
             return string.IsNullOrEmpty(attr) ? "Not Define Event - Say hello to Developer" : attr;
         }
 
