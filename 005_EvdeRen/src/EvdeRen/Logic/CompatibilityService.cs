@@ -123,6 +123,13 @@ namespace EvdeRen.Logic
             if (string.IsNullOrEmpty(transaction.DestinationUidVer2))
             {
                 this.UpdateToCompatibilityWithCurrentVersion(transaction);
+
+                var updatedTransaction = this.transactionRepository.Get(transaction.Uid);
+                if (updatedTransaction != null)
+                {
+                    transaction.DestinationUidVer2 = updatedTransaction.DestinationUidVer2;
+                    transaction.TagLine = updatedTransaction.TagLine;
+                }
             }
 
             if (string.IsNullOrEmpty(transaction.TagLine) || this.categoryController.Get(transaction.SourceUid).CategoryType == Evderen.Services.CommonLogic.Enums.CategoryType.Income)
