@@ -30,6 +30,10 @@ namespace EvdeRen.Logic
                         _currentLocation = location;
                         onCompleted.SafeRaise(location);
                     }
+                    else
+                    {
+                        onCompleted.SafeRaise((Location)null);
+                    }
                 };
 
                 webClient.DownloadStringAsync(new Uri(@"http://ipinfo.io/"));
