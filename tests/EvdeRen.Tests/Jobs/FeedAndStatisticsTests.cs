@@ -183,6 +183,38 @@ namespace EvdeRen.Tests.Jobs
             }
         }
 
+        // Two categories' "dairy" tags make one slice; "bread" and the untagged rest still get colours of their own.
+        [Fact]
+        public void TheTagPieGivesEachTagItsOwnColourWhenTwoCategoriesShareATag()
+        {
+            using (var app = AppHarness.Start())
+            {
+                app.Run("tap @skipBtn");
+                app.Run("tap \"Continue for free\"");
+                var pie = Phone.RunOnUi(() =>
+                {
+                    var categories = AppHarness.Resolve<ICategoryUiController>();
+                    var transactions = AppHarness.Resolve<ITransactionController>();
+                    var tags = AppHarness.Resolve<ITagController>();
+                    categories.CreateBaseCategories("1000");
+                    var all = categories.GetAll(false);
+                    Category wallet = all.Single(c => c.Name == "Wallet"), groceries = all.Single(c => c.Name == "Groceries"), transport = all.Single(c => c.Name == "Transport");
+                    tags.Create(all, "dairy", groceries.Uid);
+                    tags.Create(all, "bread", groceries.Uid);
+                    transactions.Create(wallet, groceries, "50", "50", "", DateTime.Today, tags: new List<Tag> { tags.Get(groceries.Uid, "dairy") }, tagsOwnerUid: groceries.Uid);
+                    transactions.Create(wallet, transport, "30", "30", "", DateTime.Today, tags: new List<Tag> { tags.Get(transport.Uid, "dairy") }, tagsOwnerUid: transport.Uid);
+                    transactions.Create(wallet, groceries, "20", "20", "", DateTime.Today, tags: new List<Tag> { tags.Get(groceries.Uid, "bread") }, tagsOwnerUid: groceries.Uid);
+                    transactions.Create(wallet, transport, "10", "10", "", DateTime.Today);
+                    var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                    return AppHarness.Resolve<IOldStatisticsService>().GetPieStatistic(
+                        Evderen.Services.CommonLogic.Common.DateInterval.Create(month, true, month.AddMonths(1), false), global::Data.Statistics.StatisticType.PieTagExpenses);
+                });
+
+                Assert.Equal(new[] { "dairy", "bread", Text.Current.WithoutTags }, pie.Select(s => s.Name));
+                Assert.Equal(3, pie.Select(s => s.Color).Distinct().Count());
+            }
+        }
+
         // A returning user: past the welcome slides with the base categories (1000 in the wallet), today's
         // salary, groceries (tagged) and bus fare, 200 put into a goal, and last month's groceries at noon; the
         // app then starts again on its main screen.

@@ -593,7 +593,6 @@ namespace EvdeRen.Logic
                 var existingTagStat = tagStats.FirstOrDefault(s => s.Name == tag.Name);
                 if (existingTagStat != null)
                 {
-                    tagCount--;
                     existingTagStat.Amount += stat.Amount;
                     existingTagStat.AmountDescription = _currencyService.FormatMoney(existingTagStat.Amount);
                     existingTagStat.PercentForPie = periodBarHeightForPie == 0 ? 1 : existingTagStat.Amount / periodBarHeightForPie;
