@@ -123,6 +123,14 @@ namespace EvdeRen.Tests.CommonLogic
             Assert.Equal((decimal)result, service.ConvertToAnotherCurrency((decimal)amount, from, to, defaultId));
         }
 
+        // The built-in table holds units per dollar; a rupee is worth far less than a dollar.
+        [Fact]
+        public void TheBuiltInRupeeRateIsRupeesPerDollar()
+        {
+            var builtIn = new CurrencyRateService(new Evderen.Logic.Services.CurrencyValuesStorage());
+            Assert.Equal(6.3m, Math.Round(builtIn.ConvertToDefault(1000m, "PKR", "USD"), 2));
+        }
+
         [Theory]
         [InlineData("USD", "EUR", 10)]
         [InlineData("EUR", "USD", 25)]

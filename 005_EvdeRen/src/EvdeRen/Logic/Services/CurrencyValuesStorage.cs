@@ -80,7 +80,7 @@ namespace Evderen.Logic.Services
                 {"XCD", 2.7M},
                 {"DOP", 44.1649M},
                 {"MOP", 7.98M},
-                {"PKR", 0.0063M},
+                {"PKR", 1 / 0.0063M},
                 {"LBP", 1501.5M},
                 {"NGN", 204.00M},
                 {"QAR", 3.64M},
