@@ -4,7 +4,7 @@ namespace EvdeRen.Logic.Sms
 {
     public static class CardNumberValidator
     {
-        private const string cardNumberPattern = "\\D\\d+";
+        private const string cardNumberPattern = "\\d+";
 
         public static bool IsValid(string number)
         {
