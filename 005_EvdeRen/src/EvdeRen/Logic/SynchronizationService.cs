@@ -85,6 +85,7 @@ namespace EvdeRen.Logic
             if (_syncStatus)
             {
                 _newSyncQueued = true;
+                _queuedCallback += onCompleted;
                 return;
             }
 
@@ -104,8 +105,9 @@ namespace EvdeRen.Logic
         {
             await Task.Run(() =>
             {
-                SyncAsync(syncBuilder.Build(), state);
+                var request = syncBuilder.Build();
                 analyticService.StartTimedEvent(AnalyticEventEnum.SyncRequestToServerDuration);
+                SyncAsync(request, state);
             });
         }
 
@@ -126,7 +128,9 @@ namespace EvdeRen.Logic
             if (_newSyncQueued)
             {
                 _newSyncQueued = false;
-                Synchronize(state.Callback);
+                var callback = state.Callback + _queuedCallback;
+                _queuedCallback = null;
+                Synchronize(callback);
             }
             else
             {
@@ -172,5 +176,6 @@ namespace EvdeRen.Logic
         }
 
         private bool _newSyncQueued;
+        private System.Action<Proto.SyncCompletedEventArgs> _queuedCallback;
     }
 }
