@@ -150,7 +150,11 @@ namespace EvdeRen.Logic.Tags
 				tag.IsFavourite = isFavorite;
 			}
 
-			Update(sameNameTags);
+			this.compatibilityService.UpdateSubCategories(sameNameTags);
+			foreach (var tag in sameNameTags)
+			{
+				Update(tag);
+			}
 			Tag lastAddedTag = sameNameTags.FirstOrDefault(t => t.Name.Equals(names.First()));
 			if (lastAddedTag != null)
 			{
