@@ -62,7 +62,7 @@ namespace EvdeRen.Logic.Tags
         public Tag Create(IEnumerable<Category> allCategories, string name, string ownerUId, bool isFavourite = false)
         {
             IEnumerable<Category> categories = allCategories.Where(cat =>
-                cat.CategoryType == Evderen.Services.CommonLogic.Enums.CategoryType.Expense || cat.CategoryType == Evderen.Services.CommonLogic.Enums.CategoryType.Both
+                (cat.CategoryType == Evderen.Services.CommonLogic.Enums.CategoryType.Expense || cat.CategoryType == Evderen.Services.CommonLogic.Enums.CategoryType.Both)
                 && string.IsNullOrEmpty(cat.ParentUid));
 
             Tag tagWithOwnerInside = null;
