@@ -99,7 +99,7 @@ namespace EvdeRen.Logic
             }
 
 
-            CreateInternalAsync(source, destination, amountTuple.Item2, amountTuple.Item3, note, date, debtorCreditor, debtDeadline, tags, tagsOwnerUid, repeating);
+            CreateInternalAsync(source, destination, amountTuple.Item2, amountTuple.Item3, note, date, debtorCreditor, debtDeadline, tags, tagsOwnerUid, repeating, errorCallback);
 
             return true;
         }
