@@ -102,7 +102,8 @@ namespace EvdeRen.Logic.Transactions.Repeating
 		        repeating.LastRepeatDate < dateTimeService.Now.Date &&
                    repeating.LastRepeatDate < repeating.RepeatUntil &&
 		        GetNextRepeatDate(repeating) <= dateTimeService.Now.Date)
-		        RepeatTransaction(repeating, true);
+		        if (!RepeatTransaction(repeating, true))
+		            break;
                 
             RepeatTransaction(repeating, false);
 
