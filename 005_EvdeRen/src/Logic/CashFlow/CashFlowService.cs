@@ -102,7 +102,7 @@ namespace Logic.CashFlow
             if (date.Date == DateTime.Now.Date)
                 return GetCurrentBalance();
 
-            var transactions = _transactionRepository.GetForPeriod(date.AddDays(1), date.AddDays(2), true);
+            var transactions = _transactionRepository.GetForPeriod(date.Date.AddDays(1), date.Date.AddDays(2), true);
 
             decimal incomesAmount;
             decimal expensesAmount;
@@ -111,7 +111,7 @@ namespace Logic.CashFlow
 
             var balance = GetBalanceReversly(date.Date.AddDays(1)) + expensesAmount - incomesAmount - virtualsAmount;
 
-            var data = cashFlowFactory.Create(date.Ticks, balance);
+            var data = cashFlowFactory.Create(date.Date.Ticks, balance);
             _repository.Insert(data);
             return balance;
         }
@@ -130,13 +130,16 @@ namespace Logic.CashFlow
                 var destCategory = _categoryRepository.Get(tr.DestinationUidVer2);
 
                 if (tr.Virtual)
-                    virtualsAmount += _currencyService.ConvertToDefault(tr.DestinationAmount, destCategory.CurrencyId);
+                {
+                    if (destCategory != null)
+                        virtualsAmount += _currencyService.ConvertToDefault(tr.DestinationAmount, destCategory.CurrencyId);
+                }
                 else
                 {
                     var srcCategory = _categoryRepository.Get(tr.SourceUid);
                     if (destCategory != null && destCategory.IsExpenseType)
                         expensesAmount += _currencyService.ConvertToDefault(tr.DestinationAmount, destCategory.CurrencyId);
-                    else if (srcCategory != null && srcCategory.CategoryType == CategoryType.INCOME)
+                    else if (destCategory != null && srcCategory != null && srcCategory.CategoryType == CategoryType.INCOME)
                         incomesAmount += _currencyService.ConvertToDefault(tr.DestinationAmount, destCategory.CurrencyId);
                 }
             }
@@ -180,7 +183,7 @@ namespace Logic.CashFlow
                 return -1;
 
             var sourceCat = _categoryRepository.Get(sourceUid);
-            if (sourceCat.CategoryType == CategoryType.INCOME)
+            if (sourceCat == null || sourceCat.CategoryType == CategoryType.INCOME)
                 return -1;
 
             return 1;
