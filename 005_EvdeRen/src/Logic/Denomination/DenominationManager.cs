@@ -70,6 +70,11 @@ namespace Logic.Denomination
             }
             catch (Exception ex)
             {
+                if (ConvertationInProgress)
+                {
+                    dbManager.Rollback();
+                    ConvertationInProgress = false;
+                }
                 logger.Report(ex, String.Format(" DenominationManager::ConvertByrToBynIfNeeded User = {0}", settingsService.EmailForSync));
             }
 
