@@ -48,7 +48,7 @@ namespace Logic.Socials
             var parameters = new Dictionary<string, object>
             {
                 { "message", text },
-                { "link", link }
+                { "link", _urlEncoder.Encode(link, System.Text.Encoding.UTF8) }
             };
             
             var result = CallPostMethod("me/feed/", "v2.5", parameters, token);
@@ -95,18 +95,21 @@ namespace Logic.Socials
                 var formsEpilogue = string.Format("--{0}--\r\n\r\n", boundary);
                 
                 // Get the request stream ready to send the image
-                var requestStream = request.GetRequestStream();
-                
-                // write the preamble, jpg, after-file, terminator in order
-                requestStream.Write(System.Text.Encoding.UTF8.GetBytes(formsPreamble), 0, System.Text.Encoding.UTF8.GetBytes(formsPreamble).Length);
-                requestStream.Write(image, 0, image.Length);
-                requestStream.Write(afterFileBytes, 0, afterFileBytes.Length);
-                requestStream.Write(System.Text.Encoding.UTF8.GetBytes(formsEpilogue), 0, System.Text.Encoding.UTF8.GetBytes(formsEpilogue).Length);
+                using (var requestStream = request.GetRequestStream())
+                {
+                    // write the preamble, jpg, after-file, terminator in order
+                    requestStream.Write(System.Text.Encoding.UTF8.GetBytes(formsPreamble), 0, System.Text.Encoding.UTF8.GetBytes(formsPreamble).Length);
+                    requestStream.Write(image, 0, image.Length);
+                    requestStream.Write(afterFileBytes, 0, afterFileBytes.Length);
+                    requestStream.Write(System.Text.Encoding.UTF8.GetBytes(formsEpilogue), 0, System.Text.Encoding.UTF8.GetBytes(formsEpilogue).Length);
+                }
                 
                 // send the request, read the response
-                HttpWebResponse sendResponse = (HttpWebResponse)request.GetResponse();
-                var responseReader = new StreamReader(sendResponse.GetResponseStream());
-                return responseReader.ReadToEnd();
+                using (HttpWebResponse sendResponse = (HttpWebResponse)request.GetResponse())
+                using (var responseReader = new StreamReader(sendResponse.GetResponseStream()))
+                {
+                    return responseReader.ReadToEnd();
+                }
             } 
             catch(Exception ex) 
             {
