@@ -42,6 +42,7 @@ namespace Logic.Socials
         public bool TryShare(string text, string link)
         {
             text = _urlEncoder.Encode(text, System.Text.Encoding.UTF8);
+            link = _urlEncoder.Encode(link, System.Text.Encoding.UTF8);
             var token = _authenticator.Account != null ? _authenticator.Account.Token : string.Empty;
 
             var parameters = new Dictionary<string, object>
@@ -52,7 +53,7 @@ namespace Logic.Socials
             };
 
             var resultWall = CallMethod("wall.post", parameters);
-            if (resultWall == null)
+            if (resultWall == null || _jsonSerializer.DeserializeObject<VkResult<object>>(resultWall)?.Response == null)
                 return false;
             
             return true;
@@ -61,6 +62,7 @@ namespace Logic.Socials
         public bool TryShare(string text, string link, byte[] image)
         {
             text = UrlEncoder.UrlEncode(text, System.Text.Encoding.UTF8);
+            link = UrlEncoder.UrlEncode(link, System.Text.Encoding.UTF8);
             var token = _authenticator.Account != null ? _authenticator.Account.Token : string.Empty;
             
             var parameters = new Dictionary<string, object>
@@ -69,9 +71,15 @@ namespace Logic.Socials
             };
             
             var result = CallMethod("photos.getWallUploadServer", parameters);
+            if (result == null)
+                return false;
             var getWallUploadServerResult = _jsonSerializer.DeserializeObject<VkResult<GetWallUploadServerResponse>>(result);
+            if (getWallUploadServerResult?.Response == null)
+                return false;
             
             result = CallUploadImageMethod(getWallUploadServerResult.Response.UploadUrl, image);
+            if (result == null)
+                return false;
             var imageResult = _jsonSerializer.DeserializeObject<UploadImageResult>(result);
             
             parameters = new Dictionary<string, object>
@@ -84,6 +92,8 @@ namespace Logic.Socials
             
             result = CallMethod("photos.saveWallPhoto", parameters);
             var savePhotoResult = _jsonSerializer.DeserializeObject<VkResult<SaveImageResponse[]>>(result);
+            if (savePhotoResult?.Response == null)
+                return false;
             
             string attachments = savePhotoResult.Response.Any() ? string.Format(
                 "{0},{1}", savePhotoResult.Response.First().Id, link) : link;
@@ -97,7 +107,7 @@ namespace Logic.Socials
             
             var resultWall = CallMethod("wall.post", parameters);
             
-            return resultWall != null;
+            return resultWall != null && _jsonSerializer.DeserializeObject<VkResult<object>>(resultWall)?.Response != null;
         }
 
         #endregion
@@ -146,18 +156,21 @@ namespace Logic.Socials
                 var formsEpilogue = string.Format("--{0}--\r\n\r\n", boundary);
                 
                 // Get the request stream ready to send the image
-                var requestStream = request.GetRequestStream();
-                
-                // write the preamble, jpg, after-file, terminator in order
-                requestStream.Write(System.Text.Encoding.UTF8.GetBytes(formsPreamble), 0, System.Text.Encoding.UTF8.GetBytes(formsPreamble).Length);
-                requestStream.Write(image, 0, image.Length);
-                requestStream.Write(afterFileBytes, 0, afterFileBytes.Length);
-                requestStream.Write(System.Text.Encoding.UTF8.GetBytes(formsEpilogue), 0, System.Text.Encoding.UTF8.GetBytes(formsEpilogue).Length);
+                using (var requestStream = request.GetRequestStream())
+                {
+                    // write the preamble, jpg, after-file, terminator in order
+                    requestStream.Write(System.Text.Encoding.UTF8.GetBytes(formsPreamble), 0, System.Text.Encoding.UTF8.GetBytes(formsPreamble).Length);
+                    requestStream.Write(image, 0, image.Length);
+                    requestStream.Write(afterFileBytes, 0, afterFileBytes.Length);
+                    requestStream.Write(System.Text.Encoding.UTF8.GetBytes(formsEpilogue), 0, System.Text.Encoding.UTF8.GetBytes(formsEpilogue).Length);
+                }
 
                 // send the request, read the response
-                HttpWebResponse sendResponse = (HttpWebResponse)request.GetResponse();
-                var responseReader = new System.IO.StreamReader(sendResponse.GetResponseStream());
-                return responseReader.ReadToEnd();
+                using (HttpWebResponse sendResponse = (HttpWebResponse)request.GetResponse())
+                using (var responseReader = new System.IO.StreamReader(sendResponse.GetResponseStream()))
+                {
+                    return responseReader.ReadToEnd();
+                }
             } 
             catch(Exception ex) 
             {
