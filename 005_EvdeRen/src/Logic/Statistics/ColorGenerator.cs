@@ -67,7 +67,7 @@ namespace Logic.Statistics
 
         public Color Random()
         {
-            int index = _random.Next(_colors.Length - 1);
+            int index = _random.Next(_colors.Length);
             return _colors[index];
         }
 
