@@ -38,8 +38,8 @@ namespace Logic.Statistics
 
             var budgetsAmount = currentlyAvailableCategories
                 .Where(category =>
-                    category.CategoryType == CategoryType.Category ||
-                    category.CategoryType == CategoryType.SecretCategory
+                    (category.CategoryType == CategoryType.Category ||
+                    category.CategoryType == CategoryType.SecretCategory)
                     && !category.GoalClosed)
                 .Sum(category => currencyService
                     .ConvertToDefault(categoryBudgetHelper.CalculatePeriodizedLimitAmount(category, periodDuration), category.CurrencyId));
