@@ -245,7 +245,8 @@ namespace Logic.Statistics
                     .Where(category => category.IsIncomeType);
             }
 
-            var accountCategories = categories.Where(category => category.IsAccountType);
+            var accountCategories = categoryService.Get(FiltersManager.CategoryUIds)
+                .Where(category => category.IsAccountType);
             var incomeCategories = categories.Where(category => category.IsIncomeType);
 
             filterBuilder.SetAccountUIds(accountCategories.Select(category => category.Uid));
