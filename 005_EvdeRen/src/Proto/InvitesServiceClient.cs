@@ -83,7 +83,7 @@ namespace Proto
 
 			// Names are compared in lower case, so "SendInvites" selects InviteResult; unknown
 			// names return null.
-			switch (method.ToLower())
+			switch (method.ToLowerInvariant())
 			{
 				case "sendinvites":
 					result = Proto.InviteResult.ParseFrom(input);
