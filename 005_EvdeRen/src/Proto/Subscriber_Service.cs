@@ -83,7 +83,7 @@ namespace Proto {
     }
     
     protected override Google.ProtocolBuffers.IMessageLite Deserialize(global::System.IO.Stream input, string method) {
-      switch (method.ToLower()) {
+      switch (method.ToLowerInvariant()) {
         case "subscribe":
           return SubscribeResult.ParseFrom(input);
         case "sendalternativepaymentinstruction":
