@@ -84,40 +84,47 @@ public class ServiceClientBase<T> where T : new()
 
     async void Run(CallState callState)
     {
-        var httpClient = new HttpClient();
-        ByteArrayContent content = null;
-        var uri = new Uri("http://" + ServerAddress + ApiVersion + "/" + ServiceName + "/" + callState.Method);
-        var request = new HttpRequestMessage(HttpMethod.Post, uri);
-        if (callState.RequestData != null)
+        try
         {
-            using (MemoryStream stream = new MemoryStream())
+            using (var httpClient = new HttpClient())
             {
-                this.Serialize(stream, callState.RequestData, callState.Method);
-                content = new ByteArrayContent(stream.ToArray());
-            }
+                ByteArrayContent content = null;
+                var uri = new Uri("http://" + ServerAddress + ApiVersion + "/" + ServiceName + "/" + callState.Method);
+                using (var request = new HttpRequestMessage(HttpMethod.Post, uri))
+                {
+                    if (callState.RequestData != null)
+                    {
+                        using (MemoryStream stream = new MemoryStream())
+                        {
+                            this.Serialize(stream, callState.RequestData, callState.Method);
+                            content = new ByteArrayContent(stream.ToArray());
+                        }
 
-            content.Headers.ContentType = new MediaTypeHeaderValue("application/x-protobuf");
-            request.Content = content;
+                        content.Headers.ContentType = new MediaTypeHeaderValue("application/x-protobuf");
+                        request.Content = content;
+                    }
+
+                    using (var response = await httpClient.SendAsync(request))
+                    using (var stream = await response.Content.ReadAsStreamAsync())
+                    {
+                        callState.Response = Deserialize(stream, callState.Method);
+
+                        if (content != null)
+                            content.Dispose();
+                    }
+                }
+            }
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine(e);
+            callState.Error = e;
         }
 
-        using (var response = await httpClient.SendAsync(request))
-        using (var stream = await response.Content.ReadAsStreamAsync())
-        {
-            callState.Response = Deserialize(stream, callState.Method);
+        if (callState.Callback != null)
+            callState.Callback.Invoke(callState);
 
-            if (content != null)
-                content.Dispose();
-
-            lock (sync)
-            {
-                queue.Remove(callState);
-            }
-
-            if (callState.Callback != null)
-                callState.Callback.Invoke(callState);
-
-            RunNext();
-        }
+        RunNext();
     }
 
     private void RunNext()

@@ -275,6 +275,58 @@ namespace EvdeRen.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void TwoCallsQueuedOnOneClientBothGetTheirAnswer()
+        {
+            using (var app = AppHarness.Start(serverData: ServerWithUser()))
+            {
+                var auth = AppHarness.Resolve<IAuthController>();
+                var answers = new List<Result>();
+                Phone.RunOnUi(() =>
+                {
+                    auth.LoginAndroid(Email, "wrong", e => answers.Add(e.Result));
+                    auth.LoginAndroid("bob@example.com", Password, e => answers.Add(e.Result));
+                });
+                Phone.WaitIdle();
+
+                Assert.Equal(new[] { Result.WrongCredential, Result.EmailNotExists }, answers);
+            }
+        }
+
+        [Fact]
+        public void LogInWithTheServerDownShowsAnErrorInsteadOfCrashing()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(AppHarness).TypeHandle); // the port, with no server on it
+            Phone.Start(typeof(EvdeRen.Droid.CKApp).Assembly, AppHarness.NewFolder("phone"));
+            try
+            {
+                LogIn(Email, Password);
+
+                var screen = Phone.Dump();
+                Assert.Contains("\"Server error\"", screen);
+                Assert.DoesNotContain("crash:", screen);
+            }
+            finally
+            {
+                Phone.Stop();
+            }
+        }
+
+        [Fact]
+        public void UnderATurkishLocaleAnAnswerWhoseMethodNameHasACapitalIIsStillRead()
+        {
+            using (var app = AppHarness.Start())
+            {
+                Phone.SetLocale("tr-TR");
+                var emails = AppHarness.Resolve<IEmailsCollectionService>();
+                bool? sent = null;
+                Phone.RunOnUi(() => emails.SendAlternativePaymentInstruction(Email, ok => sent = ok));
+                Phone.WaitIdle();
+
+                Assert.True(sent);
+            }
+        }
+
         // A server with one user, stored as the server stores users.
         private static string ServerWithUser()
         {
