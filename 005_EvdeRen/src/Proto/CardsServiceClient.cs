@@ -74,7 +74,7 @@ namespace Proto
     
     protected override IMessageLite Deserialize(Stream input, string method)
     {
-      switch(method.ToLower())
+      switch(method.ToLowerInvariant())
       {
 				case "getcards": return CardsResult.ParseFrom(input);
         default: return null;

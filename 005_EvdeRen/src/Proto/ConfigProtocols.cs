@@ -608,7 +608,7 @@ namespace Proto {
     }
     
     protected override pb::IMessageLite Deserialize(global::System.IO.Stream input, string method) {
-      switch (method.ToLower()) {
+      switch (method.ToLowerInvariant()) {
       case "getremoteconfigupdates":
         return global::Proto.GetRemoteConfigResponse.ParseFrom(input);
       }

@@ -564,7 +564,7 @@ namespace Proto {
     }
 
     protected override pb::IMessageLite Deserialize(global::System.IO.Stream input, string method) {
-       switch (method.ToLower()) {
+       switch (method.ToLowerInvariant()) {
         case "get":
           return CurrencyResult.ParseFrom(input);
         default:

@@ -337,7 +337,7 @@ namespace Proto {
     }
 
     protected override Google.ProtocolBuffers.IMessageLite Deserialize(System.IO.Stream input, string method) {
-      switch (method.ToLower()) {
+      switch (method.ToLowerInvariant()) {
         case "getbank":
           return GetBankResponse.ParseFrom(input);
         default:

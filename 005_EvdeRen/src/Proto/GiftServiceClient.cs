@@ -89,7 +89,7 @@ namespace Proto {
     }
     
     protected override IMessageLite Deserialize(Stream input, string method) {
-      switch (method.ToLower()) {
+      switch (method.ToLowerInvariant()) {
         case "selectavailablegift":
           return SelectAvailableGiftResult.ParseFrom(input);
         case "applygift":

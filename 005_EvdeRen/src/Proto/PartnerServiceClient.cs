@@ -85,7 +85,7 @@ namespace Proto {
     /// name returns null instead of throwing.
     /// </summary>
     protected override Google.ProtocolBuffers.IMessageLite Deserialize(System.IO.Stream input, string method) {
-      switch (method.ToLower()) {
+      switch (method.ToLowerInvariant()) {
         case "getpartneroffer":
           return global::Proto.PartnerOfferResult.ParseFrom(input);
         case "getpartnersavailability":

@@ -364,7 +364,7 @@ namespace Proto {
     
     protected override Google.ProtocolBuffers.IMessageLite Deserialize(global::System.IO.Stream input, string method) {
       // Lowercasing makes the match case-insensitive; any other method name yields null.
-      switch(method.ToLower()) {
+      switch(method.ToLowerInvariant()) {
         case "sendsmstoserver": return global::Proto.ServerSmsResult.ParseFrom(input);
         default: return null;
       }

@@ -52,7 +52,7 @@ namespace Proto {
 
 
         protected override IMessageLite Deserialize(Stream input, string method) {
-            switch (method.ToLower()) {
+            switch (method.ToLowerInvariant()) {
                 case "showfinanceanalytic":
                     return ShowFinanceAnalyticResult.ParseFrom(input);
             }

@@ -70,7 +70,7 @@ namespace Proto {
     }
 
     protected override Google.ProtocolBuffers.IMessageLite Deserialize(global::System.IO.Stream input, string method) {
-      switch (method.ToLower()) {
+      switch (method.ToLowerInvariant()) {
         case "getupdates": return GetUpdatesResponse.ParseFrom(input);
         case "selectpatterns": return SelectPatternsResponse.ParseFrom(input);
       }

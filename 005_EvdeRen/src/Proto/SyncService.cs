@@ -234,7 +234,7 @@ namespace Proto
         private System.Threading.SendOrPostCallback onGetWhatIsNewCompletedDelegate;
         protected override IMessageLite Deserialize(Stream input, string method)
         {
-            switch (method.ToLower()) {
+            switch (method.ToLowerInvariant()) {
             case "register":
                 return LoginResult.ParseFrom(input);
             case "registerandroid":

@@ -55,7 +55,7 @@ public class UsersTransferServiceClient :
     }
 
     protected override pb::IMessageLite Deserialize(System.IO.Stream input, string method) {
-        switch (method.ToLower()) {
+        switch (method.ToLowerInvariant()) {
 			case "completetransfer":
                 return global::Proto.UsersTransferResult.ParseFrom(input);
             default:
