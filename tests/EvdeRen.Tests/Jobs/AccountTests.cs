@@ -20,7 +20,7 @@ using Xunit;
 
 namespace EvdeRen.Tests.Jobs
 {
-    // The cloud account, sync, premium and sale jobs (J34–J39, J46–J48) of a user the licence server
+    // The cloud account, sync, premium and sale jobs of a user the licence server
     // refuses, and the rules under them: each premium path goes as far as its check and stops there.
     public class AccountTests
     {

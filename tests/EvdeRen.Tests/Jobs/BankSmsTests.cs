@@ -14,7 +14,7 @@ using Xunit;
 
 namespace EvdeRen.Tests.Jobs
 {
-    // Bank SMS (J30–J33) on a phone set to Russian; the sender 900 is Sberbank in the server's catalogue.
+    // Bank SMS on a phone set to Russian; the sender 900 is Sberbank in the server's catalogue.
     public class BankSmsTests
     {
         private const string Purchase = "VISA1234 01.03.24 12:35 Покупка 1 250.50р PYATEROCHKA Баланс: 15 000.25р";

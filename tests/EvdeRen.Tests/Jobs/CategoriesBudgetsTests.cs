@@ -15,7 +15,7 @@ using Xunit;
 
 namespace EvdeRen.Tests.Jobs
 {
-    // J18–J24: categories, budgets and currency; then the budget and currency-rate rules they rest on.
+    // Categories, budgets and currency; then the budget and currency-rate rules they rest on.
     public class CategoriesBudgetsTests
     {
         private const string Lrm = "\u200E";
@@ -91,7 +91,7 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void J18CreateCategoriesRefusingAnEmptyNameAndPastTheFreeLimit()
+        public void CreateCategoriesRefusingAnEmptyNameAndPastTheFreeLimit()
         {
             using (var app = StartOnMainScreen())
             {
@@ -126,7 +126,7 @@ namespace EvdeRen.Tests.Jobs
 
         // A new expense takes the name its chosen icon is listed under, not the icon's own id, and follows the next icon.
         [Fact]
-        public void J18ANewCategoryIsNamedAfterItsChosenIcon()
+        public void ANewCategoryIsNamedAfterItsChosenIcon()
         {
             using (var app = StartOnMainScreen())
             {
@@ -140,7 +140,7 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void J19EditANameAnIconALimitAndABalanceInEditMode()
+        public void EditANameAnIconALimitAndABalanceInEditMode()
         {
             using (var app = StartOnMainScreen())
             {
@@ -156,7 +156,7 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void J20DeleteACategoryWithItsTransactionsOrOnlyTheIconAndReturnAGoalsSavings()
+        public void DeleteACategoryWithItsTransactionsOrOnlyTheIconAndReturnAGoalsSavings()
         {
             using (var app = StartOnMainScreen())
             {
@@ -185,7 +185,7 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void J21RearrangedCoinsKeepTheirOrderAfterARestart()
+        public void RearrangedCoinsKeepTheirOrderAfterARestart()
         {
             var phoneData = AppHarness.NewFolder("phone");
             using (var app = StartOnMainScreen(phoneData))
@@ -201,7 +201,7 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void J22BudgetShowsSpentAndRestWhilePeriodSettingsNeedPremium()
+        public void BudgetShowsSpentAndRestWhilePeriodSettingsNeedPremium()
         {
             using (var app = StartOnMainScreen())
             {
@@ -223,7 +223,7 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void J23MainCurrencyChangeRescalesTheAmountsAndRefreshesTheMainScreen()
+        public void MainCurrencyChangeRescalesTheAmountsAndRefreshesTheMainScreen()
         {
             using (var app = StartOnMainScreen())
             {
@@ -239,7 +239,7 @@ namespace EvdeRen.Tests.Jobs
         }
 
         [Fact]
-        public void J24RatesFetchedOnTheFirstStartAreStoredAndConvert()
+        public void RatesFetchedOnTheFirstStartAreStoredAndConvert()
         {
             var phoneData = AppHarness.NewFolder("phone");
             using (var app = StartOnMainScreen(phoneData))

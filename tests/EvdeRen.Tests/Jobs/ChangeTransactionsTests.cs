@@ -16,7 +16,7 @@ using Xunit;
 
 namespace EvdeRen.Tests.Jobs
 {
-    // J12–J17: changing transactions from the feed and the add/edit screens.
+    // Changing transactions from the feed and the add/edit screens.
     public class ChangeTransactionsTests
     {
         [Fact]

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace EvdeRen.Tests.Jobs
 {
-    // J25–J29: the feed, its news cards, the monthly pies, the history charts and the daily bill, as a
+    // The feed, its news cards, the monthly pies, the history charts and the daily bill, as a
     // returning user sees them from stored transactions.
     public class FeedAndStatisticsTests
     {

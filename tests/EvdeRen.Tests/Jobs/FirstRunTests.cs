@@ -12,7 +12,7 @@ using Xunit;
 
 namespace EvdeRen.Tests.Jobs
 {
-    // J02–J05 and J52–J55: the welcome slides, onboarding, the newsletter, the main screen, rate us, about, help and
+    // The welcome slides, onboarding, the newsletter, the main screen, rate us, about, help and
     // the developer console.
     public class FirstRunTests
     {

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace EvdeRen.Tests.Jobs
 {
-    // J06–J11: money moved by dragging coins on the main screen, goals and debts. The coins in dump order:
+    // Money moved by dragging coins on the main screen, goals and debts. The coins in dump order:
     // 0 Income, 1 Wallet, 2 Bank account, then new accounts, then the seven expenses and new ones.
     public class RecordingMoneyTests
     {

@@ -13,8 +13,8 @@ using Xunit;
 
 namespace EvdeRen.Tests.Jobs
 {
-    // Passcode, settings, language, reminders, push, widget, debug dump and the day change (J40–J45, J49–J51,
-    // J56, J57), as the user or Android drives them.
+    // Passcode, settings, language, reminders, push, widget, debug dump and the day change, as the user or
+    // Android drives them.
     public class SettingsSystemTests : IClassFixture<SettingsSystemTests.FirstStart>
     {
         private const string PitchPattern = "^activity: PremiumPitchActivity(New)?\r?\n";

@@ -49,7 +49,6 @@ namespace EvdeRen.Droid
 
         public override bool OnTouchEvent(MotionEvent e)
         {
-            //Custom handling for issue 1160
             if (e.Action != MotionEventActions.Up &&
                 e.Action != MotionEventActions.Cancel)
             {
