@@ -67,7 +67,6 @@ namespace EvdeRen.Droid.Classes._Controls
 					base.OnTouchEvent(e);
 				} catch(Exception ex)
 				{
-					//EvdeRen1160 issue
 					var sb = new StringBuilder("EvdeRen1160Exception\n\n");
 					sb.AppendFormat("Inner exception: {0}\n\n", ex.GetType().ToString());
 					sb.AppendFormat("Inner stacktrace: {0}\n\n", ex.StackTrace);
