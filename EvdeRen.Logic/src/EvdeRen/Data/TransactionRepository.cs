@@ -137,8 +137,8 @@ namespace EvdeRen.Data
 
         public DateTime GetLatestTransactionDateNotInTheFuture(IEnumerable<string> categoryUids, IEnumerable<string> tagNames, DateInterval interval)
         {
-            var today = Sql.DayAfter(dateTimeService.Now);
-            return GetDate("MAX", categoryUids, tagNames, interval.StartDateInclude, interval.EndDateExclude < today ? interval.EndDateExclude : today);
+            var tomorrow = Sql.DayAfter(dateTimeService.Now);
+            return GetDate("MAX", categoryUids, tagNames, interval.StartDateInclude, interval.EndDateExclude < tomorrow ? interval.EndDateExclude : tomorrow);
         }
 
         public int GetTransactionsCountForCategory(string categoryUid)
@@ -229,8 +229,7 @@ namespace EvdeRen.Data
 
         private static string OfCategories(IEnumerable<string> categoryUids, List<object> args)
         {
-            string source = Sql.In(categoryUids, args);
-            return "([SourceUid] IN " + source + " OR [DestinationUidVer2] IN " + Sql.In(categoryUids, args) + ")";
+            return "([SourceUid] IN " + Sql.In(categoryUids, args) + " OR [DestinationUidVer2] IN " + Sql.In(categoryUids, args) + ")";
         }
     }
 }
