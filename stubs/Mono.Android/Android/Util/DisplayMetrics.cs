@@ -6,8 +6,8 @@ namespace Android.Util
         public DisplayMetrics()
         {
             Density = 3f;
-            WidthPixels = 1080;
-            HeightPixels = 1920;
+            WidthPixels = Android.Views.Display.ScreenWidth;
+            HeightPixels = Android.Views.Display.ScreenHeight;
         }
 
         public float Density { get; set; }

@@ -24,9 +24,9 @@ namespace Android.Support.V4.App
         public FragmentManager FragmentManager { get; internal set; }
 
         // The manager of the fragments inside this one.
-        public FragmentManager ChildFragmentManager => Children ?? (Children = new FragmentManager(this));
+        public FragmentManager ChildFragmentManager => ChildManager ?? (ChildManager = new FragmentManager(this));
 
-        internal FragmentManager Children { get; private set; }
+        internal FragmentManager ChildManager { get; private set; }
 
         public bool HasOptionsMenu { get; set; }
 

@@ -168,7 +168,7 @@ namespace Android.Support.V4.App
                 f.OnDestroy();
                 f.State = FragmentState.Initializing;
             }
-            f.Children?.Dispatch(f.State);
+            f.ChildManager?.Dispatch(f.State);
         }
 
         private ViewGroup FindContainer(int id)
