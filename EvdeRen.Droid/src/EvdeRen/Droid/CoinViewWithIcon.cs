@@ -46,7 +46,7 @@ namespace EvdeRen.Droid
             int maxWidth = MultipleScreens.CoinDiameter;
 
             SetMeasuredDimension(maxWidth, maxWidth);
-            int exactSpec = Android.Views.View.MeasureSpec.MakeMeasureSpec(maxWidth, Android.Views.MeasureSpecMode.Exactly);
+            int exactSpec = MeasureSpec.MakeMeasureSpec(maxWidth, Android.Views.MeasureSpecMode.Exactly);
             base.OnMeasure(exactSpec, exactSpec);
         }
 

@@ -29,7 +29,7 @@ namespace EvdeRen.Droid.Gsm
                 }
             }
             catch (System.Exception e) {
-                Log.Error(Tag, "Failed to complete token refresh: " + e.ToString());
+                Log.Error(Tag, "Failed to complete token refresh: " + e);
             }
         }
 
