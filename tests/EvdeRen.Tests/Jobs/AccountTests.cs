@@ -296,7 +296,7 @@ namespace EvdeRen.Tests.Jobs
         [Fact]
         public void LogInWithTheServerDownShowsAnErrorInsteadOfCrashing()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(AppHarness).TypeHandle); // the port, with no server on it
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(AppHarness).TypeHandle); // sets EVDEREN_SERVER to the tests' port, where no server listens here
             Phone.Start(typeof(EvdeRen.Droid.CKApp).Assembly, AppHarness.NewFolder("phone"));
             try
             {
