@@ -110,6 +110,13 @@ namespace EvdeRen.Tests.Jobs
                 Assert.Equal(new[] { Text.Current.WithoutTags }, Shown("stat_cat_category"));
                 app.Run("tap @stat_button_inc");
                 Assert.Equal(new[] { Text.Current.WithoutTags }, Shown("stat_cat_category"));
+                // Android re-creates the tab from its saved state when the app comes back; it is still the incomes tab.
+                var saved = new Android.OS.Bundle();
+                Phone.RunOnUi(() => ((EvdeRen.Droid.PieStatActivity)Phone.Top).SupportFragmentManager
+                    .FindFragmentById(EvdeRen.Droid.Resource.Id.month_tab_fragment).OnSaveInstanceState(saved));
+                var restored = new EvdeRen.Droid.MonthTabFragment();
+                restored.OnCreate(saved);
+                Assert.Equal(global::Data.Statistics.StatisticType.MonthlyIncomeBar, restored.GetMonthStatisticType());
                 app.Run("menu @ab_menu_stat_mode");
                 Assert.Equal(new[] { "Income" }, Shown("stat_cat_category"));
                 Assert.Equal(new[] { Money(500) }, Shown("month_amount"));

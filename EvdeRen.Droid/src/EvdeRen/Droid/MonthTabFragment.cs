@@ -39,6 +39,20 @@ namespace EvdeRen.Droid
 			_currentPageIdnex = index;
 		}
 
+		public override void OnCreate(Bundle savedInstanceState)
+		{
+			base.OnCreate(savedInstanceState);
+			if (savedInstanceState != null) {
+				_statisticsType = (StatisticType)savedInstanceState.GetInt("month_tab_state_stat_type");
+			}
+		}
+
+		public override void OnSaveInstanceState(Bundle outState)
+		{
+			base.OnSaveInstanceState(outState);
+			outState.PutInt("month_tab_state_stat_type", (int)_statisticsType);
+		}
+
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
 			var view = inflater.Inflate(Resource.Layout.fragment_month_tab, container, false);
