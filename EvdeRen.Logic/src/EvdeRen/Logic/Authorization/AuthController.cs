@@ -54,9 +54,9 @@ namespace EvdeRen.Logic.Authorization
                 {
                     langCode = "en";
                 }
-
-                request.SetDeviceLanguage(langCode);
             }
+
+            request.SetDeviceLanguage(langCode);
 
             System.Console.WriteLine(string.Format("PUSHTOKEN {0} for Device {1} was sent", settingsService.PushDeviceToken, settingsService.DeviceUid));
             _syncServiceClient.RegisterPushTokenAsync(request.BuildPartial());
