@@ -2,7 +2,8 @@
  * Draws a horizontally scrollable line chart with five fixed value gridlines, money labels on the
  * left, a vertical marker at the centre, and a scrolling area that holds a LinesView of the series
  * above a row of month labels. SetData resets the running minimum and maximum and passes each
- * series to AddLine, which widens that range and hands the amounts to the LinesView. Update then
+ * series to AddLine, which widens that range, hands the amounts to the LinesView and takes the
+ * series' period starts for the month labels. Update then
  * stretches the range to include zero, or makes it symmetric when signs are mixed, rewrites the
  * value and month labels, and asks the LinesView to redraw. Scrolling turns the horizontal offset
  * into a point index and updates the title when that index changes. Every vertical position comes
@@ -350,6 +351,7 @@ namespace EvdeRen.Droid.Statistics.Chart
 
             _minimum = _minimum < minValue ? _minimum : minValue;
             _maximum = _maximum > maxValue ? _maximum : maxValue;
+            _dates = buffer.Select(value => value.Period.StartDateInclude);
 
             // The model colour's red, green and blue parts become an opaque Android colour;
             // nothing is drawn until Update calls Redraw.

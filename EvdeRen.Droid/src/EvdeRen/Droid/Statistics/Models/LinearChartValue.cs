@@ -1,6 +1,6 @@
 /*
  * An immutable series point whose amount, period and period name are all set once in the
- * constructor; the chart code reads only Amount.
+ * constructor; the chart code reads Amount and Period.
  */
 using Evderen.Services.CommonLogic.Common;
 
